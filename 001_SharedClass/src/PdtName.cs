@@ -1,0 +1,23 @@
+namespace SharedClass
+{
+    public class PdtName
+    {
+        private int nowy_tekst_liczba_kropek;
+        private int kropki;
+        private int typ_drukarki;
+
+        public PdtName(int typDrukarki, int kropkiDrukarki)
+        {
+            if (kropkiDrukarki > 64)
+            {
+                kropki = kropkiDrukarki / 64;
+            }
+            nowy_tekst_liczba_kropek = kropkiDrukarki;
+            typ_drukarki = typDrukarki;
+        }
+        public void UtworzWzorPodtekstu(string fileName, ref System.Drawing.Bitmap insBMP, ref PTR_PDT_WZOR[] wzor_podtekstu, PODTEKST_NAME PdtInsText, PODTEKST_POZYCJA local_ppoz, int typDrukarki, int kropkiDrukarki, string fileXMLPath, STRUKTURA_TEKSTU[] PdtNameTextLib, System.Collections.ArrayList PdtNameLibText)
+        {
+            TextBitmap props = new TextBitmap(fileName, ref insBMP, typDrukarki, kropkiDrukarki, fileXMLPath, local_ppoz, PdtNameTextLib, PdtNameLibText); 
+        }
+    }
+}
