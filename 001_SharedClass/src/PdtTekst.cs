@@ -228,23 +228,23 @@ namespace SharedClass
             }
 
             offset += ptr2dg;
-            height = (UInt32)gen_bar.tgen64[ptr_gen].ptr[16] << 8 | gen_bar.tgen64[ptr_gen].ptr[17] & 0xFF;
+            height = (UInt32)gen_bar.tgen64[ptr_gen].ptr[16] << 8 | (uint)(gen_bar.tgen64[ptr_gen].ptr[17] & 0xFF);
 
 
             ptr2d = gen_bar.tgen64[ptr_gen].ptr[offset];
             ptr2d <<= 8;
-            ptr2d |= gen_bar.tgen64[ptr_gen].ptr[offset + 1] & 0xFF;
+            ptr2d |= (uint)(gen_bar.tgen64[ptr_gen].ptr[offset + 1] & 0xFF);
             ptr2d <<= 8;
-            ptr2d |= gen_bar.tgen64[ptr_gen].ptr[offset + 2] & 0xFF;
+            ptr2d |= (uint)(gen_bar.tgen64[ptr_gen].ptr[offset + 2] & 0xFF);
             ptr2d <<= 8;
-            ptr2d |= gen_bar.tgen64[ptr_gen].ptr[offset + 3] & 0xFF;
+            ptr2d |= (uint)(gen_bar.tgen64[ptr_gen].ptr[offset + 3] & 0xFF);
 
             /* 2D - wskaźnik do danych opisujących rozmiar wzoru */
             if (PdtAscii.rspec > 0)
             {
                 // A non-zero rspec gives every character the fixed width in ptr[12..13] instead of
                 // the glyph's own column count, the first byte at ptr2d.
-                pt_itl = (uint)gen_bar.tgen64[ptr_gen].ptr[12] << 8 | gen_bar.tgen64[ptr_gen].ptr[13] & 0xFF;
+                pt_itl = (uint)gen_bar.tgen64[ptr_gen].ptr[12] << 8 | (uint)(gen_bar.tgen64[ptr_gen].ptr[13] & 0xFF);
             }
             else
             {
@@ -390,11 +390,11 @@ namespace SharedClass
 
             ptr2d = gen_bar.tgen64[i].ptr[offset];
             ptr2d <<= 8;
-            ptr2d |= gen_bar.tgen64[i].ptr[offset + 1] & 0xFF;
+            ptr2d |= (uint)(gen_bar.tgen64[i].ptr[offset + 1] & 0xFF);
             ptr2d <<= 8;
-            ptr2d |= gen_bar.tgen64[i].ptr[offset + 2] & 0xFF;
+            ptr2d |= (uint)(gen_bar.tgen64[i].ptr[offset + 2] & 0xFF);
             ptr2d <<= 8;
-            ptr2d |= gen_bar.tgen64[i].ptr[offset + 3] & 0xFF;
+            ptr2d |= (uint)(gen_bar.tgen64[i].ptr[offset + 3] & 0xFF);
 
             // len_cnt is the glyph's column count. for_len centres it inside the fixed width
             // ptr[12..13]; for example, 10 and 6 give 2. compensation pads len_f to whole bytes;

@@ -11,8 +11,6 @@ namespace selleLio
 {
     public partial class textEdytor : Form
     {
-        private WebSocket myWebSocket;
-
         private bool myWebSocketOpened = false;
 
         /// <summary>
@@ -26,79 +24,16 @@ namespace selleLio
         /// </summary>
         public bool wynikEditor = false;
 
-        private int typDrukarki;
-
-        private int kropkiDrukarki;
-
-        private short statusToolUstawienia;
-
-        private EdGrafGenerators gen;
-
-        private bool edycjaStart;
-
         /// <summary>
         /// While true, the graph size and distance handlers do nothing, and ZmienZawartoscGrafiki
         /// does not mark the project as unsaved.
         /// </summary>
         private bool pictureBoxOnClickEvent;
 
-        private string pathRestore;
-
-        public Bitmap targetBMP;
-
-        private bool grafikaReady;
-
-        private bool grafikaReadyFirst;
-
-        private bool grafikaReadyExist;
-
-        private int trybPracyLoc;
-
-        private bool setDefault;
-
-        private STRUKTURA_TEKSTU cutTextUndoRedo;
-
-        private bool flagCutCopy;
-
         /// <summary>
         /// These count the filled undo and redo snapshot slots, from 1 to 5.
         /// </summary>
         private int liczUndo;
-
-        private int liczRedo;
-        private System.Windows.Forms.ComboBox comboBoxTextFontName;
-        private System.Windows.Forms.NumericUpDown numericUpDownGraphWidth;
-        private System.Windows.Forms.NumericUpDown numericUpDownGraphHeight;
-        private System.Windows.Forms.NumericUpDown numericUpDownGraphBdist;
-        private System.Windows.Forms.NumericUpDown numericUpDownGraphFdist;
-        private System.Windows.Forms.ToolStripButton toolStripButtonUndo;
-        private System.Windows.Forms.ToolStripButton toolStripButtonRedo;
-        private Panel panelEdytor;
-        private Panel panelGrBdist;
-        private Panel panelGrFdist;
-        private ToolStripButton toolStripButtonPaste;
-        private PictureBox pictureBoxGraph;
-        private ToolStripStatusLabel toolStripStatusProfilLabel;
-        private PictureBox[] textPictureBox;
-        public STRUKTURA_TEKSTU[] strText;
-        private int grafikaEditorHeight;
-        private int grafikaEditorWidth;
-        private bool edycjaZapisana;
-        private string currentProjectFile;
-        private string fileXMLPath;
-        private string profilXML;
-        private SettingsEdgraf settings;
-        private int profilFontHeight;
-        private STRUKTURA_TEKSTU[] strTextUndo_1;
-        private STRUKTURA_TEKSTU[] strTextUndo_2;
-        private STRUKTURA_TEKSTU[] strTextUndo_3;
-        private STRUKTURA_TEKSTU[] strTextUndo_4;
-        private STRUKTURA_TEKSTU[] strTextUndo_5;
-        private STRUKTURA_TEKSTU[] strTextRedo_1;
-        private STRUKTURA_TEKSTU[] strTextRedo_2;
-        private STRUKTURA_TEKSTU[] strTextRedo_3;
-        private STRUKTURA_TEKSTU[] strTextRedo_4;
-        private STRUKTURA_TEKSTU[] strTextRedo_5;
 
         private void numericUpDownGraphHeight_ValueChanged(object sender, EventArgs e)
         {

@@ -19,7 +19,6 @@ namespace selleLio
         /// added to, so an earlier socket keeps its own handlers attached.
         /// </summary>
         WebSocket4Net.WebSocket myWebSocket;
-        bool myWebSocketOpened;
         /// <summary>
         /// Builds the socket to the printer and blocks the calling thread until the socket reports
         /// Open. It tries again every 500 ms with no limit on attempts, so an unreachable or
@@ -104,9 +103,7 @@ namespace selleLio
         }
 
         private FormPleaseWait pleaseWaitWnd = null;
-        private int subtextAktywny;
         private bool moveSubText;
-        public bool wynikEditor;
         private int typDrukarki;
         private int kropkiDrukarki;
         private int indeks;
@@ -121,7 +118,6 @@ namespace selleLio
         private SharedClass.EdGrafGenerators gen;
         private bool edycjaStart;
         private bool edycjaInit;
-        private bool pictureBoxOnClickEvent;
         private PrintDocument printTekst = null;
         private string pathRestore;
         private bool previewText;
@@ -155,7 +151,6 @@ namespace selleLio
         private SharedClass.FLAGI flagi;
         private SharedClass.STRUKTURA_TEKSTU cutTextUndoRedo;
         private bool flagCutCopy;
-        private int liczUndo;
         private int liczRedo;
         private const int maxUndoRedo = 5;
         private int PrinterFLDate;
