@@ -606,9 +606,10 @@ namespace selleLio
             {
                     InitWebSocket("ws://" + elbeNoControllerIP + ":9000");
             }
-            // The automatic download is sent only if the link already reports open at this point;
-            // nothing here retries it later.
-            if (elbeNoControllerIP != "" && elbeNoPrinter != "" && elbeNoAction == "download" && elbeNoFile != "" && myWebSocketOpened)
+            // InitWebSocket returns only with the socket open, but myWebSocketOpened is set by the
+            // open callback, which reaches this thread only after Load returns; so the socket's
+            // own state is tested here.
+            if (elbeNoControllerIP != "" && elbeNoPrinter != "" && elbeNoAction == "download" && elbeNoFile != "" && myWebSocket.State == WebSocket4Net.WebSocketState.Open)
             {
                 var jsonRES = Newtonsoft.Json.JsonConvert.SerializeObject(new System.Collections.Generic.Dictionary<string, string>()
                     {

@@ -634,9 +634,13 @@ namespace selleLio {
                     if (nazwaVar != "") {
                         // nie DLL, dekodujemy plik XML
                         ArrayList f_p_o = new ArrayList();
-                        // A linked text whose .ETX file cannot be opened is skipped without
-                        // notice. So are all texts linked below it.
-                        if (xmlPars.OtworzPlikTekstXML(out id_str, out data_mod, out time_mod, out cp, nazwaVar + ".ETX", f_p_o) == true) {
+                        // A linked text is read where the display reads it: from the printer's
+                        // reply for a text taken from the printer, else from fileXMLPath. One
+                        // that cannot be read is skipped without notice, and so are all texts
+                        // linked below it.
+                        bool zDrukarki = LanleTia.OpenedProjectMode == "printer" && LanleTia.TextFromPrinter.ContainsKey("content_" + nazwaVar);
+                        if (zDrukarki ? xmlPars.WczytajStringXML(LanleTia.TextFromPrinter["content_" + nazwaVar], out id_str, out data_mod, out time_mod, out cp, "", f_p_o)
+                                      : xmlPars.OtworzPlikTekstXML(out id_str, out data_mod, out time_mod, out cp, fileXMLPath + nazwaVar + ".ETX", f_p_o)) {
                             STRUKTURA_TEKSTU[] 	strTextPomoc;
                             xmlPars.XmlUtworzLib(out strTextPomoc, f_p_o);
                         //
