@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using SharedClass;
+using selleLio;
+using Xunit;
+
+namespace Tests
+{
+    public class LinkEditorTests
+    {
+        private static void Napisy()
+        {
+            foreach (string k in new[] { "downloadTextFromPrinter", "assignParamsToText", "name", "ok", "cancel",
+                                         "textAlreadyExists", "currentTextName", "overwrite", "changeName", "enterNameForNewText" })
+                LanleTia.LangMessages[k] = k;
+        }
+
+        private static T Kontrolka<T>(Form f, string nazwa) where T : Control
+        {
+            return (T)f.Controls.Find(nazwa, true)[0];
+        }
+
+        // Lista tak, jak ją czyta DownloadTextsListFromLibrary_Callback.
+        private static List<Dictionary<string, string>> Lista(Lacze lacze, string cmd, string klucz)
+        {
+            Dictionary<string, string> odp = lacze.Zapytaj(new Dictionary<string, string>() { { "CMD", cmd }, { "IPAddr", "P1" }, { "outputHTML", "" } });
+            return JsonConvert.DeserializeObject<Dictionary<string, List<Dictionary<string, string>>>>(odp["data"])[klucz];
+        }
+
+        [Fact]
+        public void PickedTextIsAskedOfThePrinterAndComesDown()
+        {
+            Napisy();
+            using (Lacze lacze = new Lacze("P1"))
+            {
+                lacze.Zapytaj(Lacze.Wyslij("P1", "0", Lacze.TekstXML("A", Lacze.Wstawiony("B", 0)), Lacze.TekstXML("B")));
+                textEdytor.elbeNoPrinter = "P1";
+
+                using (FormListaTekstow f = new FormListaTekstow(lacze.Ws, "texts", Lista(lacze, "DownloadTextsListFromLibrary", "Texts")))
+                {
+                    f.Show();
+                    ListBox lista = Kontrolka<ListBox>(f, "listBoxNazwy");
+                    Assert.Equal(new object[] { "A", "B" }, lista.Items.Cast<object>().ToArray());
+                    lista.SelectedIndex = 1;
+                    Kontrolka<Button>(f, "buttonOK").PerformClick();
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+                // Odpowiedź idzie do edytora, który wczytuje tekst z "content_" + TxtName.
+                Dictionary<string, string> odp = lacze.Odbierz();
+                Assert.Equal("DownloadXMLFromPrinter", odp["CMD"]);
+                Assert.Equal("B", odp["TxtName"]);
+                string nazwa;
+                Lacze.Czytaj(odp["content_B"], out nazwa);
+                Assert.Equal("B", nazwa);
+            }
+        }
+
+        [Fact]
+        public void PickedParameterBlockComesBackWithOkAndNothingIsSent()
+        {
+            Napisy();
+            List<Dictionary<string, string>> bloki;
+            using (Lacze lacze = new Lacze("P1"))
+            {
+                System.IO.File.WriteAllText(System.IO.Path.Combine(lacze.Folder, "P1", "PAR1.epa"), "");
+                System.IO.File.WriteAllText(System.IO.Path.Combine(lacze.Folder, "P1", "PAR2.x.epa"), "");
+                bloki = Lista(lacze, "DownloadParamsListFromLibrary", "Params");
+            }
+
+            // Bez gniazda: wysłanie czegokolwiek rzuciłoby wyjątek.
+            using (FormListaTekstow f = new FormListaTekstow(null, "params", bloki))
+            {
+                f.Show();
+                // Bez wyboru OK nic nie zwraca.
+                Kontrolka<Button>(f, "buttonOK").PerformClick();
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Kontrolka<ListBox>(f, "listBoxNazwy").SelectedIndex = 1;
+                Kontrolka<Button>(f, "buttonOK").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("PAR2", f.parName);
+            }
+            using (FormListaTekstow f = new FormListaTekstow(null, "params", bloki))
+            {
+                f.Show();
+                Kontrolka<ListBox>(f, "listBoxNazwy").SelectedIndex = 0;
+                Kontrolka<Button>(f, "buttonCancel").PerformClick();
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.Equal("", f.parName);
+            }
+        }
+
+        [Fact]
+        public void OverwriteDialogGivesTheSameNameANewNameOrNothing()
+        {
+            Napisy();
+            using (FormOverwriteTextInPrinter f = new FormOverwriteTextInPrinter("A"))
+            {
+                f.Show();
+                Kontrolka<Button>(f, "buttonNadpisz").PerformClick();
+                Assert.Equal("A", f.newName);
+            }
+            using (FormOverwriteTextInPrinter f = new FormOverwriteTextInPrinter("A"))
+            {
+                f.Show();
+                // Pusta nazwa znaczyłaby rezygnację, więc okno czeka na nazwę.
+                Kontrolka<Button>(f, "buttonZmienNazwe").PerformClick();
+                Assert.Equal("", f.newName);
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Kontrolka<TextBox>(f, "textBoxNowaNazwa").Text = "A2";
+                Kontrolka<Button>(f, "buttonZmienNazwe").PerformClick();
+                Assert.Equal("A2", f.newName);
+            }
+            using (FormOverwriteTextInPrinter f = new FormOverwriteTextInPrinter("A"))
+            {
+                f.Show();
+                Kontrolka<Button>(f, "buttonCancel").PerformClick();
+                Assert.Equal("", f.newName);
+            }
+        }
+
+        [Fact]
+        public void TextTakenFromThePrinterGoesBackWithItsInsertedTexts()
+        {
+            using (Lacze lacze = new Lacze("P1", "P2"))
+            {
+                lacze.Zapytaj(Lacze.Wyslij("P1", "0", Lacze.TekstXML("A", Lacze.Wstawiony("B", 0)), Lacze.TekstXML("B", Lacze.Wstawiony("C", 0)), Lacze.TekstXML("C")));
+                Dictionary<string, string> pobrany = lacze.Zapytaj(Lacze.Pobierz("P1", "A"));
+
+                // Stan po WczytajPlikTekstu("printer", ...): bieżący katalog nie ma plików B i C.
+                LanleTia.OpenedProjectMode = "printer";
+                LanleTia.TextFromPrinter = pobrany;
+                string nazwa;
+                STRUKTURA_TEKSTU[] strText = Lacze.Czytaj(pobrany["content_A"], out nazwa);
+                textEdytor edytor = (textEdytor)FormatterServices.GetUninitializedObject(typeof(textEdytor));
+                GC.SuppressFinalize(edytor);
+                typeof(textEdytor).GetField("parNameXML", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edytor, "");
+                typeof(textEdytor).GetField("profilXML", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edytor, "6");
+                typeof(textEdytor).GetField("fileXMLPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edytor, "");
+
+                // Tak jak UploadTextToPrinter: xmlData, potem wstawione teksty w głąb, potem ich liczba.
+                Dictionary<string, string> zap = Lacze.Wyslij("P2", "0", pobrany["content_A"]);
+                zap.Remove("pdtInsNameCount");
+                object[] arg = new object[] { strText, 0, zap };
+                typeof(textEdytor).GetMethod("WczytajZawartoscXMLPdtInsName", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edytor, arg);
+                Assert.Equal(2, (int)arg[1]);
+                zap.Add("pdtInsNameCount", arg[1].ToString());
+                Assert.Equal("sM_OK", lacze.Zapytaj(zap)["data"]);
+
+                Dictionary<string, string> odp = lacze.Zapytaj(Lacze.Pobierz("P2", "A"));
+                Lacze.Czytaj(odp["content_B"], out nazwa);
+                Assert.Equal("B", nazwa);
+                Lacze.Czytaj(odp["content_C"], out nazwa);
+                Assert.Equal("C", nazwa);
+            }
+        }
+    }
+}
