@@ -199,10 +199,10 @@ namespace SharedClass
             dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = row, CellTemplate = new DataGridViewTextBoxCell() });
             for (int n = 0; n < bazaDanych.Length; n++)
             {
-                // Rows[0] is the grid's placeholder row for new entries, which exists once columns
-                // are added. It is cloned so each new row carries exactly the four cells of the
-                // columns above.
-                DataGridViewRow dataGridViewRow = (DataGridViewRow)dataGridViewRSpec.Rows[0].Clone();
+                // The grid's placeholder row for new entries, which exists once columns are added,
+                // is cloned so each new row carries exactly the four cells of the columns above
+                // and no values (Mono's Clone copies values).
+                DataGridViewRow dataGridViewRow = (DataGridViewRow)dataGridViewRSpec.Rows[dataGridViewRSpec.NewRowIndex].Clone();
                 dataGridViewRow.Cells[0].Value = bazaDanych[n].fileName;
                 dataGridViewRow.Cells[1].Value = bazaDanych[n].typBazy;
                 dataGridViewRow.Cells[2].Value = bazaDanych[n].tabelaName;
@@ -219,15 +219,15 @@ namespace SharedClass
         }
 
         /// <summary>
-        /// The path is built from the working directory, not the program's folder. Deserialization
-        /// exceptions pass to the caller.
+        /// Reads the .bda file where the editor writes it (temp folder\PririMex\TmpBase).
+        /// Deserialization exceptions pass to the caller.
         /// </summary>
         public bool BazaDanychReadFileTmpBase(String fileName)
         {
             bazaDanych = new DATA_BASE_INFO[0];
 
-            String tmpPath = System.IO.Directory.GetCurrentDirectory();
-            tmpPath = tmpPath + @"\TmpBase\" + fileName + ".bda";
+            String tmpPath = System.IO.Path.GetTempPath();
+            tmpPath = tmpPath + @"\PririMex\TmpBase\" + fileName + ".bda";
 
             if (System.IO.File.Exists(tmpPath))
             {
@@ -318,6 +318,10 @@ namespace SharedClass
 
                 // Dodatie kolumn i ich nazw
                 dataGridViewAccess.Columns.Add(new DataGridViewColumn { HeaderText = currentRow, CellTemplate = new DataGridViewTextBoxCell() });
+                if (n == 0)
+                {
+                    dataGridViewAccess.Rows.Add();
+                }
                 // The gray style applies to every column and is replaced by green on navy when the
                 // column is checked.
                 DataGridViewCellStyle drukowaneKolumnaStyleCell = new DataGridViewCellStyle();
@@ -954,6 +958,7 @@ namespace SharedClass
             // 
             // dataGridViewAccess
             // 
+            this.dataGridViewAccess.AllowUserToAddRows = false;
             this.dataGridViewAccess.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewAccess.Location = new System.Drawing.Point(9, 88);
             this.dataGridViewAccess.Name = "dataGridViewAccess";

@@ -241,6 +241,7 @@ namespace selleLio
             // 
             // dataGridViewAccess
             // 
+            this.dataGridViewAccess.AllowUserToAddRows = false;
             this.dataGridViewAccess.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewAccess.Location = new System.Drawing.Point(6, 63);
             this.dataGridViewAccess.Name = "dataGridViewAccess";

@@ -173,7 +173,6 @@ namespace selleLio
                     checkedListBoxNaglowki.Items.Clear();
                     comboBoxTabela.Items.Clear();
                     comboBoxSzukaj.Items.Clear();
-                    comboBoxSeparator.Items.Clear();
 
                 bazaFileExt = Path.GetExtension(openFileDialogBaza.FileName);
                 buttonPolaczenie.Enabled = true;
@@ -199,7 +198,6 @@ namespace selleLio
             checkedListBoxNaglowki.Items.Clear();
             comboBoxTabela.Items.Clear();
             comboBoxSzukaj.Items.Clear();
-            comboBoxSeparator.Items.Clear();
             BazaPolaczenie();
             buttonPolaczenie.Enabled = false;
             // The header choice is locked once connected, because headerYesNo and the column names
@@ -392,11 +390,12 @@ namespace selleLio
                     HeaderText = colName,
                     CellTemplate = new DataGridViewTextBoxCell()
                 });
+                dataGridViewAccess.Rows.Add();
                 DataGridViewCellStyle cs1 = new DataGridViewCellStyle();
                 cs1.ForeColor = Color.DarkGray;
                 cs1.BackColor = Color.LightGray;
-                // Once a column exists, the grid's new-row line is Rows[0] because
-                // AllowUserToAddRows keeps its default. The preview writes into that row.
+                // The grid has no new-row line (AllowUserToAddRows is off), so Rows[0] is the
+                // row added above, and the preview writes into it.
                 dataGridViewAccess.Rows[0].Cells[licznik].Style = cs1;
 
                 DataGridViewCellStyle cs2 = new DataGridViewCellStyle();
@@ -415,6 +414,8 @@ namespace selleLio
                         HeaderText = colName,
                         CellTemplate = new DataGridViewTextBoxCell()
                     });
+                    if (i == 0)
+                        dataGridViewAccess.Rows.Add();
                     DataGridViewCellStyle cs1 = new DataGridViewCellStyle();
                     cs1.ForeColor = Color.DarkGray;
                     cs1.BackColor = Color.LightGray;
