@@ -24,6 +24,7 @@ namespace System.Data.OleDb
     {
         private enum Rodzaj { Excel, Csv, Access }
 
+        private readonly string dostawca;
         private readonly string zrodlo;
         private readonly Rodzaj rodzaj;
         private readonly bool naglowek;
@@ -36,11 +37,7 @@ namespace System.Data.OleDb
             b.TryGetValue("Provider", out provider);
             b.TryGetValue("Data Source", out zrodloObj);
             b.TryGetValue("Extended Properties", out wlasciwosci);
-            string p = Convert.ToString(provider);
-            if (!p.StartsWith("Microsoft.Jet.OLEDB.", StringComparison.OrdinalIgnoreCase) && !p.StartsWith("Microsoft.ACE.OLEDB.", StringComparison.OrdinalIgnoreCase))
-            {
-                throw new ArgumentException("Provider not supported: " + p);
-            }
+            dostawca = Convert.ToString(provider);
             zrodlo = Convert.ToString(zrodloObj).Trim();
             string w = Convert.ToString(wlasciwosci).Trim();
             rodzaj = w.StartsWith("Excel", StringComparison.OrdinalIgnoreCase) ? Rodzaj.Excel
@@ -51,6 +48,11 @@ namespace System.Data.OleDb
 
         public void Open()
         {
+            // Like OleDb, the provider is checked when the connection opens.
+            if (!dostawca.StartsWith("Microsoft.Jet.OLEDB.", StringComparison.OrdinalIgnoreCase) && !dostawca.StartsWith("Microsoft.ACE.OLEDB.", StringComparison.OrdinalIgnoreCase))
+            {
+                throw new InvalidOperationException("Provider not supported: '" + dostawca + "'.");
+            }
             tabele = new Dictionary<string, DataTable>(StringComparer.OrdinalIgnoreCase);
             switch (rodzaj)
             {
