@@ -781,9 +781,10 @@ namespace selleLio
         private bool WczytajPlikWersjiJezykowej(int wersjaJezyka)
         {
             string text = "";
-            string directoryName = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+            string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // The file is chosen from LanleTia.wersja_jezyka: 1 is PL, 2 is CH, 3 is DE, and any
-            // other value is GB. It is looked for beside the entry assembly.
+            // other value is GB. It is looked for beside this program's assembly, where the build
+            // copies it.
             switch (LanleTia.wersja_jezyka)
             {
                 case 1:
