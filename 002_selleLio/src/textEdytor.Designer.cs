@@ -337,6 +337,11 @@ namespace selleLio
             LanleTia.LangMessages["unsupportedBarcodes"] = "The text that you opened contains barcode which is not supported by this editor. If you will continue edition of this text it may be damaged.";
             LanleTia.LangMessages["textContent"] = "Text content";
             LanleTia.LangMessages["comment"] = "Comment";
+            LanleTia.LangMessages["insert"] = "Insert";
+            LanleTia.LangMessages["langebs_263"] = "The selected file cannot be opened as a data source";
+            LanleTia.LangMessages["numberOfAllowableSpecRegsExceeded"] = "Exceeded the number of allowable special registers!";
+            LanleTia.LangMessages["sM_OK"] = "The text has been sent to the printer (sM_OK)";
+            LanleTia.LangMessages["insTextFilenameTheSameAsOpened"] = "A text cannot be inserted into itself: the file has the name of the opened text";
         }
 	#endregion
 	}

@@ -820,6 +820,16 @@ namespace selleLio.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap PelraNix {
+            get {
+                object obj = ResourceManager.GetObject("PelraNix", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap pencil_black_18x18 {
             get {
                 object obj = ResourceManager.GetObject("pencil_black-18x18", resourceCulture);
