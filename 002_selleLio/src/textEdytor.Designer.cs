@@ -338,10 +338,10 @@ namespace selleLio
             LanleTia.LangMessages["textContent"] = "Text content";
             LanleTia.LangMessages["comment"] = "Comment";
             LanleTia.LangMessages["insert"] = "Insert";
-            LanleTia.LangMessages["langebs_263"] = "The selected file cannot be opened as a data source";
+            LanleTia.LangMessages["langebs_263"] = "Cannot open the CSV file";
             LanleTia.LangMessages["numberOfAllowableSpecRegsExceeded"] = "Exceeded the number of allowable special registers!";
-            LanleTia.LangMessages["sM_OK"] = "The text has been sent to the printer (sM_OK)";
-            LanleTia.LangMessages["insTextFilenameTheSameAsOpened"] = "A text cannot be inserted into itself: the file has the name of the opened text";
+            LanleTia.LangMessages["sM_OK"] = "Command executed successfully (sM_OK)";
+            LanleTia.LangMessages["insTextFilenameTheSameAsOpened"] = "The inserted text has the same name as the opened text!";
         }
 	#endregion
 	}
