@@ -261,7 +261,6 @@ namespace selleLio
             EdytorCanvas = panelEdytor.CreateGraphics();
             SiataPanelEdytor(EdytorCanvas);
             EdytorCanvas.Dispose();
-            e.Graphics.Dispose();
         }
         private void SiataPanelEdytor(Graphics g)
         {
