@@ -45,6 +45,9 @@ namespace selleLio
                 if (result != DialogResult.OK) return false;
             }
 
+            // The paths below are split at '\'; a dialog under mono gives '/', which MONO_IOMAP=all
+            // reads back either way.
+            saveFileDialogXML.FileName = saveFileDialogXML.FileName.Replace('/', '\\');
             currentProjectFile = saveFileDialogXML.FileName;
 
             // "...\\Labels\\Box.ETX" gives pathLoc "...\\Labels" and txtName "Box".

@@ -36,6 +36,8 @@ namespace selleLio
             if(mode == "file")
             {
                 DialogResult result = openFileDialogXML.ShowDialog();
+                // Split at '\' below, as when saving (textEdytorToolStrip1.cs).
+                openFileDialogXML.FileName = openFileDialogXML.FileName.Replace('/', '\\');
                 pathTempWorking = openFileDialogXML.FileName;
 
                 if (result == DialogResult.OK)
