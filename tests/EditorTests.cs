@@ -1,0 +1,229 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SharedClass;
+using selleLio;
+using Xunit;
+
+namespace Tests
+{
+    public class EditorTests
+    {
+        private const BindingFlags Skladowe = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static T Pole<T>(textEdytor edytor, string nazwa)
+        {
+            return (T)typeof(textEdytor).GetField(nazwa, Skladowe).GetValue(edytor);
+        }
+
+        private static void Ustaw(textEdytor edytor, string nazwa, object wartosc)
+        {
+            typeof(textEdytor).GetField(nazwa, Skladowe).SetValue(edytor, wartosc);
+        }
+
+        // Obsługa zdarzenia tak, jak woła ją kontrolka.
+        private static void Kliknij(textEdytor edytor, string obsluga, object nadawca = null, EventArgs e = null)
+        {
+            typeof(textEdytor).GetMethod(obsluga, Skladowe).Invoke(edytor, new object[] { nadawca, e ?? EventArgs.Empty });
+        }
+
+        // Okno modalne otwarte przez akcję dostaje odpowiedź w swojej pętli komunikatów.
+        private static void ZOknem(Action akcja, Action<Form> odpowiedz)
+        {
+            EventHandler czekaj = null;
+            czekaj = (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (okno == null) return;
+                Application.Idle -= czekaj;
+                odpowiedz(okno);
+            };
+            Application.Idle += czekaj;
+            try { akcja(); }
+            finally { Application.Idle -= czekaj; }
+        }
+
+        // Nowy tekst przez menu: profil i nazwa wpisane w FormProfil, potem OK.
+        private static void NowyTekst(textEdytor edytor, int profil, string nazwa)
+        {
+            ZOknem(() => Kliknij(edytor, "nowyTekstToolStripMenuItemNowyTekst_Click"), okno =>
+            {
+                FormProfil f = (FormProfil)okno;
+                f.profil = profil;
+                MemberInfo m = typeof(FormProfil).GetMember("textName")[0];
+                if (m is FieldInfo) ((FieldInfo)m).SetValue(f, nazwa); else ((PropertyInfo)m).SetValue(f, nazwa);
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        // Okno plików mono: nazwa w polu "File name", potem przycisk Open.
+        private static void Otworz(textEdytor edytor, string plik)
+        {
+            ZOknem(() => Kliknij(edytor, "wczytajTekstToolStripMenuItem_Click"), okno =>
+            {
+                okno.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = plik;
+                okno.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+        }
+
+        private static bool MaKropke(Bitmap obraz, Rectangle obszar)
+        {
+            for (int x = obszar.Left; x < obszar.Right; x++)
+                for (int y = obszar.Top; y < obszar.Bottom; y++)
+                    if (obraz.GetPixel(x, y).GetBrightness() < 0.5f) return true;
+            return false;
+        }
+
+        // Każdy użyty podtekst ma kropki na arkuszu (swoje pole) i w podglądzie (swoje miejsce w
+        // powiększeniu podglądu).
+        private static void WszystkieWidoczne(textEdytor edytor, int ile)
+        {
+            STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+            PictureBox[] pola = Pole<PictureBox[]>(edytor, "textPictureBox");
+            Bitmap podglad = (Bitmap)Pole<PictureBox>(edytor, "pictureBoxPodglad").Image;
+            int szerokosc = Enumerable.Range(0, 50).Where(i => strText[i].pdtPOZ.typ_podtekstu != 4).Max(i => strText[i].pdtPOZ.pt_x0 + strText[i].pdtPOZ.pt_dx);
+            int zoom = podglad.Width / szerokosc;
+            Assert.Equal(Pole<int>(edytor, "worksheetHeight") * zoom, podglad.Height);
+            int uzyte = 0;
+            for (int i = 0; i < 50; i++)
+            {
+                PODTEKST_POZYCJA p = strText[i].pdtPOZ;
+                if (p.typ_podtekstu == 4) continue;
+                uzyte++;
+                Assert.True(pola[i].Visible && pola[i].Parent == Pole<Panel>(edytor, "panelEdytor"), "arkusz " + i);
+                Assert.True(MaKropke((Bitmap)pola[i].Image, new Rectangle(Point.Empty, pola[i].Image.Size)), "arkusz " + i);
+                Assert.True(MaKropke(podglad, new Rectangle(p.pt_x0 * zoom, p.pt_y0 * zoom, p.pt_dx * zoom, p.pt_dy * zoom)), "podgląd " + i);
+            }
+            Assert.Equal(ile, uzyte);
+        }
+
+        private static string Opis(STRUKTURA_TEKSTU[] strText)
+        {
+            return string.Join("|", strText.Where(t => t.pdtPOZ.typ_podtekstu != 4).Select(t =>
+            {
+                PODTEKST_POZYCJA p = t.pdtPOZ;
+                string tresc = p.PdtAscii != null ? new string(p.PdtAscii.bufor).TrimEnd('\0') + "/" + p.PdtAscii.fdist
+                    : p.PdtBar != null ? new string(p.PdtBar.bufor).TrimEnd('\0')
+                    : p.PdtGraf != null ? Convert.ToBase64String(p.PdtGraf.bmp)
+                    : new string(p.PdtName.name).TrimEnd('\0');
+                return p.typ_podtekstu + ":" + p.pt_x0 + "," + p.pt_y0 + "," + p.pt_dx + "," + p.pt_dy + ":" + tresc;
+            }));
+        }
+
+        [Fact]
+        public void EverySubtextKindShowsOnSheetAndPreviewAndSaveOpenGivesTheTextBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+
+                // Tekst B do wstawienia: jeden podtekst, zapis pod znaną nazwą bez okna plików.
+                NowyTekst(edytor, 4, "B");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Pole<RichTextBox>(edytor, "richTextBoxTxtValue").Text = "B1";
+                Kliknij(edytor, "richTextBoxTxtValue_KeyUp", null, new KeyEventArgs(Keys.B));
+                Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "B.ETX"));
+                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                Assert.True(File.Exists(Path.Combine(folder, "B.ETX")));
+
+                NowyTekst(edytor, 4, "A");
+                Assert.Equal("A", Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
+                Assert.Equal(LanleTia.profileOpis[4, 3] + LanleTia.profileOpis[4, 4], Pole<int>(edytor, "worksheetHeight"));
+                Assert.Null(Pole<PictureBox>(edytor, "pictureBoxPodglad").Image);
+
+                // Tekst wpisany, potem zmieniony odstęp z przodu.
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Pole<RichTextBox>(edytor, "richTextBoxTxtValue").Text = "AB";
+                Kliknij(edytor, "richTextBoxTxtValue_KeyUp", null, new KeyEventArgs(Keys.B));
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                int dx = strText[0].pdtPOZ.pt_dx;
+                Pole<NumericUpDown>(edytor, "numericUpDownFdist").Value = 3;
+                Assert.Equal(3, strText[0].pdtPOZ.PdtAscii.fdist);
+                Assert.Equal(dx + 3, strText[0].pdtPOZ.pt_dx);
+
+                Kliknij(edytor, "toolStripButtonNewBarcode_Click");
+                Pole<TextBox>(edytor, "textBoxBarZawartosc").Text = "12345";
+                Kliknij(edytor, "textBoxBarZawartosc_KeyUp", null, new KeyEventArgs(Keys.D5));
+                Assert.Equal(1, strText[1].pdtPOZ.typ_podtekstu);
+
+                // Grafika: ołówek stawia kropkę (2,3), zmiana przenosi ją do podtekstu.
+                Kliknij(edytor, "toolStripButtonNewGraphics_Click");
+                Kliknij(edytor, "toolStripButtonPencil_Click");
+                int zoomGrafiki = Pole<int>(edytor, "grafikaEditorZoom");
+                Kliknij(edytor, "pictureBoxGraph_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 2 * zoomGrafiki, 3 * zoomGrafiki, 0));
+                Kliknij(edytor, "buttonGraphZmienTekst_Click");
+                Assert.Equal(2, strText[2].pdtPOZ.typ_podtekstu);
+                Assert.Contains(strText[2].pdtPOZ.PdtGraf.bmp, b => b != 0);
+
+                // Wstawiony B z katalogu wybranego w drzewie (ścieżka drzewa zaczyna się od "pc\").
+                Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
+                ListView pliki = Pole<ListView>(edytor, "listViewInsText");
+                pliki.Items.Add("B.ETX").Selected = true;
+                Kliknij(edytor, "listViewInsText_Click");
+                Assert.Equal(3, strText[3].pdtPOZ.typ_podtekstu);
+
+                WszystkieWidoczne(edytor, 4);
+
+                string zapisany = Opis(strText);
+                Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "A.ETX"));
+                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                NowyTekst(edytor, 4, "C");
+                Otworz(edytor, Path.Combine(folder, "A.ETX"));
+
+                Assert.Equal("A", Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
+                Assert.Equal("4", Pole<string>(edytor, "profilXML"));
+                Assert.Equal(zapisany, Opis(Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")));
+                WszystkieWidoczne(edytor, 4);
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void RegisterItemsMakeRegistersOfTheirTextUpToSix()
+        {
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 6, "R");
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+
+                // Czas: treścią jest tekst pozycji, pole ma najwyżej 8 znaków.
+                Kliknij(edytor, "hHMMToolStripMenuItem_Click", Pole<ToolStripMenuItem>(edytor, "hHMMToolStripMenuItem"));
+                Assert.Equal("HH:MM", new string(strText[0].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
+                Assert.Equal(3, strText[0].pdtPOZ.PdtAscii.rspec);
+                Assert.Equal(8, Pole<RichTextBox>(edytor, "richTextBoxTxtValue").MaxLength);
+
+                // Licznik uniwersalny: pozycja 9 listy zapisana jako rejestr 11, z przyciskiem edycji.
+                Kliknij(edytor, "LicznikToolStripMenuItemSchemat1_Click", Pole<ToolStripMenuItem>(edytor, "LicznikToolStripMenuItemSchemat1"));
+                Assert.Equal(LanleTia.LICZNIK_UNIW, strText[1].pdtPOZ.PdtAscii.rspec);
+                Assert.Equal(9, Pole<ComboBox>(edytor, "comboBoxTekstSpecReg").SelectedIndex);
+
+                // Zmiana rejestru na zakładce tekstu: data, znów 8 znaków.
+                Pole<ComboBox>(edytor, "comboBoxTekstSpecReg").SelectedIndex = 4;
+                Assert.Equal(4, strText[1].pdtPOZ.PdtAscii.rspec);
+                Assert.Equal(8, Pole<RichTextBox>(edytor, "richTextBoxTxtValue").MaxLength);
+
+                foreach (string pozycja in new[] { "LicznikUpStripMenuItem4", "LicznikDownToolStripMenuItem4", "DataW1toolStripMenuItem1", "DataW2toolStripMenuItem1" })
+                    Kliknij(edytor, pozycja + "_Click", Pole<ToolStripMenuItem>(edytor, pozycja));
+                Assert.Equal(6, strText.Count(t => t.pdtPOZ.typ_podtekstu == 0));
+
+                // Siódmy rejestr: komunikat o limicie (bez tekstu domyślnego rzuciłby wyjątek),
+                // podtekstu nie przybywa.
+                string tytul = null;
+                ZOknem(() => Kliknij(edytor, "yYToolStripMenuItem_Click", Pole<ToolStripMenuItem>(edytor, "yYToolStripMenuItem")), okno =>
+                {
+                    tytul = okno.Text;
+                    okno.Close();
+                });
+                Assert.Equal(LanleTia.LangMessages["error"], tytul);
+                Assert.Equal(6, strText.Count(t => t.pdtPOZ.typ_podtekstu == 0));
+            }
+        }
+    }
+}
