@@ -44,6 +44,11 @@ namespace SharedClass
             }
         }
 
+        public TextBitmap(string fileName, ref Bitmap insBMP, int typDrukarki, int kropkiDrukarki, string path)
+            : this(fileName, ref insBMP, typDrukarki, kropkiDrukarki, path, default(PODTEKST_POZYCJA), null, null)
+        {
+        }
+
         /// <summary>
         /// Draws two diagonals and a frame of pt_dx by pt_dy pixels at the template's top-left
         /// corner, not at pt_x0/pt_y0. The -1 keeps the last line inside the area, e.g. 40 by 20
@@ -192,6 +197,11 @@ namespace SharedClass
             }
             else
                 return false;
+        }
+
+        public void WyswietlZawartoscPodtekstu(ref Bitmap bmp, int select_index, ref STRUKTURA_TEKSTU[] strTextLoc)
+        {
+            WyswietlZawartoscPodtekstu(ref bmp, select_index, ref strTextLoc, null, null);
         }
 
         public void WyswietlZawartoscPodtekstu(ref Bitmap bmp, int select_index, ref STRUKTURA_TEKSTU[] strTextLoc, STRUKTURA_TEKSTU[] PdtNameTextLib, ArrayList PdtNameLibText)
