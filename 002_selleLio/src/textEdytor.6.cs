@@ -145,7 +145,8 @@ namespace selleLio
 
         /// <summary>
         /// Puts every insert subtext of the current layout, and any inserts nested in them, into
-        /// the temp EBSiEBScom folder as .ETX files. Returns the largest pt_y0 + pt_dy over the
+        /// the temp work folder PririMex as .ETX files, from where saving copies them next to the
+        /// saved layout. Returns the largest pt_y0 + pt_dy over the
         /// insert subtexts, or 0 when the working folder cannot be created.
         /// </summary>
         private ushort WyluskiwanieIbsTekstow()
@@ -215,7 +216,7 @@ namespace selleLio
                     if (insTextNames[z] != null)
                     {
                         string ss = insTextNames[z];
-                        string pathTemp = System.IO.Path.GetTempPath() + @"EBSiEBScom\" + ss + ".ETX";
+                        string pathTemp = System.IO.Path.GetTempPath() + @"PririMex\" + ss + ".ETX";
                         string path0 = pathInsText + @"\" + insTextNames[z] + ".ETX";
                         
                         string dd = ss.Replace("\0", string.Empty);
@@ -238,6 +239,7 @@ namespace selleLio
                             }
                             try
                             {
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath() + "PririMex");
                                 System.IO.File.Copy(path0, pathTemp);
                             }
                             catch (System.IO.IOException copyError)
