@@ -1,0 +1,83 @@
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SharedClass;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Okna SharedClass prowadzone ich własnym kodem: kontrolki, przyciski, wynik.
+    /// </summary>
+    [Collection("LangMessages")]
+    public class DialogTests
+    {
+        public DialogTests()
+        {
+            // Teksty, które te okna biorą z wersji językowej (edytor wpisuje je na starcie).
+            foreach (string klucz in new[] { "ok", "cancel", "yes", "no", "name", "printerType", "printingParameters" })
+                if (!LanleTia.LangMessages.ContainsKey(klucz))
+                    LanleTia.LangMessages[klucz] = klucz;
+        }
+
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        [Fact]
+        public void MessageBoxExClosesItselfAfterItsTimeButAButtonGivesItsResult()
+        {
+            Stopwatch czas = Stopwatch.StartNew();
+            Assert.Equal(DialogResult.None, MessageBoxEx.Show("tekst", "tytuł", MessageBoxButtons.OK, MessageBoxIcon.Error, 300));
+            Assert.InRange(czas.ElapsedMilliseconds, 250, 10000);
+
+            // Przycisk przed upływem czasu: jego wynik, nie None.
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                MessageBoxEx okno = Application.OpenForms.OfType<MessageBoxEx>().FirstOrDefault();
+                if (okno == null || !okno.Visible)
+                    return;
+                t.Dispose();
+                okno.Controls.Find("panelPrzyciski", false)[0].Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick();
+            };
+            t.Start();
+            czas.Restart();
+            Assert.Equal(DialogResult.No, MessageBoxEx.Show("tekst", "tytuł", MessageBoxButtons.YesNo, MessageBoxIcon.Question, 60000));
+            Assert.True(czas.ElapsedMilliseconds < 30000);
+        }
+
+        [Fact]
+        public void ParameterBlockIsAlways32BytesAndOnlyOkWritesTheFields()
+        {
+            byte[] blok = { 1, 2, 3 };
+            using (FormParametry okno = new FormParametry("BLOK", LanleTia.VALNOTEC6200, ref blok))
+            {
+                // Krótszy blok: wywołujący dostaje przez ref tablicę 32 bajtów z tymi samymi początkowymi.
+                Assert.Equal(LanleTia.BLOK_PARAMETROW_LENGTH, blok.Length);
+                Assert.Equal(new byte[] { 1, 2, 3, 0 }, blok.Take(4).ToArray());
+
+                okno.Show();
+                Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 200;
+                Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[0].Value = 9;
+                Pole<Button>(okno, "buttonOK").PerformClick();
+                Assert.Equal(DialogResult.OK, okno.DialogResult);
+                Assert.Equal(new byte[] { 9, 2, 3, 0, 0, 200 }, blok.Take(6).ToArray());
+            }
+
+            byte[] zapisany = blok;
+            using (FormParametry okno = new FormParametry("BLOK", LanleTia.VALNOTEC6200, ref blok))
+            {
+                // Blok 32 bajtów zostaje tą samą tablicą; Cancel nie zmienia w niej nic.
+                Assert.Same(zapisany, blok);
+                okno.Show();
+                Assert.Equal(200, Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value);
+                Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 7;
+                Pole<Button>(okno, "buttonCancel").PerformClick();
+                Assert.Equal(200, blok[5]);
+            }
+        }
+    }
+}
