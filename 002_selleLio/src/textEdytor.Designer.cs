@@ -337,6 +337,11 @@ namespace selleLio
             LanleTia.LangMessages["unsupportedBarcodes"] = "The text that you opened contains barcode which is not supported by this editor. If you will continue edition of this text it may be damaged.";
             LanleTia.LangMessages["textContent"] = "Text content";
             LanleTia.LangMessages["comment"] = "Comment";
+            LanleTia.LangMessages["insert"] = "Insert";
+            LanleTia.LangMessages["langebs_263"] = "Cannot open the CSV file";
+            LanleTia.LangMessages["numberOfAllowableSpecRegsExceeded"] = "Exceeded the number of allowable special registers!";
+            LanleTia.LangMessages["sM_OK"] = "Command executed successfully (sM_OK)";
+            LanleTia.LangMessages["insTextFilenameTheSameAsOpened"] = "The inserted text has the same name as the opened text!";
         }
 	#endregion
 	}
