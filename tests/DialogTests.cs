@@ -2,15 +2,19 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using SharedClass;
 using Xunit;
+
+// Okna WinForms z dwóch wątków naraz wywracają mono (SIGSEGV), a testy okien są w kilku klasach,
+// które xunit puszcza równolegle: testy idą po kolei.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
     /// <summary>
     /// Okna SharedClass prowadzone ich własnym kodem: kontrolki, przyciski, wynik.
     /// </summary>
-    [Collection("LangMessages")]
     public class DialogTests
     {
         public DialogTests()
