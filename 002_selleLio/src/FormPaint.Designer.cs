@@ -17,6 +17,7 @@ namespace selleLio
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.toolStripNarzedzia = new System.Windows.Forms.ToolStrip();
             this.toolStripButtonPioro = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonLinia = new System.Windows.Forms.ToolStripButton();
@@ -26,20 +27,22 @@ namespace selleLio
             this.toolStripButtonProstokatPelny = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonWypelnij = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonTekst = new System.Windows.Forms.ToolStripButton();
-            this.toolStripTextBoxTekst = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButtonOdwroc = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonKolor = new System.Windows.Forms.ToolStripButton();
-            this.toolStripLabelSzerokosc = new System.Windows.Forms.ToolStripLabel();
-            this.toolStripComboBoxSzerokosc = new System.Windows.Forms.ToolStripComboBox();
             this.panelRysunek = new System.Windows.Forms.Panel();
             this.pictureBoxRysunek = new System.Windows.Forms.PictureBox();
+            this.labelSzerokosc = new System.Windows.Forms.Label();
+            this.numericUpDownSzerokosc = new System.Windows.Forms.NumericUpDown();
+            this.textBoxTekst = new System.Windows.Forms.TextBox();
             this.labelRozmiar = new System.Windows.Forms.Label();
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
+            this.toolTipOpis = new System.Windows.Forms.ToolTip(this.components);
             this.toolStripNarzedzia.SuspendLayout();
             this.panelRysunek.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxRysunek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSzerokosc)).BeginInit();
             this.SuspendLayout();
             // 
             // toolStripNarzedzia
@@ -54,12 +57,9 @@ namespace selleLio
             this.toolStripButtonProstokatPelny,
             this.toolStripButtonWypelnij,
             this.toolStripButtonTekst,
-            this.toolStripTextBoxTekst,
             this.toolStripSeparator1,
             this.toolStripButtonOdwroc,
-            this.toolStripButtonKolor,
-            this.toolStripLabelSzerokosc,
-            this.toolStripComboBoxSzerokosc});
+            this.toolStripButtonKolor});
             this.toolStripNarzedzia.Location = new System.Drawing.Point(0, 0);
             this.toolStripNarzedzia.Name = "toolStripNarzedzia";
             this.toolStripNarzedzia.Size = new System.Drawing.Size(660, 25);
@@ -146,11 +146,6 @@ namespace selleLio
             this.toolStripButtonTekst.Text = "Tekst";
             this.toolStripButtonTekst.Click += new System.EventHandler(this.toolStripButtonNarzedzie_Click);
             // 
-            // toolStripTextBoxTekst
-            // 
-            this.toolStripTextBoxTekst.Name = "toolStripTextBoxTekst";
-            this.toolStripTextBoxTekst.Size = new System.Drawing.Size(120, 25);
-            // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
@@ -175,25 +170,6 @@ namespace selleLio
             this.toolStripButtonKolor.Size = new System.Drawing.Size(60, 22);
             this.toolStripButtonKolor.Text = "czarny";
             this.toolStripButtonKolor.Click += new System.EventHandler(this.toolStripButtonKolor_Click);
-            // 
-            // toolStripLabelSzerokosc
-            // 
-            this.toolStripLabelSzerokosc.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripLabelSzerokosc.Image = global::selleLio.Properties.Resources.line_width_18x18;
-            this.toolStripLabelSzerokosc.Name = "toolStripLabelSzerokosc";
-            this.toolStripLabelSzerokosc.Size = new System.Drawing.Size(18, 22);
-            // 
-            // toolStripComboBoxSzerokosc
-            // 
-            this.toolStripComboBoxSzerokosc.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.toolStripComboBoxSzerokosc.Items.AddRange(new object[] {
-            "1",
-            "2",
-            "3",
-            "4",
-            "5"});
-            this.toolStripComboBoxSzerokosc.Name = "toolStripComboBoxSzerokosc";
-            this.toolStripComboBoxSzerokosc.Size = new System.Drawing.Size(40, 25);
             // 
             // panelRysunek
             // 
@@ -220,10 +196,35 @@ namespace selleLio
             this.pictureBoxRysunek.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBoxRysunek_MouseMove);
             this.pictureBoxRysunek.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxRysunek_MouseUp);
             // 
+            // labelSzerokosc
+            // 
+            this.labelSzerokosc.Image = global::selleLio.Properties.Resources.line_width_18x18;
+            this.labelSzerokosc.Location = new System.Drawing.Point(100, 333);
+            this.labelSzerokosc.Name = "labelSzerokosc";
+            this.labelSzerokosc.Size = new System.Drawing.Size(20, 23);
+            this.labelSzerokosc.TabIndex = 5;
+            // 
+            // numericUpDownSzerokosc
+            // 
+            this.numericUpDownSzerokosc.Location = new System.Drawing.Point(122, 335);
+            this.numericUpDownSzerokosc.Maximum = new decimal(new int[] { 5, 0, 0, 0 });
+            this.numericUpDownSzerokosc.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDownSzerokosc.Name = "numericUpDownSzerokosc";
+            this.numericUpDownSzerokosc.Size = new System.Drawing.Size(40, 20);
+            this.numericUpDownSzerokosc.TabIndex = 6;
+            this.numericUpDownSzerokosc.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // textBoxTekst
+            // 
+            this.textBoxTekst.Location = new System.Drawing.Point(175, 335);
+            this.textBoxTekst.Name = "textBoxTekst";
+            this.textBoxTekst.Size = new System.Drawing.Size(140, 20);
+            this.textBoxTekst.TabIndex = 7;
+            // 
             // labelRozmiar
             // 
             this.labelRozmiar.AutoSize = true;
-            this.labelRozmiar.Location = new System.Drawing.Point(100, 338);
+            this.labelRozmiar.Location = new System.Drawing.Point(330, 338);
             this.labelRozmiar.Name = "labelRozmiar";
             this.labelRozmiar.Size = new System.Drawing.Size(0, 13);
             this.labelRozmiar.TabIndex = 2;
@@ -257,6 +258,9 @@ namespace selleLio
             this.ControlBox = false;
             this.Controls.Add(this.toolStripNarzedzia);
             this.Controls.Add(this.panelRysunek);
+            this.Controls.Add(this.labelSzerokosc);
+            this.Controls.Add(this.numericUpDownSzerokosc);
+            this.Controls.Add(this.textBoxTekst);
             this.Controls.Add(this.labelRozmiar);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
@@ -272,6 +276,7 @@ namespace selleLio
             this.toolStripNarzedzia.PerformLayout();
             this.panelRysunek.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxRysunek)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSzerokosc)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -288,16 +293,17 @@ namespace selleLio
         private System.Windows.Forms.ToolStripButton toolStripButtonProstokatPelny;
         private System.Windows.Forms.ToolStripButton toolStripButtonWypelnij;
         private System.Windows.Forms.ToolStripButton toolStripButtonTekst;
-        private System.Windows.Forms.ToolStripTextBox toolStripTextBoxTekst;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton toolStripButtonOdwroc;
         private System.Windows.Forms.ToolStripButton toolStripButtonKolor;
-        private System.Windows.Forms.ToolStripLabel toolStripLabelSzerokosc;
-        private System.Windows.Forms.ToolStripComboBox toolStripComboBoxSzerokosc;
         private System.Windows.Forms.Panel panelRysunek;
         private System.Windows.Forms.PictureBox pictureBoxRysunek;
+        private System.Windows.Forms.Label labelSzerokosc;
+        private System.Windows.Forms.NumericUpDown numericUpDownSzerokosc;
+        private System.Windows.Forms.TextBox textBoxTekst;
         private System.Windows.Forms.Label labelRozmiar;
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.Button buttonCancel;
+        private System.Windows.Forms.ToolTip toolTipOpis;
     }
 }

@@ -86,18 +86,17 @@ namespace selleLio
             toolStripButtonProstokatPelny.ToolTipText = SharedClass.LanleTia.LangMessages["drawAFilledRectangle"];
             toolStripButtonWypelnij.ToolTipText = SharedClass.LanleTia.LangMessages["fill"];
             toolStripButtonTekst.ToolTipText = SharedClass.LanleTia.LangMessages["insertText"];
-            toolStripTextBoxTekst.ToolTipText = SharedClass.LanleTia.LangMessages["insertText"];
+            toolTipOpis.SetToolTip(textBoxTekst, SharedClass.LanleTia.LangMessages["insertText"]);
             toolStripButtonOdwroc.ToolTipText = SharedClass.LanleTia.LangMessages["invertImage"];
             toolStripButtonKolor.ToolTipText = SharedClass.LanleTia.LangMessages["changeTheColorOfPen"];
-            toolStripLabelSzerokosc.ToolTipText = SharedClass.LanleTia.LangMessages["setTheWidthOfLine"];
-            toolStripComboBoxSzerokosc.ToolTipText = SharedClass.LanleTia.LangMessages["setTheWidthOfLine"];
+            toolTipOpis.SetToolTip(labelSzerokosc, SharedClass.LanleTia.LangMessages["setTheWidthOfLine"]);
+            toolTipOpis.SetToolTip(numericUpDownSzerokosc, SharedClass.LanleTia.LangMessages["setTheWidthOfLine"]);
             labelRozmiar.Text = SharedClass.LanleTia.LangMessages["width"] + ": " + rysunek.Width + "   "
                               + SharedClass.LanleTia.LangMessages["height"] + ": " + rysunek.Height;
             buttonOK.Text = SharedClass.LanleTia.LangMessages["ok"];
             buttonCancel.Text = SharedClass.LanleTia.LangMessages["cancel"];
 
             #endregion
-            toolStripComboBoxSzerokosc.SelectedIndex = 0;
             UstawOpisKoloru();
         }
 
@@ -202,7 +201,7 @@ namespace selleLio
         /// </summary>
         private void RysujKsztalt(Bitmap bmp, NARZEDZIE ksztalt, Point p1, Point p2)
         {
-            int szerokosc = toolStripComboBoxSzerokosc.SelectedIndex + 1;
+            int szerokosc = (int)numericUpDownSzerokosc.Value;
             Rectangle r = Rectangle.FromLTRB(Math.Min(p1.X, p2.X), Math.Min(p1.Y, p2.Y), Math.Max(p1.X, p2.X), Math.Max(p1.Y, p2.Y));
 
             using (Graphics g = Graphics.FromImage(bmp))
@@ -231,12 +230,12 @@ namespace selleLio
                         g.FillRectangle(pedzel, r.X, r.Y, r.Width + 1, r.Height + 1);
                         break;
                     case NARZEDZIE.TEKST:
-                        if (toolStripTextBoxTekst.Text.Length > 0)
+                        if (textBoxTekst.Text.Length > 0)
                         {
                             g.TextRenderingHint = TextRenderingHint.SingleBitPerPixelGridFit;
                             using (Font czcionka = new Font(FontFamily.GenericSansSerif, r.Height + 1, GraphicsUnit.Pixel))
                             {
-                                g.DrawString(toolStripTextBoxTekst.Text, czcionka, pedzel, r.X, r.Y);
+                                g.DrawString(textBoxTekst.Text, czcionka, pedzel, r.X, r.Y);
                             }
                         }
                         break;

@@ -35,7 +35,7 @@ namespace selleLio
             string opis = "";
             for (int i = 0; i < znaczniki.GetLength(0); i++)
             {
-                opis += znaczniki[i, 0] + "\t" + teraz.ToString(znaczniki[i, 1]) + Environment.NewLine;
+                opis += znaczniki[i, 0] + " = " + teraz.ToString(znaczniki[i, 1]) + Environment.NewLine;
             }
             labelZnaczniki.Text = opis;
         }
