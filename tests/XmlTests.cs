@@ -1,7 +1,12 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using SharedClass;
+using selleLio;
 using Xunit;
 
 namespace Tests
@@ -185,6 +190,86 @@ namespace Tests
             new XMLservice().SkanerInsTextXML(ref nazwy, Path.Combine(folder, "Brak.ETX"));
             new XMLservice().SkanerInsTextXML(ref nazwy, folder + Path.DirectorySeparatorChar + new string('\0', 4) + ".ETX");
             Assert.Null(nazwy[3]);
+        }
+
+        [Fact]
+        public void TextInsertedByNameIsFoundAndDrawnThroughTextBitmap()
+        {
+            // Wewnętrzny tekst z grafiką w (1, 2): kolumna 0 ma wiersze 0 i 10, kolumna 1 wiersz 3.
+            STRUKTURA_TEKSTU[] wewn = new STRUKTURA_TEKSTU[1];
+            wewn[0].pdtPOZ = new PODTEKST_POZYCJA { typ_podtekstu = 2, pt_x0 = 1, pt_y0 = 2, pt_dx = 2, pt_dy = 11 };
+            wewn[0].pdtPOZ.PdtGraf = new PODTEKST_GRAF { gen = 0xFE, wys = 11, len = 2, bmp = new byte[] { 0x04, 0x01, 0x00, 0x80 } };
+            ZapiszJakEdytor(new XMLservice(), "file", Path.Combine(folder, "Wewn.ETX"), wewn);
+
+            STRUKTURA_TEKSTU[] t = new STRUKTURA_TEKSTU[2];
+            for (int i = 0; i < t.Length; i++)
+            {
+                t[i].pdtPOZ = new PODTEKST_POZYCJA { typ_podtekstu = 3, pt_dx = 10, pt_dy = 16 };
+                t[i].pdtPOZ.PdtName = new PODTEKST_NAME { gen = 0xFF, name = (i == 0 ? "Wewn" : "Brak").ToCharArray() };
+            }
+            LanleTia.OpenedProjectMode = "file";
+
+            // Jak po zmianie profilu (textEdytor.7.cs): TextBitmap sam czyta folder + nazwa + ".ETX" i rysuje na wzorBMP.
+            LanleTia.wzorBMP = new Bitmap(10, 16);
+            Bitmap bmp = null;
+            new TextBitmap("", ref bmp, 3, 32, folder + Path.DirectorySeparatorChar, default(PODTEKST_POZYCJA), null, null).WyswietlZawartoscPodtekstu(ref bmp, 0, ref t, null, null);
+            Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(1, 2).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(1, 12).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(2, 5).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), LanleTia.wzorBMP.GetPixel(1, 3).ToArgb());
+            Assert.NotEqual(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(9, 15).ToArgb());
+
+            // Brak pliku: przekreślona ramka dx na dy w rogu zamiast treści.
+            LanleTia.wzorBMP = new Bitmap(10, 16);
+            new TextBitmap("", ref bmp, 3, 32, folder + Path.DirectorySeparatorChar, default(PODTEKST_POZYCJA), null, null).WyswietlZawartoscPodtekstu(ref bmp, 1, ref t, null, null);
+            Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(9, 15).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(5, 0).ToArgb());
+        }
+        private static object Pole(textEdytor edytor, string nazwa)
+        {
+            return typeof(textEdytor).GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(edytor);
+        }
+
+        private static void Kliknij(textEdytor edytor, string obsluga)
+        {
+            typeof(textEdytor).GetMethod(obsluga, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(edytor, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void TextInsertedFromAnotherFolderIsSavedBesideTheText()
+        {
+            string inny = Path.Combine(folder, "inny"), zapis = Path.Combine(folder, "zapis");
+            Directory.CreateDirectory(inny);
+            Directory.CreateDirectory(zapis);
+            // Nazwa, której nie ma w folderze roboczym z innych zapisów.
+            string nazwa = "W" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            ZapiszJakEdytor(new XMLservice(), "file", Path.Combine(inny, nazwa + ".ETX"), TekstCzterechRodzajow());
+
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                // Nowy tekst: FormProfil dostaje OK w swojej pętli komunikatów.
+                EventHandler ok = (o, e) =>
+                {
+                    Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (okno != null) okno.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += ok;
+                Kliknij(edytor, "nowyTekstToolStripMenuItemNowyTekst_Click");
+                Application.Idle -= ok;
+
+                // Wstawienie z innego folderu wybranego w drzewie, potem zapis w trzecim.
+                Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                typeof(textEdytor).GetField("pathRestore", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(edytor, LanleTia.LangMessages["pc"] + @"\" + inny);
+                ((ListView)Pole(edytor, "listViewInsText")).Items.Add(nazwa + ".ETX").Selected = true;
+                Kliknij(edytor, "listViewInsText_Click");
+                Assert.Equal(nazwa, new string(((STRUKTURA_TEKSTU[])Pole(edytor, "strText"))[0].pdtPOZ.PdtName.name));
+                typeof(textEdytor).GetField("currentProjectFile", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(edytor, Path.Combine(zapis, "A.ETX"));
+                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+            }
+            File.Delete(Path.Combine(Path.GetTempPath(), "PririMex", nazwa + ".ETX"));
+            Assert.True(File.Exists(Path.Combine(zapis, "A.ETX")));
+            Assert.True(File.Exists(Path.Combine(zapis, nazwa + ".ETX")));
         }
     }
 }

@@ -81,7 +81,7 @@ namespace selleLio
                     // temp work folder is copied there.
                     foreach (string fileWorking in System.IO.Directory.GetFiles(insPathLoc))
                     {
-                        string fileSaveWorking = savePathLoc + fileWorking.Substring(fileWorking.LastIndexOf("\\") + 1);
+                        string fileSaveWorking = savePathLoc + Path.GetFileName(fileWorking);
                         if (fileWorking != fileSaveWorking)
                         {
                             // File.Copy without overwrite throws when the target exists, hence the
