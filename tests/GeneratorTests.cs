@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using SharedClass;
 using Xunit;
@@ -33,19 +34,28 @@ namespace Tests
         [Fact]
         public void TextSubtextIsDrawnFromItsGlyphs()
         {
-            // Generator 1 (7 kropek), odstęp 1 przy 64 kropkach głowicy to 2 kolumny po każdym znaku.
-            int wynik;
-            string obraz = Rysuj(1, 0x11, 0, "IL", 64, out wynik);
+            // Jak edytor po zmianie tekstu: generator 1 (7 kropek), odstęp 1 przy 64 kropkach głowicy
+            // to 2 kolumny po każdym znaku, fdist 1 i bdist 2 to puste kolumny przed i za tekstem.
+            STRUKTURA_TEKSTU[] teksty = new STRUKTURA_TEKSTU[1];
+            teksty[0].pdtPOZ.PdtAscii = new PODTEKST_ASCII { gen = 1, odkr = 0x11, fdist = 1, bdist = 2 };
+            teksty[0].pdtPOZ.PdtAscii.bufor = "IL\0".ToCharArray();
+            Bitmap bmp = null;
 
-            Assert.Equal(0, wynik);
+            TextBitmap textBitmap = new TextBitmap(string.Empty, ref bmp, 3, 64, string.Empty);
+            textBitmap.WyswietlZawartoscPodtekstu(ref bmp, 0, ref teksty);
+
+            Assert.Equal(16, teksty[0].pdtPOZ.pt_dx);
+            Assert.Equal(7, teksty[0].pdtPOZ.pt_dy);
             Assert.Equal(
-                "###...#......|" +
-                ".#....#......|" +
-                ".#....#......|" +
-                ".#....#......|" +
-                ".#....#......|" +
-                "###...####...|" +
-                ".............", obraz);
+                ".###...#........|" +
+                "..#....#........|" +
+                "..#....#........|" +
+                "..#....#........|" +
+                "..#....#........|" +
+                ".###...####.....|" +
+                "................",
+                string.Join("|", Enumerable.Range(0, bmp.Height).Select(y => new string(Enumerable.Range(0, bmp.Width)
+                    .Select(x => bmp.GetPixel(x, y).ToArgb() == Color.Black.ToArgb() ? '#' : '.').ToArray()))));
         }
 
         // Litera L generatora 1: 4 kolumny tuszu i kolumna odstępu, wysokość 7, najszerszy znak ma 6 kolumn.
