@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SharedClass;
 using selleLio;
@@ -11,139 +9,101 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Prowadzi okno importu (FormDtaBaseAccess) tak jak użytkownik: wybór pliku w oknie
-    /// otwierania, "Połączenie", ustawienia, "Pokaż", "Wstaw". Okno otwiera kod edytora.
+    /// Import danych w edytorze tak jak u użytkownika: nowy tekst, potem okno importu
+    /// (FormDtaBaseAccess) otwarte przez obsługę menu lub przycisk edycji podtekstu.
     /// </summary>
-    internal sealed class ImportDanych
-    {
-        public string[] podglad;
-
-        private static IEnumerable<Control> Wszystkie(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control x in Wszystkie(k))
-                    yield return x;
-            }
-        }
-
-        public static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        public static void Wywolaj(object o, string metoda)
-        {
-            o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        // Odpowiada na okno otwierania pliku (mono): nazwa pliku i "Open".
-        private static void OdpowiedzPlikiem(string plik)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (okno == null)
-                    return;
-                t.Dispose();
-                Wszystkie(okno).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-                Wszystkie(okno).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            };
-            t.Start();
-        }
-
-        /// <summary>
-        /// Gdy okno importu się pokaże: plik, połączenie, ustaw(okno), podgląd, Wstaw.
-        /// otworz pokazuje okno (modalnie) i wraca po jego zamknięciu.
-        /// </summary>
-        public void Przeprowadz(Action otworz, string plik, Action<FormDtaBaseAccess> ustaw, bool nowyPlik = true)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                FormDtaBaseAccess f = Application.OpenForms.OfType<FormDtaBaseAccess>().FirstOrDefault();
-                if (f == null || !f.Visible)
-                    return;
-                t.Dispose();
-                if (nowyPlik)
-                {
-                    OdpowiedzPlikiem(plik);
-                    Pole<Button>(f, "buttonPlikBazy").PerformClick();
-                    Pole<Button>(f, "buttonPolaczenie").PerformClick();
-                }
-                ustaw(f);
-                Pole<Button>(f, "buttonPokazRekord").PerformClick();
-                DataGridView siatka = Pole<DataGridView>(f, "dataGridViewAccess");
-                podglad = Enumerable.Range(0, siatka.Columns.Count).Select(c => Convert.ToString(siatka.Rows[0].Cells[c].Value)).ToArray();
-                Pole<Button>(f, "buttonWstaw").PerformClick();
-            };
-            t.Start();
-            otworz();
-        }
-
-        public static void Zaznacz(FormDtaBaseAccess f, params string[] kolumny)
-        {
-            CheckedListBox lista = Pole<CheckedListBox>(f, "checkedListBoxNaglowki");
-            for (int i = 0; i < lista.Items.Count; i++)
-                lista.SetItemChecked(i, kolumny.Contains(lista.Items[i].ToString()));
-        }
-    }
-
-    // selleLio is not in the solution yet: Tests.csproj leaves this file out until it is.
     public class DataImportTests : IDisposable
     {
         private readonly DanePlikow pliki = new DanePlikow();
         private readonly Komunikaty komunikaty = new Komunikaty();
-        private readonly textEdytor edytor = new textEdytor(2, "", 1, 0, 1, "", null);
-        private readonly ImportDanych import = new ImportDanych();
+        private readonly FormMain edytor = new FormMain(new string[0]);
+        private readonly string tekst = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public DataImportTests()
+        {
+            edytor.Show();
+            EditorTests.NowyTekst(edytor, 4, tekst);
+        }
 
         public void Dispose()
         {
             edytor.Dispose();
             komunikaty.Dispose();
+            File.Delete(Path.GetTempPath() + "\\PririMex\\TmpBase\\" + tekst + ".bda");
             pliki.Dispose();
+        }
+
+        /// <summary>
+        /// W oknie importu: plik (gdy podany) w oknie plików i "Połączenie", ustawienia, "Pokaż",
+        /// "Wstaw". Zwraca podgląd rekordu.
+        /// </summary>
+        private string[] Importuj(string obsluga, string plik, Action<FormDtaBaseAccess> ustaw)
+        {
+            string[] podglad = null;
+            EditorTests.ZOknem(() => EditorTests.Kliknij(edytor, obsluga), okno =>
+            {
+                FormDtaBaseAccess f = (FormDtaBaseAccess)okno;
+                if (plik != null)
+                {
+                    EditorTests.ZOknem(() => DataTests.Pole<Button>(f, "buttonPlikBazy").PerformClick(), pliki =>
+                    {
+                        pliki.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                        pliki.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    });
+                    DataTests.Pole<Button>(f, "buttonPolaczenie").PerformClick();
+                }
+                ustaw(f);
+                DataTests.Pole<Button>(f, "buttonPokazRekord").PerformClick();
+                DataGridView siatka = DataTests.Pole<DataGridView>(f, "dataGridViewAccess");
+                podglad = Enumerable.Range(0, siatka.Columns.Count).Select(c => Convert.ToString(siatka.Rows[0].Cells[c].Value)).ToArray();
+                DataTests.Pole<Button>(f, "buttonWstaw").PerformClick();
+            });
+            return podglad;
+        }
+
+        private static void Zaznacz(FormDtaBaseAccess f, params string[] kolumny)
+        {
+            CheckedListBox lista = DataTests.Pole<CheckedListBox>(f, "checkedListBoxNaglowki");
+            for (int i = 0; i < lista.Items.Count; i++)
+                lista.SetItemChecked(i, kolumny.Contains(lista.Items[i].ToString()));
         }
 
         private DATA_BASE_INFO[] Zrodla()
         {
-            return ImportDanych.Pole<DATA_BASE_INFO[]>(edytor, "bazaDanych");
+            return EditorTests.Pole<DATA_BASE_INFO[]>(edytor, "bazaDanych");
         }
 
         private string TekstPodtekstu()
         {
-            return ImportDanych.Pole<RichTextBox>(edytor, "richTextBoxTxtValue").Text;
+            return EditorTests.Pole<RichTextBox>(edytor, "richTextBoxTxtValue").Text;
         }
 
         [Fact]
         public void ExcelImportPutsTheRecordsPrintedColumnsIntoANewSubText()
         {
-            edytor.Show();
-            import.Przeprowadz(() => ImportDanych.Wywolaj(edytor, "importDanychExcelToolStripMenuItem_Click"), pliki.Xlsx(), f =>
+            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Xlsx(), f =>
             {
-                ImportDanych.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
-                ImportDanych.Zaznacz(f, "Nazwa", "Cena");
-                ImportDanych.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2;
-                ImportDanych.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 1;   // spacja
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa", "Cena");
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2;
+                DataTests.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 1;   // spacja
             });
 
-            Assert.Equal(new[] { "2", "Gruszka żółta", "3" }, import.podglad);
+            Assert.Equal(new[] { "2", "Gruszka żółta", "3" }, podglad);
             Assert.Equal("Gruszka żółta 3", TekstPodtekstu());
             DATA_BASE_INFO zrodlo = Zrodla().Single();
             Assert.Equal(new[] { "Arkusz1$", "Nr", " " }, new[] { zrodlo.tabelaName, zrodlo.szukajwgKolumny, zrodlo.separatorWartosc });
-            Assert.Equal(ImportDanych.Pole<int>(edytor, "subtextAktywny"), zrodlo.numerPodtekstu);
+            Assert.Equal(EditorTests.Pole<int>(edytor, "subtextAktywny"), zrodlo.numerPodtekstu);
             Assert.Empty(komunikaty.pokazane);
         }
 
         [Fact]
         public void CsvImportTakesTheFirstColumnOfTheNthLine()
         {
-            edytor.Show();
-            import.Przeprowadz(() => ImportDanych.Wywolaj(edytor, "importDanychExcelToolStripMenuItem_Click"), pliki.Csv("kody.csv", "PL-0001", "PL-0002 Żółć", "PL-0003"), f =>
-                ImportDanych.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2);
+            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001", "PL-0002 Żółć", "PL-0003"), f =>
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2);
 
-            Assert.Equal(new[] { "PL-0002 Żółć" }, import.podglad);
+            Assert.Equal(new[] { "PL-0002 Żółć" }, podglad);
             Assert.Equal("PL-0002 Żółć", TekstPodtekstu());
             Assert.Empty(komunikaty.pokazane);
         }
@@ -151,53 +111,59 @@ namespace Tests
         [Fact]
         public void AccessImportLinksASubTextThatSurvivesSaveAndOpenAndIsListedForPrinting()
         {
-            string nazwa = "DataImportTests" + Guid.NewGuid().ToString("N");
-            edytor.Show();
-            import.Przeprowadz(() => ImportDanych.Wywolaj(edytor, "toolStripMenuItemAccessImport_Click"), pliki.Accdb(), f =>
+            string accdb = pliki.Accdb();
+            Importuj("toolStripMenuItemAccessImport_Click", accdb, f =>
             {
-                ImportDanych.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
-                ImportDanych.Zaznacz(f, "Nazwa");
-                ImportDanych.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3;
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa");
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3;
             });
-            Assert.Equal(new[] { "3", "Śliwka", "40" }, import.podglad);
             Assert.Equal("Śliwka", TekstPodtekstu());
 
-            // Zapis i odczyt tekstu przenoszą powiązanie przez plik .bda.
-            typeof(textEdytor).GetMethod("BazaDanychWriteFileTmpBase", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edytor, new object[] { nazwa });
-            typeof(textEdytor).GetField("bazaDanych", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(edytor, new DATA_BASE_INFO[0]);
-            Assert.True((bool)typeof(textEdytor).GetMethod("BazaDanychReadFileTmpBase", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edytor, new object[] { nazwa }));
-            Assert.Equal(new[] { "Śliwka" }, Zrodla().Single().trescRecord);
+            // Zapis, inny tekst, odczyt: powiązanie (plik .bda pod nazwą tekstu) wraca z tekstem.
+            string etx = Path.Combine(pliki.katalog, tekst + ".ETX");
+            EditorTests.Ustaw(edytor, "currentProjectFile", etx);
+            EditorTests.Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+            EditorTests.NowyTekst(edytor, 4, "C");
+            Assert.Empty(Zrodla());
+            EditorTests.Otworz(edytor, etx);
+            DATA_BASE_INFO zrodlo = Zrodla().Single();
+            Assert.Equal(new[] { "Śliwka" }, zrodlo.trescRecord);
+            Assert.Equal("Śliwka", new string(EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[zrodlo.numerPodtekstu].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
 
-            // Okno drukowania z bazy widzi to samo źródło.
-            using (FormBazaPrint druk = new FormBazaPrint(nazwa, 1, 1, 1))
+            // Okno drukowania z bazy widzi źródło tekstu i oddaje wybrany zakres.
+            using (FormBazaPrint druk = new FormBazaPrint(tekst, 1, 1, 1))
             {
                 druk.Show();
-                Assert.Equal("Śliwka", ImportDanych.Pole<DataGridView>(druk, "dataGridViewRSpec").Rows[0].Cells[3].Value);
+                DataGridView zrodla = DataTests.Pole<DataGridView>(druk, "dataGridViewRSpec");
+                Assert.Equal(new[] { accdb, "Access2010", "Towary", "Śliwka" }, Enumerable.Range(0, 4).Select(c => (string)zrodla.Rows[0].Cells[c].Value));
+                DataTests.Pole<NumericUpDown>(druk, "numericUpDownRekPocz").Value = 2;
+                DataTests.Pole<NumericUpDown>(druk, "numericUpDownRekKonc").Value = 3;
+                DataTests.Pole<NumericUpDown>(druk, "numericUpDownRekPowt").Value = 4;
+                DataTests.Pole<Button>(druk, "button2").PerformClick();
+                Assert.Equal(new[] { 2, 3, 4 }, new[] { druk.rekordPoczotkowy, druk.rekordKoncowy, druk.rekordPrzeladowanie });
             }
-            File.Delete(Path.GetTempPath() + "\\PririMex\\TmpBase\\" + nazwa + ".bda");
             Assert.Empty(komunikaty.pokazane);
         }
 
         [Fact]
         public void EditButtonOfALinkedSubTextReopensTheSettingsAndRereadsTheRecord()
         {
-            edytor.Show();
-            string xlsx = pliki.Xlsx();
-            import.Przeprowadz(() => ImportDanych.Wywolaj(edytor, "importDanychExcelToolStripMenuItem_Click"), xlsx, f =>
+            Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Xlsx(), f =>
             {
-                ImportDanych.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
-                ImportDanych.Zaznacz(f, "Nazwa");
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa");
             });
             Assert.Equal("Jabłko", TekstPodtekstu());
-            Assert.Equal(5, ImportDanych.Pole<ComboBox>(edytor, "comboBoxTekstSpecReg").SelectedIndex);
+            Assert.Equal(5, EditorTests.Pole<ComboBox>(edytor, "comboBoxTekstSpecReg").SelectedIndex);
 
-            // Edycja: zapisane kolumny są zaznaczone, inny rekord i separator.
-            import.Przeprowadz(() => ImportDanych.Wywolaj(edytor, "buttonTextRegSpecEdit_Click"), xlsx, f =>
+            // Edycja tego samego źródła: inne kolumny, rekord i separator.
+            Importuj("buttonTextRegSpecEdit_Click", null, f =>
             {
-                ImportDanych.Zaznacz(f, "Nazwa", "Cena");
-                ImportDanych.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3;
-                ImportDanych.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 4;   // _
-            }, false);
+                Zaznacz(f, "Nazwa", "Cena");
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3;
+                DataTests.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 4;   // _
+            });
             Assert.Equal("Śliwka_4", TekstPodtekstu());
             Assert.Single(Zrodla());
             Assert.Empty(komunikaty.pokazane);

@@ -143,7 +143,7 @@ namespace Tests
                 new BinaryFormatter().Serialize(s, zrodla);
         }
 
-        private static T Pole<T>(object o, string nazwa)
+        internal static T Pole<T>(object o, string nazwa)
         {
             return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
@@ -158,7 +158,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PrintDialogListsTheTextsSourcesAndReturnsTheChosenRange()
+        public void EachListedSourceShowsOnlyItsOwnData()
         {
             DATA_BASE_INFO xlsx = Zrodlo(pliki.Xlsx(), "Excel", "Arkusz1$", true, "Nazwa");
             xlsx.trescRecord = new[] { "Jabłko" };
@@ -171,16 +171,8 @@ namespace Tests
             {
                 f.Show();
                 DataGridView zrodla = Pole<DataGridView>(f, "dataGridViewRSpec");
-                string[] Wiersz(int n) => Enumerable.Range(0, 4).Select(c => (string)zrodla.Rows[n].Cells[c].Value).ToArray();
-                Assert.Equal(new[] { xlsx.fileName, "Excel", "Arkusz1$", "Jabłko" }, Wiersz(0));
-                // Każdy wiersz ma tylko dane swojego źródła.
-                Assert.Equal(new[] { accdb.fileName, "Access2010", "Towary", "Gruszka żółta3" }, Wiersz(1));
-
-                Pole<NumericUpDown>(f, "numericUpDownRekPocz").Value = 2;
-                Pole<NumericUpDown>(f, "numericUpDownRekKonc").Value = 3;
-                Pole<NumericUpDown>(f, "numericUpDownRekPowt").Value = 4;
-                Pole<Button>(f, "button2").PerformClick();
-                Assert.Equal(new[] { 2, 3, 4 }, new[] { f.rekordPoczotkowy, f.rekordKoncowy, f.rekordPrzeladowanie });
+                // Drugi wiersz nie przejmuje danych pierwszego.
+                Assert.Equal(new[] { accdb.fileName, "Access2010", "Towary", "Gruszka żółta3" }, Enumerable.Range(0, 4).Select(c => (string)zrodla.Rows[1].Cells[c].Value));
                 Assert.Empty(komunikaty.pokazane);
             }
         }

@@ -14,29 +14,30 @@ namespace Tests
     {
         private const BindingFlags Skladowe = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        private static T Pole<T>(textEdytor edytor, string nazwa)
+        internal static T Pole<T>(textEdytor edytor, string nazwa)
         {
             return (T)typeof(textEdytor).GetField(nazwa, Skladowe).GetValue(edytor);
         }
 
-        private static void Ustaw(textEdytor edytor, string nazwa, object wartosc)
+        internal static void Ustaw(textEdytor edytor, string nazwa, object wartosc)
         {
             typeof(textEdytor).GetField(nazwa, Skladowe).SetValue(edytor, wartosc);
         }
 
         // Obsługa zdarzenia tak, jak woła ją kontrolka.
-        private static void Kliknij(textEdytor edytor, string obsluga, object nadawca = null, EventArgs e = null)
+        internal static void Kliknij(textEdytor edytor, string obsluga, object nadawca = null, EventArgs e = null)
         {
             typeof(textEdytor).GetMethod(obsluga, Skladowe).Invoke(edytor, new object[] { nadawca, e ?? EventArgs.Empty });
         }
 
-        // Okno modalne otwarte przez akcję dostaje odpowiedź w swojej pętli komunikatów.
-        private static void ZOknem(Action akcja, Action<Form> odpowiedz)
+        // Okno modalne otwarte przez akcję (ostatnie, gdy okno otwiera okno) dostaje odpowiedź
+        // w swojej pętli komunikatów.
+        internal static void ZOknem(Action akcja, Action<Form> odpowiedz)
         {
             EventHandler czekaj = null;
             czekaj = (s, e) =>
             {
-                Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 if (okno == null) return;
                 Application.Idle -= czekaj;
                 odpowiedz(okno);
@@ -47,7 +48,7 @@ namespace Tests
         }
 
         // Nowy tekst przez menu: profil i nazwa wpisane w FormProfil, potem OK.
-        private static void NowyTekst(textEdytor edytor, int profil, string nazwa)
+        internal static void NowyTekst(textEdytor edytor, int profil, string nazwa)
         {
             ZOknem(() => Kliknij(edytor, "nowyTekstToolStripMenuItemNowyTekst_Click"), okno =>
             {
@@ -60,7 +61,7 @@ namespace Tests
         }
 
         // Okno plików mono: nazwa w polu "File name", potem przycisk Open.
-        private static void Otworz(textEdytor edytor, string plik)
+        internal static void Otworz(textEdytor edytor, string plik)
         {
             ZOknem(() => Kliknij(edytor, "wczytajTekstToolStripMenuItem_Click"), okno =>
             {
