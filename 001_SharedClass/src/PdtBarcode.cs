@@ -71,18 +71,21 @@ namespace SharedClass
             bool inwersja = (PdtBar.mult & 0x20) != 0;
             bool dwuwymiarowy = PdtBar.gen - GEN_BARKOD >= 5;
             int dl_kodu = kod.Width * krotnosc;
-            int dlugosc = ObliczDlugoscPodtekstu(ref wzor, PdtBar, local_ppoz);
-            int x_kodu = (dlugosc - dl_kodu) / 2;
 
             int wys_kresek = Math.Min((int)PdtBar.wys, LanleTia.MAX_WYS_RZADKA);
             PdtTekst tekst = new PdtTekst(typ_drukarki, nowy_tekst_liczba_kropek, gen_bar);
             PODTEKST_ASCII podpis = Podpis(PdtBar);
             int wys_podpisu = 0;
+            int dl_podpisu = 0;
             if (podpis != null)
             {
                 wys_podpisu = tekst.ObliczWysokoscPodtekstu(podpis);
+                dl_podpisu = tekst.ObliczDlugoscPodtekstu(podpis, local_ppoz);
                 wys_kresek -= wys_podpisu + 1;   // jeden pusty wiersz nad podpisem
             }
+            // Szerokość jak w ObliczDlugoscPodtekstu.
+            int dlugosc = Math.Max(dl_kodu, dl_podpisu);
+            int x_kodu = (dlugosc - dl_kodu) / 2;
 
             for (int x = 0; x < dl_kodu && x_kodu + x < wzor.Length; x++)
             {
@@ -101,7 +104,6 @@ namespace SharedClass
 
             if (podpis != null)
             {
-                int dl_podpisu = tekst.ObliczDlugoscPodtekstu(podpis, local_ppoz);
                 PTR_PDT_WZOR[] wzor_podpisu = new PTR_PDT_WZOR[dl_podpisu];
                 for (int i = 0; i < dl_podpisu; i++) wzor_podpisu[i] = new PTR_PDT_WZOR(0);
                 PODTEKST_POZYCJA poz_podpisu = new PODTEKST_POZYCJA();
