@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using SharedClass;
@@ -23,11 +22,6 @@ namespace Tests
             foreach (string klucz in new[] { "ok", "cancel", "yes", "no", "name", "printerType", "printingParameters" })
                 if (!LanleTia.LangMessages.ContainsKey(klucz))
                     LanleTia.LangMessages[klucz] = klucz;
-        }
-
-        private static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         [Fact]
@@ -64,9 +58,9 @@ namespace Tests
                 Assert.Equal(new byte[] { 1, 2, 3, 0 }, blok.Take(4).ToArray());
 
                 okno.Show();
-                Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 200;
-                Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[0].Value = 9;
-                Pole<Button>(okno, "buttonOK").PerformClick();
+                DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 200;
+                DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[0].Value = 9;
+                DataTests.Pole<Button>(okno, "buttonOK").PerformClick();
                 Assert.Equal(DialogResult.OK, okno.DialogResult);
                 Assert.Equal(new byte[] { 9, 2, 3, 0, 0, 200 }, blok.Take(6).ToArray());
             }
@@ -77,9 +71,9 @@ namespace Tests
                 // Blok 32 bajtów zostaje tą samą tablicą; Cancel nie zmienia w niej nic.
                 Assert.Same(zapisany, blok);
                 okno.Show();
-                Assert.Equal(200, Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value);
-                Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 7;
-                Pole<Button>(okno, "buttonCancel").PerformClick();
+                Assert.Equal(200, DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value);
+                DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 7;
+                DataTests.Pole<Button>(okno, "buttonCancel").PerformClick();
                 Assert.Equal(200, blok[5]);
             }
         }

@@ -23,11 +23,6 @@ namespace Tests
             typeof(textEdytor).GetMethod("WersjaJezykowaDefault", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edytor, null);
         }
 
-        private static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         private static void Mysz(FormPaint okno, string zdarzenie, int x, int y)
         {
             // Środek kropki (x, y) na ekranie, przy 8 pikselach na kropkę.
@@ -58,10 +53,10 @@ namespace Tests
             using (FormProfil okno = new FormProfil(4, 8))
             {
                 okno.Show();
-                TextBox nazwa = Pole<TextBox>(okno, "textBoxName");
-                Button ok = Pole<Button>(okno, "buttonOK");
+                TextBox nazwa = DataTests.Pole<TextBox>(okno, "textBoxName");
+                Button ok = DataTests.Pole<Button>(okno, "buttonOK");
                 Assert.Equal(8, nazwa.MaxLength);
-                Assert.Equal(3, Pole<ComboBox>(okno, "comboBoxProfil").SelectedIndex);
+                Assert.Equal(3, DataTests.Pole<ComboBox>(okno, "comboBoxProfil").SelectedIndex);
 
                 nazwa.Text = "   ";
                 Assert.False(ok.Enabled);
@@ -69,7 +64,7 @@ namespace Tests
                 Assert.Equal("", okno.textName);
 
                 nazwa.Text = " LOGO1 ";
-                Pole<ComboBox>(okno, "comboBoxProfil").SelectedIndex = 2;
+                DataTests.Pole<ComboBox>(okno, "comboBoxProfil").SelectedIndex = 2;
                 ok.PerformClick();
                 Assert.Equal(DialogResult.OK, okno.DialogResult);
                 Assert.Equal("LOGO1", okno.textName);
@@ -83,22 +78,22 @@ namespace Tests
             using (FormRSpecVarField okno = new FormRSpecVarField("LOT", "A"))
             {
                 okno.Show();
-                TextBox nazwa = Pole<TextBox>(okno, "textBoxVFName");
-                TextBox tresc = Pole<TextBox>(okno, "textBoxVFDefCont");
-                Button ok = Pole<Button>(okno, "buttonOK");
+                TextBox nazwa = DataTests.Pole<TextBox>(okno, "textBoxVFName");
+                TextBox tresc = DataTests.Pole<TextBox>(okno, "textBoxVFDefCont");
+                Button ok = DataTests.Pole<Button>(okno, "buttonOK");
                 Assert.Equal("LOT", nazwa.Text);
                 Assert.Equal("A", tresc.Text);
 
                 nazwa.Text = new string('N', 20);
                 tresc.Text = new string('T', 8);
                 Assert.False(ok.Enabled);
-                Assert.Equal(LanleTia.LangMessages["CTX358"], Pole<Label>(okno, "labelKomunikat").Text);
+                Assert.Equal(LanleTia.LangMessages["CTX358"], DataTests.Pole<Label>(okno, "labelKomunikat").Text);
                 ok.PerformClick();
                 Assert.Equal("LOT", okno.VFNameLocal);
 
                 tresc.Text = new string('T', 7);
                 Assert.True(ok.Enabled);
-                Assert.Equal("", Pole<Label>(okno, "labelKomunikat").Text);
+                Assert.Equal("", DataTests.Pole<Label>(okno, "labelKomunikat").Text);
                 ok.PerformClick();
                 Assert.Equal(new string('N', 20), okno.VFNameLocal);
                 Assert.Equal(new string('T', 7), okno.VFDefContLocal);
@@ -112,9 +107,9 @@ namespace Tests
             using (FormPaint okno = new FormPaint(16, 40, null))
             {
                 okno.Show();
-                Pole<ToolStripButton>(okno, "toolStripButtonProstokatPelny").PerformClick();
+                DataTests.Pole<ToolStripButton>(okno, "toolStripButtonProstokatPelny").PerformClick();
                 Przeciagnij(okno, 5, 6, 2, 3);
-                Pole<Button>(okno, "buttonOK").PerformClick();
+                DataTests.Pole<Button>(okno, "buttonOK").PerformClick();
 
                 Bitmap wynik = okno.targetBMPLoc;
                 Assert.Equal(new[] { 16, 40, 16, 40 }, new[] { okno.grafikaEditorHeightLoc, okno.grafikaEditorWidthLoc, wynik.Height, wynik.Width });
@@ -135,21 +130,21 @@ namespace Tests
             using (FormPaint okno = new FormPaint(10, 12, grafika))
             {
                 okno.Show();
-                Pole<ToolStripButton>(okno, "toolStripButtonProstokat").PerformClick();
+                DataTests.Pole<ToolStripButton>(okno, "toolStripButtonProstokat").PerformClick();
                 Przeciagnij(okno, 1, 1, 6, 6);
-                Pole<ToolStripButton>(okno, "toolStripButtonWypelnij").PerformClick();
+                DataTests.Pole<ToolStripButton>(okno, "toolStripButtonWypelnij").PerformClick();
                 Mysz(okno, "MouseDown", 3, 3);
                 Mysz(okno, "MouseUp", 3, 3);
 
-                Bitmap rysunek = Pole<Bitmap>(okno, "rysunek");
+                Bitmap rysunek = DataTests.Pole<Bitmap>(okno, "rysunek");
                 Assert.True(Czarna(rysunek, 3, 3) && Czarna(rysunek, 2, 5) && Czarna(rysunek, 6, 1));
                 Assert.False(Czarna(rysunek, 0, 0) || Czarna(rysunek, 7, 3) || Czarna(rysunek, 3, 7));
 
                 // Odwrócenie zamienia kropki.
-                Pole<ToolStripButton>(okno, "toolStripButtonOdwroc").PerformClick();
+                DataTests.Pole<ToolStripButton>(okno, "toolStripButtonOdwroc").PerformClick();
                 Assert.True(Czarna(rysunek, 0, 0) && !Czarna(rysunek, 3, 3));
 
-                Pole<Button>(okno, "buttonCancel").PerformClick();
+                DataTests.Pole<Button>(okno, "buttonCancel").PerformClick();
                 Assert.Same(grafika, okno.targetBMPLoc);
             }
             Assert.False(Czarna(grafika, 3, 3) || Czarna(grafika, 1, 1));
@@ -163,7 +158,7 @@ namespace Tests
                 okno.Show();
                 okno.Hide();
                 okno.Show();
-                Assert.Equal(LanleTia.LangMessages["pleaseWait"], Pole<Label>(okno, "labelPleaseWait").Text);
+                Assert.Equal(LanleTia.LangMessages["pleaseWait"], DataTests.Pole<Label>(okno, "labelPleaseWait").Text);
 
                 // Close jak Alt+F4: okno tylko się chowa i nadaje się do następnego Show.
                 okno.Close();

@@ -26,7 +26,7 @@ namespace Tests
         }
 
         // Rząd r kolumny to bit 127-r.
-        private static bool Kropka(PTR_PDT_WZOR kolumna, int wiersz)
+        internal static bool Kropka(PTR_PDT_WZOR kolumna, int wiersz)
         {
             return wiersz < 64 ? (kolumna.rzadek[0] >> (63 - wiersz) & 1) != 0 : (kolumna.rzadek[1] >> (127 - wiersz) & 1) != 0;
         }

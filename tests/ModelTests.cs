@@ -5,16 +5,6 @@ namespace Tests
 {
     public class ModelTests
     {
-        // Rząd r kolumny to bit 127-r; rzadek[0] trzyma bity 127..64.
-        private static bool Kropka(PTR_PDT_WZOR kolumna, int wiersz)
-        {
-            PTR_PDT_WZOR maska = new PTR_PDT_WZOR(0);
-            funk_uni f = new funk_uni();
-            f.RzadekUstawBitMsb(ref maska);
-            f.RzadekRight(ref maska, wiersz);
-            return f.RzadekSprawdzMaska(ref kolumna, ref maska);
-        }
-
         [Fact]
         public void GraphicBytesBecomeDotColumnsTopRowFirst()
         {
@@ -26,13 +16,13 @@ namespace Tests
 
             Assert.Equal(0, new PdtGrafika(1, 16).UtworzWzorPodtekstu(ref kolumny, graf, default(PODTEKST_POZYCJA)));
 
-            Assert.True(Kropka(kolumny[0], 0));
-            Assert.True(Kropka(kolumny[0], 10));
-            Assert.False(Kropka(kolumny[0], 1));
-            Assert.False(Kropka(kolumny[0], 11));
-            Assert.True(Kropka(kolumny[1], 3));
+            Assert.True(GeneratorTests.Kropka(kolumny[0], 0));
+            Assert.True(GeneratorTests.Kropka(kolumny[0], 10));
+            Assert.False(GeneratorTests.Kropka(kolumny[0], 1));
+            Assert.False(GeneratorTests.Kropka(kolumny[0], 11));
+            Assert.True(GeneratorTests.Kropka(kolumny[1], 3));
             for (int r = 0; r < 128; r++)
-                if (r != 3) Assert.False(Kropka(kolumny[1], r));
+                if (r != 3) Assert.False(GeneratorTests.Kropka(kolumny[1], r));
 
             // Z powrotem: przesunięcie o 128-16 daje bajty kolumny w porządku pliku.
             funk_uni f = new funk_uni();

@@ -225,16 +225,6 @@ namespace Tests
             Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(9, 15).ToArgb());
             Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(5, 0).ToArgb());
         }
-        private static object Pole(textEdytor edytor, string nazwa)
-        {
-            return typeof(textEdytor).GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(edytor);
-        }
-
-        private static void Kliknij(textEdytor edytor, string obsluga)
-        {
-            typeof(textEdytor).GetMethod(obsluga, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(edytor, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void TextInsertedFromAnotherFolderIsSavedBesideTheText()
         {
@@ -255,17 +245,17 @@ namespace Tests
                     if (okno != null) okno.DialogResult = DialogResult.OK;
                 };
                 Application.Idle += ok;
-                Kliknij(edytor, "nowyTekstToolStripMenuItemNowyTekst_Click");
+                EditorTests.Kliknij(edytor, "nowyTekstToolStripMenuItemNowyTekst_Click");
                 Application.Idle -= ok;
 
                 // Wstawienie z innego folderu wybranego w drzewie, potem zapis w trzecim.
-                Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                EditorTests.Kliknij(edytor, "toolStripButtonNewInsText_Click");
                 typeof(textEdytor).GetField("pathRestore", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(edytor, LanleTia.LangMessages["pc"] + @"\" + inny);
-                ((ListView)Pole(edytor, "listViewInsText")).Items.Add(nazwa + ".ETX").Selected = true;
-                Kliknij(edytor, "listViewInsText_Click");
-                Assert.Equal(nazwa, new string(((STRUKTURA_TEKSTU[])Pole(edytor, "strText"))[0].pdtPOZ.PdtName.name));
+                ((ListView)EditorTests.Pole<object>(edytor, "listViewInsText")).Items.Add(nazwa + ".ETX").Selected = true;
+                EditorTests.Kliknij(edytor, "listViewInsText_Click");
+                Assert.Equal(nazwa, new string(((STRUKTURA_TEKSTU[])EditorTests.Pole<object>(edytor, "strText"))[0].pdtPOZ.PdtName.name));
                 typeof(textEdytor).GetField("currentProjectFile", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(edytor, Path.Combine(zapis, "A.ETX"));
-                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                EditorTests.Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
             }
             File.Delete(Path.Combine(Path.GetTempPath(), "PririMex", nazwa + ".ETX"));
             Assert.True(File.Exists(Path.Combine(zapis, "A.ETX")));
