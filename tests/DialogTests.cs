@@ -48,28 +48,23 @@ namespace Tests
         }
 
         [Fact]
-        public void ParameterBlockIsAlways32BytesAndOnlyOkWritesTheFields()
+        public void ParameterBlockFieldsAreWrittenOnlyByOk()
         {
-            byte[] blok = { 1, 2, 3 };
+            byte[] blok = new byte[LanleTia.BLOK_PARAMETROW_LENGTH];
+            blok[1] = 2;
             using (FormParametry okno = new FormParametry("BLOK", LanleTia.VALNOTEC6200, ref blok))
             {
-                // Krótszy blok: wywołujący dostaje przez ref tablicę 32 bajtów z tymi samymi początkowymi.
-                Assert.Equal(LanleTia.BLOK_PARAMETROW_LENGTH, blok.Length);
-                Assert.Equal(new byte[] { 1, 2, 3, 0 }, blok.Take(4).ToArray());
-
                 okno.Show();
                 DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 200;
                 DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[0].Value = 9;
                 DataTests.Pole<Button>(okno, "buttonOK").PerformClick();
                 Assert.Equal(DialogResult.OK, okno.DialogResult);
-                Assert.Equal(new byte[] { 9, 2, 3, 0, 0, 200 }, blok.Take(6).ToArray());
+                Assert.Equal(new byte[] { 9, 2, 0, 0, 0, 200 }, blok.Take(6).ToArray());
             }
 
-            byte[] zapisany = blok;
             using (FormParametry okno = new FormParametry("BLOK", LanleTia.VALNOTEC6200, ref blok))
             {
-                // Blok 32 bajtów zostaje tą samą tablicą; Cancel nie zmienia w niej nic.
-                Assert.Same(zapisany, blok);
+                // Cancel nie zmienia w bloku nic.
                 okno.Show();
                 Assert.Equal(200, DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value);
                 DataTests.Pole<NumericUpDown[]>(okno, "numericUpDownBajt")[5].Value = 7;

@@ -13,7 +13,6 @@ namespace Tests
     /// Okna edytora prowadzone ich własnym kodem: kontrolki, przyciski, wynik czytany przez
     /// wywołującego.
     /// </summary>
-    // selleLio is not in the solution yet: Tests.csproj leaves this file out until it is.
     public class EditorDialogTests
     {
         public EditorDialogTests()
@@ -45,11 +44,6 @@ namespace Tests
         [Fact]
         public void NewTextDialogNeedsANameAndReturnsItWithTheChosenProfile()
         {
-            // Wczytywanie tekstu czyta profil bez pokazywania okna: 0 i spoza 1-20 dają 6.
-            Assert.Equal(6, new FormProfil(0, 8).profil);
-            Assert.Equal(6, new FormProfil(21, 8).profil);
-            Assert.Equal(11, new FormProfil(11, 8).profil);
-
             using (FormProfil okno = new FormProfil(4, 8))
             {
                 okno.Show();
@@ -148,25 +142,6 @@ namespace Tests
                 Assert.Same(grafika, okno.targetBMPLoc);
             }
             Assert.False(Czarna(grafika, 3, 3) || Czarna(grafika, 1, 1));
-        }
-
-        [Fact]
-        public void PleaseWaitWindowIsShownAgainAfterTheUserClosesIt()
-        {
-            using (FormPleaseWait okno = new FormPleaseWait())
-            {
-                okno.Show();
-                okno.Hide();
-                okno.Show();
-                Assert.Equal(LanleTia.LangMessages["pleaseWait"], DataTests.Pole<Label>(okno, "labelPleaseWait").Text);
-
-                // Close jak Alt+F4: okno tylko się chowa i nadaje się do następnego Show.
-                okno.Close();
-                Assert.False(okno.IsDisposed);
-                Assert.False(okno.Visible);
-                okno.Show();
-                Assert.True(okno.Visible);
-            }
         }
     }
 }

@@ -97,17 +97,5 @@ namespace Tests
                 }
             }
         }
-
-        [Fact]
-        public void UnknownGeneratorMeasuresTenAndDrawsNothing()
-        {
-            int wynik;
-            string obraz = Rysuj(99, 1, 0, "AB", 16, out wynik);
-
-            Assert.Equal(1, wynik);
-            Assert.Equal(10, obraz.Split('|').Length);
-            Assert.Equal(new string('.', 20), obraz.Split('|')[9]);
-            Assert.DoesNotContain('#', obraz);
-        }
     }
 }

@@ -14,6 +14,7 @@ namespace Tests
     public class XmlTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "xml-" + Guid.NewGuid().ToString("N"));
+        private readonly string tryb = LanleTia.OpenedProjectMode;
 
         public XmlTests()
         {
@@ -23,6 +24,7 @@ namespace Tests
         public void Dispose()
         {
             Directory.Delete(folder, true);
+            LanleTia.OpenedProjectMode = tryb;
         }
 
         // Bufor edytora: stała długość, tekst dopełniony znakami '\0'.

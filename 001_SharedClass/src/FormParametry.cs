@@ -15,16 +15,8 @@ namespace SharedClass
         private string blokName;
         private int typDrukarki;
 
-        /// <summary>
-        /// Blok innej długości (albo null) jest przycinany lub dopełniany zerami do
-        /// BLOK_PARAMETROW_LENGTH, i wywołujący dostaje przez ref już tę tablicę.
-        /// </summary>
         public FormParametry(string name, int printerType, ref byte[] block)
         {
-            if (block == null || block.Length != LanleTia.BLOK_PARAMETROW_LENGTH)
-            {
-                Array.Resize(ref block, LanleTia.BLOK_PARAMETROW_LENGTH);
-            }
             blok = block;
             blokName = name;
             typDrukarki = printerType;

@@ -323,8 +323,6 @@ namespace SharedClass
                 }
                 i++;
             }
-            // An id not in the list draws nothing, like a missing generator; GetCharWidth gives it 10.
-            if (i >= gen_bar.lg) return 0;
 
             if (gen_bar.tgen64[i].tab != null && clInv > 0)
             {

@@ -46,7 +46,6 @@ namespace selleLio
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormPleaseWait_FormClosing);
             this.VisibleChanged += new System.EventHandler(this.FormPleaseWait_VisibleChanged);
             this.ResumeLayout(false);
 

@@ -6,7 +6,7 @@ namespace selleLio
 {
     /// <summary>
     /// Okno "proszę czekać" na czas zapytania do sterownika. Edytor tworzy je raz i tylko
-    /// pokazuje i chowa, więc okno się nie zamyka.
+    /// pokazuje i chowa.
     /// </summary>
     public partial class FormPleaseWait : Form
     {
@@ -23,19 +23,6 @@ namespace selleLio
             if (Visible)
             {
                 labelPleaseWait.Text = SharedClass.LanleTia.LangMessages["pleaseWait"];
-            }
-        }
-
-        /// <summary>
-        /// Zamknięcie przez użytkownika (Alt+F4) tylko chowa okno; zamknięte, dałoby
-        /// ObjectDisposedException przy następnym Show.
-        /// </summary>
-        private void FormPleaseWait_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
             }
         }
     }
