@@ -70,6 +70,18 @@ namespace Tests
             });
         }
 
+        // Klawisze do pola tak, jak pisze użytkownik: dla każdego znaku WM_KEYDOWN, WM_CHAR,
+        // WM_KEYUP w obsłudze komunikatów pola. Nieczynne pole (albo nieczynny rodzic) nie dostaje
+        // klawiszy od użytkownika.
+        internal static void Wpisz(Control pole, string tekst)
+        {
+            Assert.True(pole.Enabled);
+            MethodInfo komunikat = typeof(Control).GetMethod("WndProc", Skladowe);
+            foreach (char c in tekst)
+                foreach (int[] m in new[] { new[] { 0x100, char.ToUpper(c) }, new[] { 0x102, c }, new[] { 0x101, char.ToUpper(c) } })
+                    komunikat.Invoke(pole, new object[] { Message.Create(pole.Handle, m[0], (IntPtr)m[1], IntPtr.Zero) });
+        }
+
         private static bool MaKropke(Bitmap obraz, Rectangle obszar)
         {
             for (int x = obszar.Left; x < obszar.Right; x++)
@@ -126,8 +138,7 @@ namespace Tests
                 // Tekst B do wstawienia: jeden podtekst, zapis pod znaną nazwą bez okna plików.
                 NowyTekst(edytor, 4, "B");
                 Kliknij(edytor, "toolStripButtonNewAscii_Click");
-                Pole<RichTextBox>(edytor, "richTextBoxTxtValue").Text = "B1";
-                Kliknij(edytor, "richTextBoxTxtValue_KeyUp", null, new KeyEventArgs(Keys.B));
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "B1");
                 Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "B.ETX"));
                 Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
                 Assert.True(File.Exists(Path.Combine(folder, "B.ETX")));
@@ -137,20 +148,21 @@ namespace Tests
                 Assert.Equal(LanleTia.profileOpis[4, 3] + LanleTia.profileOpis[4, 4], Pole<int>(edytor, "worksheetHeight"));
                 Assert.Null(Pole<PictureBox>(edytor, "pictureBoxPodglad").Image);
 
-                // Tekst wpisany, potem zmieniony odstęp z przodu.
+                // Nowy tekst przyjmuje wpisywanie: tekst z klawiatury, potem zmieniony odstęp z przodu.
                 Kliknij(edytor, "toolStripButtonNewAscii_Click");
-                Pole<RichTextBox>(edytor, "richTextBoxTxtValue").Text = "AB";
-                Kliknij(edytor, "richTextBoxTxtValue_KeyUp", null, new KeyEventArgs(Keys.B));
+                Assert.True(Pole<TabControl>(edytor, "tabControlPodteksty").Enabled);
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "AB");
                 STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                Assert.Equal("AB", new string(strText[0].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
                 int dx = strText[0].pdtPOZ.pt_dx;
                 Pole<NumericUpDown>(edytor, "numericUpDownFdist").Value = 3;
                 Assert.Equal(3, strText[0].pdtPOZ.PdtAscii.fdist);
                 Assert.Equal(dx + 3, strText[0].pdtPOZ.pt_dx);
 
                 Kliknij(edytor, "toolStripButtonNewBarcode_Click");
-                Pole<TextBox>(edytor, "textBoxBarZawartosc").Text = "12345";
-                Kliknij(edytor, "textBoxBarZawartosc_KeyUp", null, new KeyEventArgs(Keys.D5));
+                Wpisz(Pole<TextBox>(edytor, "textBoxBarZawartosc"), "12345");
                 Assert.Equal(1, strText[1].pdtPOZ.typ_podtekstu);
+                Assert.Equal("12345", new string(strText[1].pdtPOZ.PdtBar.bufor).TrimEnd('\0'));
 
                 // Grafika: ołówek stawia kropkę (2,3), zmiana przenosi ją do podtekstu.
                 Kliknij(edytor, "toolStripButtonNewGraphics_Click");

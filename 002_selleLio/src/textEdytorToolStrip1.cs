@@ -268,6 +268,7 @@ namespace selleLio
                 pathTempWorking += "\\PririMex";
 
                 //wszystko mozna wlaczyc
+                tabControlPodteksty.Enabled = true;
                 toolStripDropDownCounter.Enabled = true;
                 toolStripDropUpCounter.Enabled = true;
 
