@@ -349,7 +349,7 @@ namespace selleLio
 
         private void comboBoxBarRspec_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!edycjaStart || pictureBoxOnClickEvent)
+            if (!edycjaStart || pictureBoxOnClickEvent || tabPagesInUpdate)
             { return; }
 
             // Index 4 is variable R, and only that value has a register to edit.

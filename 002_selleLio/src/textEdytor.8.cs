@@ -15,6 +15,7 @@ namespace selleLio
         /// </summary>
         private void WersjeJezykowe()
         {
+            tabPagesInUpdate = true;
             // domyślnie
             WersjaJezykowaDefault();
 
@@ -275,6 +276,7 @@ namespace selleLio
             profileToolTipRefresh(profilXML);
 
             UstawienieTekstowZakladkiASCII();
+            tabPagesInUpdate = false;
         }
 
     }
