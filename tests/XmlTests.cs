@@ -228,40 +228,60 @@ namespace Tests
             Assert.Equal(Color.Black.ToArgb(), LanleTia.wzorBMP.GetPixel(5, 0).ToArgb());
         }
         [Fact]
-        public void TextInsertedFromAnotherFolderIsSavedBesideTheText()
+        public void TextInsertedFromAFolderTwoLevelsDownIsSavedBesideTheTextAndNoLaterSaveCopiesIt()
         {
-            string inny = Path.Combine(folder, "inny"), zapis = Path.Combine(folder, "zapis");
+            string inny = Path.Combine(folder, "inny"), zapis = Path.Combine(folder, "zapis"), uzytkownik = Path.Combine(folder, "uzytkownik");
             Directory.CreateDirectory(inny);
             Directory.CreateDirectory(zapis);
+            Directory.CreateDirectory(uzytkownik);
             // Nazwa, której nie ma w folderze roboczym z innych zapisów.
             string nazwa = "W" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string roboczy = Path.Combine(Path.GetTempPath(), "PririMex", nazwa + ".ETX");
             ZapiszJakEdytor(new XMLservice(), "file", Path.Combine(inny, nazwa + ".ETX"), TekstCzterechRodzajow());
+            // Użytkownik ma już w innym folderze swój, inny tekst o tej nazwie.
+            File.WriteAllText(Path.Combine(uzytkownik, nazwa + ".ETX"), "własny");
 
+            using (Komunikaty komunikaty = new Komunikaty())
             using (FormMain edytor = new FormMain(new string[0]))
             {
                 edytor.Show();
-                // Nowy tekst: FormProfil dostaje OK w swojej pętli komunikatów.
-                EventHandler ok = (o, e) =>
-                {
-                    Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (okno != null) okno.DialogResult = DialogResult.OK;
-                };
-                Application.Idle += ok;
-                EditorTests.Kliknij(edytor, "nowyTekstToolStripMenuItemNowyTekst_Click");
-                Application.Idle -= ok;
+                EditorTests.NowyTekst(edytor, 6, "A");
 
-                // Wstawienie z innego folderu wybranego w drzewie, potem zapis w trzecim.
+                // Folder wybierany w drzewie od dysku "/" w dół; nazwy węzłów to ostatnie człony
+                // ścieżek, tak samo po '/' jak po '\'.
                 EditorTests.Kliknij(edytor, "toolStripButtonNewInsText_Click");
-                typeof(textEdytor).GetField("pathRestore", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(edytor, LanleTia.LangMessages["pc"] + @"\" + inny);
-                ((ListView)EditorTests.Pole<object>(edytor, "listViewInsText")).Items.Add(nazwa + ".ETX").Selected = true;
+                Assert.Equal("logs", typeof(textEdytor).GetMethod("GetPathName", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edytor, new object[] { @"C:\data\logs" }));
+                TreeView drzewo = EditorTests.Pole<TreeView>(edytor, "treeViewInsText");
+                TreeNode wezel = drzewo.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "/");
+                foreach (string czlon in inny.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    drzewo.SelectedNode = wezel;
+                    wezel = wezel.Nodes.Cast<TreeNode>().Single(n => n.Text == czlon);
+                }
+                drzewo.SelectedNode = wezel;
+                ListView pliki = EditorTests.Pole<ListView>(edytor, "listViewInsText");
+                pliki.Items.Cast<ListViewItem>().Single(p => p.Text == nazwa + ".ETX").Selected = true;
                 EditorTests.Kliknij(edytor, "listViewInsText_Click");
-                Assert.Equal(nazwa, new string(((STRUKTURA_TEKSTU[])EditorTests.Pole<object>(edytor, "strText"))[0].pdtPOZ.PdtName.name));
-                typeof(textEdytor).GetField("currentProjectFile", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(edytor, Path.Combine(zapis, "A.ETX"));
+                Assert.Equal(nazwa, new string(EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[0].pdtPOZ.PdtName.name));
+
+                // Zapis w trzecim folderze kopiuje tam wstawiony tekst i opróżnia folder roboczy.
+                EditorTests.Ustaw(edytor, "currentProjectFile", Path.Combine(zapis, "A.ETX"));
                 EditorTests.Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                Assert.True(File.Exists(Path.Combine(zapis, "A.ETX")));
+                Assert.True(File.Exists(Path.Combine(zapis, nazwa + ".ETX")));
+                Assert.False(File.Exists(roboczy));
+
+                // Zapis niezwiązanego tekstu w folderze użytkownika nie nadpisuje jego pliku.
+                EditorTests.NowyTekst(edytor, 6, "Z");
+                EditorTests.Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                EditorTests.Wpisz(EditorTests.Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "Z1");
+                EditorTests.Ustaw(edytor, "currentProjectFile", Path.Combine(uzytkownik, "Z.ETX"));
+                EditorTests.Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                Assert.True(File.Exists(Path.Combine(uzytkownik, "Z.ETX")));
+                Assert.Empty(komunikaty.pokazane);
             }
-            File.Delete(Path.Combine(Path.GetTempPath(), "PririMex", nazwa + ".ETX"));
-            Assert.True(File.Exists(Path.Combine(zapis, "A.ETX")));
-            Assert.True(File.Exists(Path.Combine(zapis, nazwa + ".ETX")));
+            File.Delete(roboczy);
+            Assert.Equal("własny", File.ReadAllText(Path.Combine(uzytkownik, nazwa + ".ETX")));
         }
     }
 }

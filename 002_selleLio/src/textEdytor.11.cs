@@ -1960,7 +1960,7 @@ namespace selleLio
             // openFileDialogXML
             //
             this.openFileDialogXML.DefaultExt = "etx";
-            this.openFileDialogXML.Filter = "InkJet Text  (*.etx)|*.etx";
+            this.openFileDialogXML.Filter = "InkJet Text  (*.etx)|*.etx;*.ETX";
             //
             // saveFileDialogXML
             //

@@ -602,10 +602,10 @@ namespace selleLio {
         }
 
         /// <summary>
-        /// Returns the last backslash-separated segment. Example: "C:\data\logs" gives "logs".
+        /// Returns the last segment after '\' or '/'. Example: "C:\data\logs" gives "logs".
         /// </summary>
         protected string GetPathName(string stringPath) {
-            string[] strArray = stringPath.Split('\\');
+            string[] strArray = stringPath.Split('\\', '/');
             int iCount = strArray.Length;
             return strArray[iCount - 1];
         }

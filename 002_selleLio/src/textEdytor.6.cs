@@ -81,7 +81,9 @@ namespace selleLio
             {
                 pathStr = stringPath.Replace(SharedClass.LanleTia.LangMessages["pc"] + @"\", "");
             }
-            return pathStr;
+            // Under mono the root drive is "/", and "/" + '\' would be read as the start of a
+            // network path.
+            return pathStr.Replace(@"/\", "/");
         }
 
         /// <summary>
@@ -125,7 +127,9 @@ namespace selleLio
         private void treeViewInsText_Click(object sender, EventArgs e)
         {
             labelInsTextName.Text = "";
-            if (treeViewInsText.SelectedNode != null)
+            // Only the node under the mouse is refreshed: under mono Click comes before the
+            // clicked node is selected, and clearing the old selection would detach it.
+            if (treeViewInsText.SelectedNode != null && treeViewInsText.SelectedNode == treeViewInsText.GetNodeAt(treeViewInsText.PointToClient(Cursor.Position)))
             {
                 treeViewInsText.SelectedNode.Nodes.Clear();
                 PopulateDirectory(treeViewInsText.SelectedNode, treeViewInsText.SelectedNode.Nodes);
