@@ -26,14 +26,22 @@ namespace Tests
         private readonly WebSocketSharp.Server.WebSocketServer serwer;
         private readonly BlockingCollection<string> odpowiedzi = new BlockingCollection<string>();
 
-        public Lacze(params string[] drukarki)
+        public Lacze(params string[] drukarki) : this(0, drukarki)
+        {
+        }
+
+        // Port 0: wolny port.
+        public Lacze(int port, params string[] drukarki)
         {
             Folder = Path.Combine(Path.GetTempPath(), "link-" + Guid.NewGuid().ToString("N"));
             foreach (string d in drukarki) Directory.CreateDirectory(Path.Combine(Folder, d));
-            TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
-            wolny.Start();
-            int port = ((IPEndPoint)wolny.LocalEndpoint).Port;
-            wolny.Stop();
+            if (port == 0)
+            {
+                TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
+                wolny.Start();
+                port = ((IPEndPoint)wolny.LocalEndpoint).Port;
+                wolny.Stop();
+            }
             serwer = Controller.Program.Uruchom(Folder, port);
 
             Ws = new WebSocket("ws://127.0.0.1:" + port, "myEBSink_editor", WebSocketVersion.Rfc6455);
@@ -132,6 +140,59 @@ namespace Tests
             LanleTia.OpenedProjectMode = tryb;
             LanleTia.TextFromPrinter = zDrukarki;
             textEdytor.elbeNoPrinter = drukarka;
+        }
+
+        // Pętla komunikatów, aż warunek zajdzie (odpowiedzi gniazda idą do okna przez Invoke).
+        private static void Czekaj(Func<bool> warunek)
+        {
+            System.Diagnostics.Stopwatch czas = System.Diagnostics.Stopwatch.StartNew();
+            while (!warunek() && czas.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(warunek());
+        }
+
+        [Fact]
+        public void StartUpWithAnAddressLinksAsksForTheIdentityAndOpensTheNamedText()
+        {
+            // Sterownik na porcie, który edytor łączy z adresem sterownika.
+            using (Lacze lacze = new Lacze(9000, "P1"))
+            {
+                File.WriteAllText(Path.Combine(lacze.Folder, "P1", "ident.json"), "{\"IR_IDENT\":\"ID7\",\"IR_SERNUM\":\"77\"}");
+                STRUKTURA_TEKSTU grafika = new STRUKTURA_TEKSTU();
+                grafika.pdtPOZ = new PODTEKST_POZYCJA { typ_podtekstu = 2, pt_dx = 2, pt_dy = 11 };
+                grafika.pdtPOZ.PdtGraf = new PODTEKST_GRAF { gen = 0xFE, wys = 11, len = 2, bmp = new byte[] { 0x04, 0x01, 0x00, 0x80 } };
+                lacze.Zapytaj(Lacze.Wyslij("P1", "0", Lacze.TekstXML("A", grafika)));
+
+                using (FormMain edytor = new FormMain(new string[0]))
+                {
+                    // Tak jak z inkeditor://elbeNo/127.0.0.1/printer/P1/action/download/file/A.
+                    EditorTests.Ustaw(edytor, "elbeNoControllerIP", "127.0.0.1");
+                    EditorTests.Ustaw(edytor, "elbeNoAction", "download");
+                    EditorTests.Ustaw(edytor, "elbeNoFile", "A");
+                    textEdytor.elbeNoPrinter = "P1";
+                    edytor.Show();
+                    try
+                    {
+                        Czekaj(() => EditorTests.Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text == "A");
+                        Czekaj(() => EditorTests.Pole<string>(edytor, "PrinterSerNum") == "77");
+                        Assert.EndsWith("P1 [ID7 - 77]", EditorTests.Pole<ToolStripLabel>(edytor, "editorConnectionModeLbl").Text);
+                        foreach (string pozycja in new[] { "pobierzTekstZDrukarkiToolStripMenuItem", "wyslijTekstDoDrukarkiToolStripMenuItem", "dolaczBlokPrametrowDoTekstuToolStripMenuItem" })
+                            Assert.True(EditorTests.Pole<ToolStripMenuItem>(edytor, pozycja).Enabled, pozycja);
+                    }
+                    finally
+                    {
+                        // Zamknięcie łącza dochodzi do okna (po obsłudze edytora), zanim okno zniknie.
+                        WebSocket ws = EditorTests.Pole<WebSocket>(edytor, "myWebSocket");
+                        bool zamkniete = false;
+                        ws.Closed += (s, e) => zamkniete = true;
+                        ws.Close();
+                        Czekaj(() => zamkniete);
+                    }
+                }
+            }
         }
 
         private static void Napisy()

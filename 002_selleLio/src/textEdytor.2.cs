@@ -485,6 +485,10 @@ namespace selleLio
             flagi.stop_drukowania = false;
 
             InitializeComponent();
+            // The window is made here, on the UI thread: under mono the form takes its thread only
+            // when it is made, and one made by Show does so after Load, so the socket events that
+            // come during Load would find InvokeRequired false and be dropped.
+            CreateHandle();
 
             splitContainer1.Panel2.Hide();
             splitContainer1.IsSplitterFixed = true;

@@ -41,6 +41,9 @@ namespace Controller
         {
             Sterownik sterownik = new Sterownik(folder);
             WebSocketServer serwer = new WebSocketServer(IPAddress.Loopback, port);
+            // The editor answers pings on the thread that waits for its dialogs, so a session
+            // that misses one is not closed.
+            serwer.KeepClean = false;
             serwer.AddWebSocketService<Polaczenie>("/", () => new Polaczenie(sterownik));
             serwer.Start();
             return serwer;
