@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SharedClass;
 using selleLio;
@@ -129,7 +130,8 @@ namespace Tests
             EditorTests.Otworz(edytor, etx);
             DATA_BASE_INFO zrodlo = Zrodla().Single();
             Assert.Equal(new[] { "Śliwka" }, zrodlo.trescRecord);
-            Assert.Equal("Śliwka", new string(EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[zrodlo.numerPodtekstu].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
+            // Bufor w kodach drukarki, jak po wpisaniu w polu treści: Ś to \u0086.
+            Assert.Equal("\u0086liwka", new string(EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[zrodlo.numerPodtekstu].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
 
             // Okno drukowania z bazy widzi źródło tekstu i oddaje wybrany zakres.
             using (FormBazaPrint druk = new FormBazaPrint(tekst, 1, 1, 1))
@@ -166,6 +168,30 @@ namespace Tests
             });
             Assert.Equal("Śliwka_4", TekstPodtekstu());
             Assert.Single(Zrodla());
+            Assert.Empty(komunikaty.pokazane);
+        }
+
+        [Fact]
+        public void EachImportedRecordIsDrawnBesideThePreviousOneAndSavedWithItsWidth()
+        {
+            Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001", "PL-0002"), f =>
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2);
+            Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Xlsx(), f =>
+            {
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa");
+            });
+
+            // Oba rekordy narysowane na arkuszu i w podglądzie, drugi tuż za pierwszym.
+            EditorTests.WszystkieWidoczne(edytor, 2);
+            PODTEKST_POZYCJA[] p = EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText").Take(2).Select(t => t.pdtPOZ).ToArray();
+            Assert.Equal(p[0].pt_x0 + p[0].pt_dx, p[1].pt_x0);
+
+            // Zapisany tekst ma ich szerokości.
+            string etx = Path.Combine(pliki.katalog, tekst + ".ETX");
+            EditorTests.Ustaw(edytor, "currentProjectFile", etx);
+            EditorTests.Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+            Assert.Equal(p.Select(x => x.pt_dx.ToString()), Regex.Matches(File.ReadAllText(etx), " w=\"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Empty(komunikaty.pokazane);
         }
     }

@@ -92,7 +92,7 @@ namespace Tests
 
         // Każdy użyty podtekst ma kropki na arkuszu (swoje pole) i w podglądzie (swoje miejsce w
         // powiększeniu podglądu).
-        private static void WszystkieWidoczne(textEdytor edytor, int ile)
+        internal static void WszystkieWidoczne(textEdytor edytor, int ile)
         {
             STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
             PictureBox[] pola = Pole<PictureBox[]>(edytor, "textPictureBox");

@@ -120,6 +120,7 @@ namespace selleLio {
             // same value after an edit.
             strText[subtextAktywny].pdtPOZ.PdtAscii.rspec = (int)Specyfikacje.iNieRegularna;
             richTextBoxTxtValue.Text = txt;
+            ZmienZawartoscTekstu();
         }
         //
         //
