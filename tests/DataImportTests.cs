@@ -194,5 +194,21 @@ namespace Tests
             Assert.Equal(p.Select(x => x.pt_dx.ToString()), Regex.Matches(File.ReadAllText(etx), " w=\"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Empty(komunikaty.pokazane);
         }
+
+        [Fact]
+        public void ImportRefusedAsASeventhRegisterChangesNothing()
+        {
+            for (int i = 0; i < 6; i++)
+                EditorTests.Kliknij(edytor, "hHMMToolStripMenuItem_Click", EditorTests.Pole<ToolStripMenuItem>(edytor, "hHMMToolStripMenuItem"));
+            string przed = EditorTests.Opis(EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText"));
+
+            Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001"), f => { });
+
+            // Tylko komunikat o limicie rejestrów: podteksty, treść i źródła jak przedtem.
+            Assert.Equal(new[] { LanleTia.LangMessages["error"] }, komunikaty.pokazane);
+            Assert.Equal(przed, EditorTests.Opis(EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")));
+            Assert.Equal("HH:MM", TekstPodtekstu());
+            Assert.Empty(Zrodla());
+        }
     }
 }

@@ -113,7 +113,7 @@ namespace Tests
             Assert.Equal(ile, uzyte);
         }
 
-        private static string Opis(STRUKTURA_TEKSTU[] strText)
+        internal static string Opis(STRUKTURA_TEKSTU[] strText)
         {
             return string.Join("|", strText.Where(t => t.pdtPOZ.typ_podtekstu != 4).Select(t =>
             {
