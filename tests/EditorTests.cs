@@ -238,5 +238,28 @@ namespace Tests
                 Assert.Equal(6, strText.Count(t => t.pdtPOZ.typ_podtekstu == 0));
             }
         }
+
+        [Fact]
+        public void PastedTextSubtextChangesApartFromTheOriginal()
+        {
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "K");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                RichTextBox tresc = Pole<RichTextBox>(edytor, "richTextBoxTxtValue");
+                Wpisz(tresc, "X1");
+                Kliknij(edytor, "toolStripButtonCopy_Click");
+                Kliknij(edytor, "toolStripButtonPaste_Click");
+
+                // Wklejony podtekst wybrany na arkuszu, jego treść zmieniona na X2.
+                Kliknij(edytor, "PictureBox_Click", Pole<PictureBox[]>(edytor, "textPictureBox")[1]);
+                tresc.SelectAll();
+                Wpisz(tresc, "X2");
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                Assert.Equal("X2", new string(strText[1].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
+                Assert.Equal("X1", new string(strText[0].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
+            }
+        }
     }
 }

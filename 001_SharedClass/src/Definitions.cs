@@ -33,6 +33,17 @@ namespace SharedClass
         /// </summary>
         public char[] bufor = new char[501];
         public string Comment = "";
+
+        /// <summary>
+        /// A copy with its own arrays.
+        /// </summary>
+        public PODTEKST_ASCII Kopia()
+        {
+            PODTEKST_ASCII kopia = (PODTEKST_ASCII)MemberwiseClone();
+            kopia.rspec_buf = (byte[])rspec_buf.Clone();
+            kopia.bufor = (char[])bufor.Clone();
+            return kopia;
+        }
     }
 
     public class PODTEKST_BZBASCII
@@ -59,6 +70,17 @@ namespace SharedClass
         public char[] bufor = new char[256];
         public char[] rozszerz = new char[256];
         public string Comment = "";
+
+        /// <summary>
+        /// A copy with its own arrays.
+        /// </summary>
+        public PODTEKST_BAR Kopia()
+        {
+            PODTEKST_BAR kopia = (PODTEKST_BAR)MemberwiseClone();
+            kopia.bufor = (char[])bufor.Clone();
+            kopia.rozszerz = (char[])rozszerz.Clone();
+            return kopia;
+        }
     }
 
     public class PODTEKST_NAME
@@ -72,6 +94,16 @@ namespace SharedClass
         /// </summary>
         public string xmlContent;
         public char[] name = new char[16];
+
+        /// <summary>
+        /// A copy with its own array.
+        /// </summary>
+        public PODTEKST_NAME Kopia()
+        {
+            PODTEKST_NAME kopia = (PODTEKST_NAME)MemberwiseClone();
+            kopia.name = (char[])name.Clone();
+            return kopia;
+        }
     }
 
     public class PODTEKST_NAME_KOMP
@@ -109,6 +141,16 @@ namespace SharedClass
         /// bmp starts as a one-byte array, never null.
         /// </summary>
         public byte[] bmp = new byte[1];
+
+        /// <summary>
+        /// A copy with its own array.
+        /// </summary>
+        public PODTEKST_GRAF Kopia()
+        {
+            PODTEKST_GRAF kopia = (PODTEKST_GRAF)MemberwiseClone();
+            kopia.bmp = (byte[])bmp.Clone();
+            return kopia;
+        }
     }
 
     public class SubTxtPositions

@@ -433,6 +433,11 @@ namespace selleLio
         private void SubtextCopy()
         {
             cutTextUndoRedo = strText[subtextAktywny];
+            // The clipboard holds a copy, so a pasted item changes apart from its original.
+            cutTextUndoRedo.pdtPOZ.PdtAscii = cutTextUndoRedo.pdtPOZ.PdtAscii?.Kopia();
+            cutTextUndoRedo.pdtPOZ.PdtBar = cutTextUndoRedo.pdtPOZ.PdtBar?.Kopia();
+            cutTextUndoRedo.pdtPOZ.PdtGraf = cutTextUndoRedo.pdtPOZ.PdtGraf?.Kopia();
+            cutTextUndoRedo.pdtPOZ.PdtName = cutTextUndoRedo.pdtPOZ.PdtName?.Kopia();
             flagCutCopy = true;
             toolStripButtonPaste.Enabled = true;
         }
