@@ -261,5 +261,25 @@ namespace Tests
                 Assert.Equal("X1", new string(strText[0].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
             }
         }
+
+        [Fact]
+        public void FileSaveWritesTheTextAfterAProfileChange()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "P" + Guid.NewGuid().ToString("N") + ".ETX");
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "P");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "P1");
+
+                // Profil 25 kropek potwierdzony w oknie pytania, potem Plik > Zapisz.
+                ZOknem(() => Kliknij(edytor, "ZmienProfilMenu_Click", Pole<ToolStripMenuItem>(edytor, "kropki25menu")), okno => okno.DialogResult = DialogResult.Yes);
+                Ustaw(edytor, "currentProjectFile", plik);
+                Pole<ToolStripMenuItem>(edytor, "zapiszTekstToolStripMenuItem").PerformClick();
+                Assert.True(File.Exists(plik));
+            }
+            File.Delete(plik);
+        }
     }
 }

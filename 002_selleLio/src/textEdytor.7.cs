@@ -382,11 +382,11 @@ namespace selleLio
 
                 profilXML = num.ToString();
                 toolStripStatusProfilLabel.Tag = profilXML;
-                UstawProjektJakoNiezapisany();
                 InicjujEdycje();
                 ZnajdzPoLewejModyfikuj(subtextAktywny);
                 UstawPodtekstyPoZoom();
                 edycjaStart = true;
+                UstawProjektJakoNiezapisany();
             }
         }
 
