@@ -60,12 +60,13 @@ namespace Tests
             });
         }
 
-        // Okno plików mono: nazwa w polu "File name", potem przycisk Open.
-        internal static void Otworz(textEdytor edytor, string plik)
+        // Okno plików mono otwarte przez obsługę (domyślnie Wczytaj tekst): nazwa w polu
+        // "File name", potem przycisk Open.
+        internal static void Otworz(textEdytor edytor, string plik, string obsluga = "wczytajTekstToolStripMenuItem_Click")
         {
-            ZOknem(() => Kliknij(edytor, "wczytajTekstToolStripMenuItem_Click"), okno =>
+            ZOknem(() => Kliknij(edytor, obsluga), okno =>
             {
-                okno.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = plik;
+                okno.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
                 okno.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
         }
@@ -280,6 +281,33 @@ namespace Tests
                 Assert.True(File.Exists(plik));
             }
             File.Delete(plik);
+        }
+
+        [Fact]
+        public void ImageOpenedIntoANarrowerGraphicArrivesWhole()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            // Obraz 40×20, biały, z kropką w ostatniej kolumnie.
+            using (Bitmap obraz = new Bitmap(40, 20))
+            {
+                using (Graphics g = Graphics.FromImage(obraz))
+                    g.Clear(Color.White);
+                obraz.SetPixel(39, 10, Color.Black);
+                obraz.Save(Path.Combine(folder, "logo.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 6, "G");
+                Kliknij(edytor, "toolStripButtonNewGraphics_Click");
+                Otworz(edytor, Path.Combine(folder, "logo.bmp"), "toolStripButtonGraphOpen_Click");
+                Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "G.ETX"));
+                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                Assert.Contains("len=\"40\"", File.ReadAllText(Path.Combine(folder, "G.ETX")));
+                Assert.Equal(Color.Black.ToArgb(), Pole<Bitmap>(edytor, "targetBMP").GetPixel(39, 10).ToArgb());
+            }
+            Directory.Delete(folder, true);
         }
     }
 }

@@ -866,6 +866,8 @@ namespace selleLio
                 // Files may load in indexed formats, so the image is converted to 32bpp ARGB
                 // before SetPixel.
                 targetBMP = gg.Clone(new Rectangle(0, 0, gg.Width, gg.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                // The boxes below take the image's own size, so their handlers must not resize it.
+                grafikaReadyExist = false;
 
                 numericUpDownGraphHeight.Invoke(new EventHandler(delegate
                 {
