@@ -60,12 +60,13 @@ namespace Tests
             });
         }
 
-        // Okno plików mono: nazwa w polu "File name", potem przycisk Open.
-        internal static void Otworz(textEdytor edytor, string plik)
+        // Okno plików mono otwarte przez obsługę (domyślnie Wczytaj tekst): nazwa w polu
+        // "File name", potem przycisk Open.
+        internal static void Otworz(textEdytor edytor, string plik, string obsluga = "wczytajTekstToolStripMenuItem_Click")
         {
-            ZOknem(() => Kliknij(edytor, "wczytajTekstToolStripMenuItem_Click"), okno =>
+            ZOknem(() => Kliknij(edytor, obsluga), okno =>
             {
-                okno.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = plik;
+                okno.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
                 okno.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
         }
@@ -92,7 +93,7 @@ namespace Tests
 
         // Każdy użyty podtekst ma kropki na arkuszu (swoje pole) i w podglądzie (swoje miejsce w
         // powiększeniu podglądu).
-        private static void WszystkieWidoczne(textEdytor edytor, int ile)
+        internal static void WszystkieWidoczne(textEdytor edytor, int ile)
         {
             STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
             PictureBox[] pola = Pole<PictureBox[]>(edytor, "textPictureBox");
@@ -113,7 +114,7 @@ namespace Tests
             Assert.Equal(ile, uzyte);
         }
 
-        private static string Opis(STRUKTURA_TEKSTU[] strText)
+        internal static string Opis(STRUKTURA_TEKSTU[] strText)
         {
             return string.Join("|", strText.Where(t => t.pdtPOZ.typ_podtekstu != 4).Select(t =>
             {
@@ -237,6 +238,76 @@ namespace Tests
                 Assert.Equal(LanleTia.LangMessages["error"], tytul);
                 Assert.Equal(6, strText.Count(t => t.pdtPOZ.typ_podtekstu == 0));
             }
+        }
+
+        [Fact]
+        public void PastedTextSubtextChangesApartFromTheOriginal()
+        {
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "K");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                RichTextBox tresc = Pole<RichTextBox>(edytor, "richTextBoxTxtValue");
+                Wpisz(tresc, "X1");
+                Kliknij(edytor, "toolStripButtonCopy_Click");
+                Kliknij(edytor, "toolStripButtonPaste_Click");
+
+                // Wklejony podtekst wybrany na arkuszu, jego treść zmieniona na X2.
+                Kliknij(edytor, "PictureBox_Click", Pole<PictureBox[]>(edytor, "textPictureBox")[1]);
+                tresc.SelectAll();
+                Wpisz(tresc, "X2");
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                Assert.Equal("X2", new string(strText[1].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
+                Assert.Equal("X1", new string(strText[0].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
+            }
+        }
+
+        [Fact]
+        public void FileSaveWritesTheTextAfterAProfileChange()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "P" + Guid.NewGuid().ToString("N") + ".ETX");
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "P");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "P1");
+
+                // Profil 25 kropek potwierdzony w oknie pytania, potem Plik > Zapisz.
+                ZOknem(() => Kliknij(edytor, "ZmienProfilMenu_Click", Pole<ToolStripMenuItem>(edytor, "kropki25menu")), okno => okno.DialogResult = DialogResult.Yes);
+                Ustaw(edytor, "currentProjectFile", plik);
+                Pole<ToolStripMenuItem>(edytor, "zapiszTekstToolStripMenuItem").PerformClick();
+                Assert.True(File.Exists(plik));
+            }
+            File.Delete(plik);
+        }
+
+        [Fact]
+        public void ImageOpenedIntoANarrowerGraphicArrivesWhole()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            // Obraz 40×20, biały, z kropką w ostatniej kolumnie.
+            using (Bitmap obraz = new Bitmap(40, 20))
+            {
+                using (Graphics g = Graphics.FromImage(obraz))
+                    g.Clear(Color.White);
+                obraz.SetPixel(39, 10, Color.Black);
+                obraz.Save(Path.Combine(folder, "logo.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 6, "G");
+                Kliknij(edytor, "toolStripButtonNewGraphics_Click");
+                Otworz(edytor, Path.Combine(folder, "logo.bmp"), "toolStripButtonGraphOpen_Click");
+                Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "G.ETX"));
+                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                Assert.Contains("len=\"40\"", File.ReadAllText(Path.Combine(folder, "G.ETX")));
+                Assert.Equal(Color.Black.ToArgb(), Pole<Bitmap>(edytor, "targetBMP").GetPixel(39, 10).ToArgb());
+            }
+            Directory.Delete(folder, true);
         }
     }
 }
