@@ -2454,7 +2454,6 @@ namespace selleLio
             this.toolStripDropDownAccess.Size = new Size(50, 29);
             this.toolStripDropDownAccess.Text = "Import data from Accsess database";
             this.toolStripDropDownAccess.ToolTipText = "Import data from Access - tekst";
-            this.toolStripDropDownAccess.Visible = false;
             //
             // toolStripMenuItemAccessImport
             //
@@ -2483,7 +2482,6 @@ namespace selleLio
             this.toolStripDropDownExcel.Size = new Size(50, 29);
             this.toolStripDropDownExcel.Text = "Import data from Excel";
             this.toolStripDropDownExcel.ToolTipText = "Import data from Excel - tekst";
-            this.toolStripDropDownExcel.Visible = false;
             //
             // importDanychExcelToolStripMenuItem
             //
