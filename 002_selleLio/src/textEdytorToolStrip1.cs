@@ -91,8 +91,8 @@ namespace selleLio
                         }
                     }
 
-                    // In work modes other than 0 and 1 the copied .etx files, of either case, are then
-                    // removed from the temp folder.
+                    // In work modes other than 0 and 1 the copied .etx files, of either case, are
+                    // then removed from the temp folder.
                     if (trybPracyLoc != 0 && trybPracyLoc != 1)
                     {
                         foreach (string extWorking in System.IO.Directory.GetFiles(insPathLoc))
