@@ -227,8 +227,7 @@ namespace Tests
                     Kliknij(edytor, pozycja + "_Click", Pole<ToolStripMenuItem>(edytor, pozycja));
                 Assert.Equal(6, strText.Count(t => t.pdtPOZ.typ_podtekstu == 0));
 
-                // Siódmy rejestr: komunikat o limicie,
-                // podtekstu nie przybywa.
+                // Siódmy rejestr: komunikat o limicie, podtekstu nie przybywa.
                 string tytul = null;
                 ZOknem(() => Kliknij(edytor, "yYToolStripMenuItem_Click", Pole<ToolStripMenuItem>(edytor, "yYToolStripMenuItem")), okno =>
                 {

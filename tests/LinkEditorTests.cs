@@ -18,7 +18,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Zastępczy sterownik na wolnym porcie 127.0.0.1 i połączenie z nim tak, jak łączy się edytor.
+    // Zastępczy sterownik na 127.0.0.1 (na wolnym porcie, gdy nie podano portu) i połączenie z nim
+    // tak, jak łączy się edytor.
     internal sealed class Lacze : IDisposable
     {
         public readonly string Folder;
