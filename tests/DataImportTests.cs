@@ -196,6 +196,32 @@ namespace Tests
         }
 
         [Fact]
+        public void PrintingDialogReadsEachSourceByItsOwnHeaderFlagWhenACsvSourceComesFirst()
+        {
+            Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "SN-900001", "SN-900002"), f => { });
+            Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Xlsx(), f =>
+            {
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa");
+            });
+            EditorTests.Ustaw(edytor, "currentProjectFile", Path.Combine(pliki.katalog, tekst + ".ETX"));
+            EditorTests.Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+
+            // Okno drukowania bierze zakres z pierwszego źródła (CSV, bez nagłówka), a arkusz z
+            // nagłówkiem czyta po kolumnie wyszukiwania.
+            using (FormBazaPrint druk = new FormBazaPrint(tekst, 1, 2, 1))
+            {
+                druk.Show();
+                DataGridView zrodla = DataTests.Pole<DataGridView>(druk, "dataGridViewRSpec");
+                Assert.Equal(new[] { "SN-900001", "Jabłko" }, Enumerable.Range(0, 2).Select(r => (string)zrodla.Rows[r].Cells[3].Value));
+                DATA_BASE_INFO arkusz = Zrodla()[1];
+                Assert.True(druk.WczytajTrescRekordu(3, ref arkusz));
+                Assert.Equal(new[] { "Śliwka" }, arkusz.trescRecord);
+            }
+            Assert.Empty(komunikaty.pokazane);
+        }
+
+        [Fact]
         public void ImportRefusedAsASeventhRegisterChangesNothing()
         {
             for (int i = 0; i < 6; i++)

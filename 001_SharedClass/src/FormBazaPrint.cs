@@ -549,7 +549,7 @@ namespace SharedClass
 
                     String columnFind = baza_danych.szukajwgKolumny;
                     String tabelaName = NazwaWNawiasach(baza_danych.tabelaName);
-                    if (headerYesNo)
+                    if (baza_danych.headerYesNo)
                     {
                         // Jeżeli HDR to odczytuje pierwszy wiersz
                         cmd.CommandText = "SELECT ALL * FROM " + tabelaName + " WHERE " + NazwaWNawiasach(columnFind) + "= [pID]";
@@ -726,7 +726,7 @@ namespace SharedClass
 
                     String columnFind = baza_danych.szukajwgKolumny;
                     String tabelaName = NazwaWNawiasach(baza_danych.tabelaName);
-                    if (headerYesNo)
+                    if (baza_danych.headerYesNo)
                     {
                         // Jeżeli HDR to odczytuje pierwszy wiersz
                         cmd.CommandText = "SELECT ALL * FROM " + tabelaName + " WHERE " + NazwaWNawiasach(columnFind) + "= [pID]";
@@ -743,11 +743,20 @@ namespace SharedClass
                                 {
                                     for (int j = 0; j < baza_danych.drukowaneKolumny.Length; j++)
                                     {
+                                        if (baza_danych.drukowaneKolumny[j] == read.GetName(i))
+                                        {
                                             Array.Resize(ref baza_danych.trescRecord, licznik + 1);
                                             baza_danych.trescRecord[licznik++] = read[i].ToString();
+                                        }
                                     }
                                 }
                             }
+                        }
+                        // The caller takes this source's row count from dt, as in the branch below.
+                        using (System.Data.OleDb.OleDbDataAdapter sda = new System.Data.OleDb.OleDbDataAdapter())
+                        {
+                            sda.SelectCommand = new System.Data.OleDb.OleDbCommand("SELECT ALL * FROM " + tabelaName, conn);
+                            sda.Fill(dt);
                         }
                     }
                     else
