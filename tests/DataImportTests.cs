@@ -46,11 +46,7 @@ namespace Tests
                 FormDtaBaseAccess f = (FormDtaBaseAccess)okno;
                 if (plik != null)
                 {
-                    EditorTests.ZOknem(() => DataTests.Pole<Button>(f, "buttonPlikBazy").PerformClick(), pliki =>
-                    {
-                        pliki.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-                        pliki.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    });
+                    EditorTests.ZOknem(() => DataTests.Pole<Button>(f, "buttonPlikBazy").PerformClick(), pliki => EditorTests.WybierzPlik(pliki, plik));
                     DataTests.Pole<Button>(f, "buttonPolaczenie").PerformClick();
                 }
                 ustaw(f);

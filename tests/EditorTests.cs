@@ -60,15 +60,17 @@ namespace Tests
             });
         }
 
-        // Okno plików mono otwarte przez obsługę (domyślnie Wczytaj tekst): nazwa w polu
-        // "File name", potem przycisk Open.
+        // Okno plików mono otwarte przez obsługę (domyślnie Wczytaj tekst).
         internal static void Otworz(textEdytor edytor, string plik, string obsluga = "wczytajTekstToolStripMenuItem_Click")
         {
-            ZOknem(() => Kliknij(edytor, obsluga), okno =>
-            {
-                okno.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-                okno.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            });
+            ZOknem(() => Kliknij(edytor, obsluga), okno => WybierzPlik(okno, plik));
+        }
+
+        // Okno plików mono: nazwa w polu "File name", potem przycisk Open.
+        internal static void WybierzPlik(Form okno, string plik)
+        {
+            okno.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+            okno.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
         }
 
         // Klawisze do pola tak, jak pisze użytkownik: dla każdego znaku WM_KEYDOWN, WM_CHAR,
