@@ -87,9 +87,10 @@ namespace SharedClass
 
             int iz = 0, ic, ia = 0;
 
+            FileStream fs = null;
             try
             {
-                FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 
                 //czyta naglowki
 
@@ -212,6 +213,7 @@ namespace SharedClass
 
                                 if (ptASCII.rspec == 11)
                                 {
+                                    System.Array.Resize<byte>(ref ptASCII.rspec_buf, 4 * 7);
                                     for (int x = 0; x < ptASCII.rspec_buf.Length; x++)
                                         bufor[index++] = ptASCII.rspec_buf[x];
 
@@ -519,7 +521,7 @@ namespace SharedClass
 
                             break;
                         default:
-                            continue;
+                            throw new InvalidDataException();
                     }
 
 
@@ -528,15 +530,11 @@ namespace SharedClass
             }
             catch
             {
-                if (liczba_naglowkow > 0)
-                {
-                    System.Array.Resize<byte>(ref bufor, index);
-                    return liczba_naglowkow;
-                }
-                else
-                {
-                    return 0;
-                }
+                return 0;
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
             }
         }
 
@@ -618,6 +616,7 @@ namespace SharedClass
                         pAscii.bufor[i] = (char)bajty[i];
 
                         System.Array.Resize<char>(ref pAscii.bufor, i+1);
+                        br.ReadByte();
                         return pAscii;
                     }
                     
@@ -727,8 +726,13 @@ namespace SharedClass
 
             if (bajty[6] == 66 && bajty[7] == 77) //BMP
             {
-                ptGrafika.fdist = bajty[0];
-                ptGrafika.bdist = bajty[1];
+                ptGrafika.fdist = bajty[1];
+                ptGrafika.fdist <<= 8;
+                ptGrafika.fdist |= bajty[0];
+
+                ptGrafika.bdist = bajty[3];
+                ptGrafika.bdist <<= 8;
+                ptGrafika.bdist |= bajty[2];
 
                 bajty[8] = br.ReadByte();
                 bajty[9] = br.ReadByte();
@@ -849,6 +853,9 @@ namespace SharedClass
         {
             wr.Write(s.gen);
 
+            byte b = 0;
+            wr.Write(b);
+
             wr.Write(s.mult);
 
             wr.Write(s.fdist);
@@ -870,6 +877,9 @@ namespace SharedClass
         {
             wr.Write(s.gen);
 
+            byte b = 0;
+            wr.Write(b);
+
             wr.Write(s.mult);
 
             wr.Write(s.fdist);
@@ -889,7 +899,7 @@ namespace SharedClass
         {
             wr.Write(s.gen);                    //len gen
 
-            wr.Write(s.wys);                    //len wys
+            wr.Write((byte)s.wys);              //len wys
 
             wr.Write(s.len);                    //len len
 
@@ -902,8 +912,7 @@ namespace SharedClass
 
             mojBajt = (byte)s.fdist;
             wr.Write(mojBajt);
-            s.fdist >>= 8;
-            mojBajt = (byte)s.fdist;
+            mojBajt = (byte)(s.fdist >> 8);
             wr.Write(mojBajt);
 
             mojBajt = (byte)s.bdist;
