@@ -58,6 +58,15 @@ namespace Tests
                     .Select(x => bmp.GetPixel(x, y).ToArgb() == Color.Black.ToArgb() ? '#' : '.').ToArray()))));
         }
 
+        [Fact]
+        public void TextInAGeneratorThatIsNotLoadedIsLeftBlank()
+        {
+            // Generator 99 nie należy do wczytanych: szerokość zastępcza 10, znak nie jest rysowany.
+            int wynik;
+            Assert.DoesNotContain('#', Rysuj(99, 0, 0, "A", 16, out wynik));
+            Assert.Equal(1, wynik);
+        }
+
         // Litera L generatora 1: 4 kolumny tuszu i kolumna odstępu, wysokość 7, najszerszy znak ma 6 kolumn.
         [Theory]
         [InlineData(0, 0, "##....|##....|##....|##....|##....|#####.|......")]        // pogrubiony: kropka na 2 kolumny, +1 kolumna

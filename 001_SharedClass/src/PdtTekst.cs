@@ -323,6 +323,10 @@ namespace SharedClass
                 }
                 i++;
             }
+            if (i >= gen_bar.lg)
+            {
+                return 0;
+            }
 
             if (gen_bar.tgen64[i].tab != null && clInv > 0)
             {
