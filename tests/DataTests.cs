@@ -220,5 +220,21 @@ namespace Tests
                 Assert.Empty(komunikaty.pokazane);
             }
         }
+
+        [Fact]
+        public void WithoutASavedSourceTheDialogOpensEmptyAndGivesTheRange()
+        {
+            // Tekst bez importowanych rekordów nie ma pliku .bda.
+            using (Komunikaty komunikaty = new Komunikaty())
+            using (FormBazaPrint f = new FormBazaPrint(tekst, 2, 3, 1))
+            {
+                f.Show();
+                Assert.Equal(0, Pole<DataGridView>(f, "dataGridViewRSpec").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+                Pole<Button>(f, "button2").PerformClick();
+                Assert.Equal(new[] { 2, 3, 1 }, new[] { f.rekordPoczotkowy, f.rekordKoncowy, f.rekordPrzeladowanie });
+                Assert.Empty(komunikaty.pokazane);
+            }
+        }
     }
 }

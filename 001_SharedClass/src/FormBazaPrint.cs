@@ -83,7 +83,7 @@ namespace SharedClass
                     case ".xls":        // 97-2003
                     case ".XLS":        // 97-2003
                         typBazy = "Excel";
-                        if (bazaFileExt == ".xls")          // 97-2003
+                        if (bazaFileExt == ".xls" || bazaFileExt == ".XLS") // 97-2003
                         {
                             // [!HDR] - znacznik informacji o nagłówku
                             // YES – pierwszy wiersz w każdej kolumnie jest nagłówkiem (wartość domyślna).
@@ -104,7 +104,7 @@ namespace SharedClass
                     case ".xlsx":       // 2007+
                     case ".XLSX":       // 2007+
                         typBazy = "Excel";                  // 2007+
-                        if (bazaFileExt == ".xlsx")         // 2007+
+                        if (bazaFileExt == ".xlsx" || bazaFileExt == ".XLSX") // 2007+
                         {
                             if (headerYesNo)
                             {
@@ -141,9 +141,9 @@ namespace SharedClass
             String row;
             int w;
 
-            // bazaDanych must hold at least one entry here. The first entry's header flag decides
-            // for all sources.
-            if (!bazaDanych[0].headerYesNo)
+            // With no sources (no .bda file) nothing is capped. The first entry's header flag
+            // decides for all sources.
+            if (bazaDanych.Length > 0 && !bazaDanych[0].headerYesNo)
             {
                 DataTable tmpDatatable = new DataTable();
                 int minimalnyZakresRekords = Int32.MaxValue;
@@ -236,8 +236,14 @@ namespace SharedClass
                 // The binder is set before Deserialize so that every type named in the stream is
                 // checked.
                 deserializer.Binder = new BazaDanychBinder();
-                bazaDanych = (DATA_BASE_INFO[])deserializer.Deserialize(openFileStream);
-                openFileStream.Close();
+                try
+                {
+                    bazaDanych = (DATA_BASE_INFO[])deserializer.Deserialize(openFileStream);
+                }
+                finally
+                {
+                    openFileStream.Close();
+                }
                 return true;
             }
             return false;
@@ -536,6 +542,9 @@ namespace SharedClass
                 catch
                 {
                     MessageBox.Show("Can not open connection ! ");
+                    conn.Close();
+                    Array.Resize(ref baza_danych.trescRecord, licznik);
+                    return false;
                 }
             }
             // -------------------------------------------------
@@ -612,6 +621,7 @@ namespace SharedClass
                 catch
                 {
                     MessageBox.Show("Can not open connection ! ");
+                    conn.Close();
                     // On failure trescRecord is trimmed to the values stored so far.
                     Array.Resize(ref baza_danych.trescRecord, licznik);
                     return false;
@@ -713,6 +723,9 @@ namespace SharedClass
                 catch
                 {
                     MessageBox.Show("Can not open connection ! ");
+                    conn.Close();
+                    Array.Resize(ref baza_danych.trescRecord, licznik);
+                    return false;
                 }
             }
             // -------------------------------------------------
@@ -796,6 +809,7 @@ namespace SharedClass
                 catch
                 {
                     MessageBox.Show("Can not open connection ! ");
+                    conn.Close();
                     // On failure trescRecord is trimmed to the values stored so far.
                     Array.Resize(ref baza_danych.trescRecord, licznik);
                     return false;
