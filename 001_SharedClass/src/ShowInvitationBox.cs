@@ -4,7 +4,7 @@ namespace SharedClass
 {
     /// <summary>
     /// Shows FormInvitation on its own thread and repaints it every 1.5 seconds until Stop aborts
-    /// that thread.
+    /// that thread, which then closes it.
     /// </summary>
     public class ShowInvitationBox
     {
@@ -25,11 +25,18 @@ namespace SharedClass
 
         void Show()
         {
-            wf.Show();
-            while (true)
+            try
             {
-                wf.Refresh();
-                Thread.Sleep(1500);
+                wf.Show();
+                while (true)
+                {
+                    wf.Refresh();
+                    Thread.Sleep(1500);
+                }
+            }
+            finally
+            {
+                wf.Close();
             }
         }
 

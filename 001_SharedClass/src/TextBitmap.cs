@@ -175,6 +175,7 @@ namespace SharedClass
                         Graphics localG = System.Drawing.Graphics.FromImage(LanleTia.wzorBMP);
                         localG.DrawImage(localBitmap, new System.Drawing.Point((int)PdtNameTextLib[localSelectIndex].pdtPOZ.pt_x0, (int)PdtNameTextLib[localSelectIndex].pdtPOZ.pt_y0));
                         localG.Dispose();
+                        localBitmap.Dispose();
                     }
                 }//for(localSelectIndex = 0; localSelectIndex < PdtNameTextLib.Length; localSelectIndex++)
             }//while(CzytajInsTextInfo(ref tempDIT))
