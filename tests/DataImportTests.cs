@@ -54,6 +54,9 @@ namespace Tests
                 DataGridView siatka = DataTests.Pole<DataGridView>(f, "dataGridViewAccess");
                 podglad = Enumerable.Range(0, siatka.Columns.Count).Select(c => Convert.ToString(siatka.Rows[0].Cells[c].Value)).ToArray();
                 DataTests.Pole<Button>(f, "buttonWstaw").PerformClick();
+                // Nieczynny "Wstaw" nie zamyka okna; wtedy Anuluj, żeby test padł, a nie czekał.
+                if (f.DialogResult == DialogResult.None)
+                    f.DialogResult = DialogResult.Cancel;
             });
             return podglad;
         }
@@ -164,6 +167,29 @@ namespace Tests
             });
             Assert.Equal("Śliwka_4", TekstPodtekstu());
             Assert.Single(Zrodla());
+            Assert.Empty(komunikaty.pokazane);
+        }
+
+        [Fact]
+        public void EditButtonOfAnAccessSubTextListsTheColumnsAndRereadsTheRecord()
+        {
+            Importuj("toolStripMenuItemAccessImport_Click", pliki.Accdb(), f =>
+            {
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa");
+            });
+            Assert.Equal("Jabłko", TekstPodtekstu());
+
+            // Edycja: kolumny tabeli na liście, rekord szukany po kolumnie Nr.
+            string[] podglad = Importuj("buttonTextRegSpecEdit_Click", null, f =>
+            {
+                Zaznacz(f, "Nazwa", "Ilosc");
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2;
+                DataTests.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 1;   // spacja
+            });
+            Assert.Equal(new[] { "2", "Gruszka żółta", "3" }, podglad);
+            Assert.Equal("Gruszka żółta 3", TekstPodtekstu());
+            Assert.Equal("Towary", Zrodla().Single().tabelaName);
             Assert.Empty(komunikaty.pokazane);
         }
 

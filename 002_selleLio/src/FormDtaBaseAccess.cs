@@ -102,7 +102,11 @@ namespace selleLio
                     checkBoxColumnHeader.Checked = false;
                 }
                 if (typBazy == "Access2010")
+                {
                     connStringAccess = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtConnectionString.Text;
+                    // Access tables always have named columns, as in buttonPlikBazy_Click.
+                    headerYesNo = true;
+                }
                 else if (typBazy == "Excel")
                 {
                     bazaFileExt = Path.GetExtension(BazaDanych.fileName);
@@ -138,12 +142,11 @@ namespace selleLio
                         }
                         headerYesNo = false;
                     }
-
-                    // Loads the saved table's columns and checks those stored in drukowaneKolumny.
-                    // CSV files have no table to list.
-                    if ((bazaFileExt != ".csv") && (bazaFileExt != ".CSV"))
-                        PokazNazwyKolumn(BazaDanych.tabelaName);
                 }
+                // Loads the saved table's columns and checks those stored in drukowaneKolumny.
+                // CSV files have no table to list.
+                if ((bazaFileExt != ".csv") && (bazaFileExt != ".CSV"))
+                    PokazNazwyKolumn(BazaDanych.tabelaName);
                 groupBoxPodglad.Enabled = true;
             }
         }
