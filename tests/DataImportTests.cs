@@ -36,9 +36,9 @@ namespace Tests
 
         /// <summary>
         /// W oknie importu: plik (gdy podany) w oknie plików i "Połączenie", ustawienia, "Pokaż",
-        /// "Wstaw". Zwraca podgląd rekordu.
+        /// "Wstaw" (przedPolaczeniem: ustawienia przed "Połączenie"). Zwraca podgląd rekordu.
         /// </summary>
-        private string[] Importuj(string obsluga, string plik, Action<FormDtaBaseAccess> ustaw)
+        private string[] Importuj(string obsluga, string plik, Action<FormDtaBaseAccess> ustaw, Action<FormDtaBaseAccess> przedPolaczeniem = null)
         {
             string[] podglad = null;
             EditorTests.ZOknem(() => EditorTests.Kliknij(edytor, obsluga), okno =>
@@ -47,6 +47,8 @@ namespace Tests
                 if (plik != null)
                 {
                     EditorTests.ZOknem(() => DataTests.Pole<Button>(f, "buttonPlikBazy").PerformClick(), pliki => EditorTests.WybierzPlik(pliki, plik));
+                    if (przedPolaczeniem != null)
+                        przedPolaczeniem(f);
                     DataTests.Pole<Button>(f, "buttonPolaczenie").PerformClick();
                 }
                 ustaw(f);
@@ -105,6 +107,24 @@ namespace Tests
 
             Assert.Equal(new[] { "PL-0002 Żółć" }, podglad);
             Assert.Equal("PL-0002 Żółć", TekstPodtekstu());
+            Assert.Empty(komunikaty.pokazane);
+        }
+
+        [Fact]
+        public void CsvWithAHeaderLineTakesTheNthLineAfterIt()
+        {
+            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "Kod", "PL-0001", "PL-0002", "PL-0003"),
+                f => DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2,
+                f => DataTests.Pole<CheckBox>(f, "checkBoxColumnHeader").Checked = true);
+
+            Assert.Equal(new[] { "PL-0002" }, podglad);
+            Assert.Equal("PL-0002", TekstPodtekstu());
+            Assert.True(Zrodla().Single().headerYesNo);
+
+            // Edycja tego źródła czyta plik tak samo.
+            podglad = Importuj("buttonTextRegSpecEdit_Click", null, f => DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3);
+            Assert.Equal(new[] { "PL-0003" }, podglad);
+            Assert.Equal("PL-0003", TekstPodtekstu());
             Assert.Empty(komunikaty.pokazane);
         }
 

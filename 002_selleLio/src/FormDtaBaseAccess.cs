@@ -119,7 +119,9 @@ namespace selleLio
                             connStringAccess = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtConnectionString.Text + ";"
                                 + "Extended Properties='Excel 12.0 Xml;HDR=YES;'";
                         if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
-                            connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtConnectionString.Text + ";Extended Properties='text;HDR=Yes;FMT=Delimited(,)';";
+                            filename = txtConnectionString.Text;
+                            FileInfo file = new FileInfo(filename);
+                            connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file.DirectoryName + ";Extended Properties='text;HDR=Yes;FMT=Delimited(,)';";
                         }
                         headerYesNo = true;
                     }
@@ -223,7 +225,7 @@ namespace selleLio
                     if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
                         filename = txtConnectionString.Text;
                         FileInfo file = new FileInfo(filename);
-                        connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtConnectionString.Text + "; Extended Properties='text;HDR=Yes;FMT=Delimited(,)';"; ;
+                        connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file.DirectoryName + "; Extended Properties='text;HDR=Yes;FMT=Delimited(,)';"; ;
 
                     }
                     headerYesNo = true;
@@ -615,6 +617,11 @@ namespace selleLio
                         if ((bazaFileExt == ".xlsx") || (bazaFileExt == ".XLSX"))
                             connStringAccess = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtConnectionString.Text + ";"
                                 + "Extended Properties='Excel 12.0 Xml;HDR=Yes;'";
+                        if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
+                            filename = txtConnectionString.Text;
+                            FileInfo file = new FileInfo(filename);
+                            connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file.DirectoryName + "; Extended Properties='text;HDR=Yes;FMT=Delimited(,)';";
+                        }
                     }
                     else if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
                             filename = txtConnectionString.Text;
