@@ -102,7 +102,7 @@ namespace Tests
         [Fact]
         public void CsvImportTakesTheFirstColumnOfTheNthLine()
         {
-            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001", "PL-0002 Żółć", "PL-0003"), f =>
+            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001,1", "PL-0002 Żółć,2", "PL-0003,3"), f =>
                 DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2);
 
             Assert.Equal(new[] { "PL-0002 Żółć" }, podglad);

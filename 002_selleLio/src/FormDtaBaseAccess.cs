@@ -458,7 +458,8 @@ namespace selleLio
                         while (reader2.Read())
                         {
                             if ((int)numericUpDownSzukaj.Value == licznik) {
-                                for (int x = 0; x < reader2.FieldCount; x++)
+                                // The grid has one column, for the first field, the only one stored.
+                                for (int x = 0; x < dataGridViewAccess.Columns.Count; x++)
                                 {
                                     string cellVal = reader2[x].ToString();
                                     dataGridViewAccess.Rows[0].Cells[x].Value = cellVal;
