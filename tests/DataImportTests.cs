@@ -186,6 +186,10 @@ namespace Tests
                 DataTests.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 4;   // _
             });
             Assert.Equal("Śliwka_4", TekstPodtekstu());
+
+            // Kolumna odznaczona przy kolejnej edycji nie jest już drukowana.
+            Importuj("buttonTextRegSpecEdit_Click", null, f => Zaznacz(f, "Nazwa"));
+            Assert.Equal("Jabłko", TekstPodtekstu());
             Assert.Single(Zrodla());
             Assert.Empty(komunikaty.pokazane);
         }

@@ -570,13 +570,14 @@ namespace selleLio
             BazaDanych.szukajwgKolumny = rekordSzukaj;
             BazaDanych.headerYesNo = headerYesNo;
 
-            // Checked names are written in place, so drukowaneKolumny must already have a slot for
-            // each checked column.
+            // Checked names are written in place, so drukowaneKolumny is first given a slot for
+            // each listed column.
+            Array.Resize(ref BazaDanych.drukowaneKolumny, checkedListBoxNaglowki.Items.Count);
             for (i = 0; i < checkedListBoxNaglowki.Items.Count; i++)
                     if (checkedListBoxNaglowki.GetItemCheckState(i) == CheckState.Checked)
                         BazaDanych.drukowaneKolumny[numerDrukowanej++] = checkedListBoxNaglowki.Items[i].ToString();
-            // Resized to the number of listed columns.
-            Array.Resize(ref BazaDanych.drukowaneKolumny, i);
+            // Resized to the number of checked columns, so no name from an earlier edit stays.
+            Array.Resize(ref BazaDanych.drukowaneKolumny, numerDrukowanej);
             BazaDanych.hasloName = "brak";
             BazaDanych.numerPodtekstu = 1;
             string tmpSeparator = "";
