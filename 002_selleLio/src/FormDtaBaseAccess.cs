@@ -265,6 +265,7 @@ namespace selleLio
                 catch
                 {
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["langebs_263"]);
+                    return;
                 }
             }
             try
@@ -482,6 +483,7 @@ namespace selleLio
                 catch
                 {
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+                    return;
                 }
             }
             try
@@ -679,6 +681,8 @@ namespace selleLio
                 catch
                 {
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+                    Array.Resize(ref BazaDanych.trescRecord, i);
+                    return false;
                 }
             }
             try
