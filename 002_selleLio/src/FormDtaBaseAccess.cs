@@ -267,6 +267,10 @@ namespace selleLio
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["langebs_263"]);
                     return;
                 }
+                finally
+                {
+                    exConn.Close();
+                }
             }
             try
             {
@@ -304,6 +308,10 @@ namespace selleLio
             catch
             {
                 MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+            }
+            finally
+            {
+                exConn.Close();
             }
         }
         private void comboBoxTabela_SelectedIndexChanged(object sender, EventArgs e)
@@ -355,6 +363,9 @@ namespace selleLio
             }
             catch{
                 MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+            }
+            finally{
+                exConn.Close();
             }
         }
         private void buttonUstaw_Click(object sender, EventArgs e)
@@ -485,6 +496,10 @@ namespace selleLio
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
                     return;
                 }
+                finally
+                {
+                    exConn.Close();
+                }
             }
             try
             {
@@ -548,6 +563,10 @@ namespace selleLio
             catch
             {
                 MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+            }
+            finally
+            {
+                exConn.Close();
             }
         }
         private void comboBoxSzukaj_SelectedIndexChanged(object sender, EventArgs e)
@@ -684,6 +703,10 @@ namespace selleLio
                     Array.Resize(ref BazaDanych.trescRecord, i);
                     return false;
                 }
+                finally
+                {
+                    exConn.Close();
+                }
             }
             try
             {
@@ -745,6 +768,10 @@ namespace selleLio
                 // false is returned.
                 Array.Resize(ref BazaDanych.trescRecord, i);
                 return false;
+            }
+            finally
+            {
+                exConn.Close();
             }
         }
     }
