@@ -36,9 +36,9 @@ namespace Tests
 
         /// <summary>
         /// W oknie importu: plik (gdy podany) w oknie plików i "Połączenie", ustawienia, "Pokaż",
-        /// "Wstaw". Zwraca podgląd rekordu.
+        /// "Wstaw" (przedPolaczeniem: ustawienia przed "Połączenie"). Zwraca podgląd rekordu.
         /// </summary>
-        private string[] Importuj(string obsluga, string plik, Action<FormDtaBaseAccess> ustaw)
+        private string[] Importuj(string obsluga, string plik, Action<FormDtaBaseAccess> ustaw, Action<FormDtaBaseAccess> przedPolaczeniem = null)
         {
             string[] podglad = null;
             EditorTests.ZOknem(() => EditorTests.Kliknij(edytor, obsluga), okno =>
@@ -47,6 +47,8 @@ namespace Tests
                 if (plik != null)
                 {
                     EditorTests.ZOknem(() => DataTests.Pole<Button>(f, "buttonPlikBazy").PerformClick(), pliki => EditorTests.WybierzPlik(pliki, plik));
+                    if (przedPolaczeniem != null)
+                        przedPolaczeniem(f);
                     DataTests.Pole<Button>(f, "buttonPolaczenie").PerformClick();
                 }
                 ustaw(f);
@@ -54,6 +56,9 @@ namespace Tests
                 DataGridView siatka = DataTests.Pole<DataGridView>(f, "dataGridViewAccess");
                 podglad = Enumerable.Range(0, siatka.Columns.Count).Select(c => Convert.ToString(siatka.Rows[0].Cells[c].Value)).ToArray();
                 DataTests.Pole<Button>(f, "buttonWstaw").PerformClick();
+                // Nieczynny "Wstaw" nie zamyka okna; wtedy Anuluj, żeby test padł, a nie czekał.
+                if (f.DialogResult == DialogResult.None)
+                    f.DialogResult = DialogResult.Cancel;
             });
             return podglad;
         }
@@ -97,11 +102,29 @@ namespace Tests
         [Fact]
         public void CsvImportTakesTheFirstColumnOfTheNthLine()
         {
-            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001", "PL-0002 Żółć", "PL-0003"), f =>
+            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "PL-0001,1", "PL-0002 Żółć,2", "PL-0003,3"), f =>
                 DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2);
 
             Assert.Equal(new[] { "PL-0002 Żółć" }, podglad);
             Assert.Equal("PL-0002 Żółć", TekstPodtekstu());
+            Assert.Empty(komunikaty.pokazane);
+        }
+
+        [Fact]
+        public void CsvWithAHeaderLineTakesTheNthLineAfterIt()
+        {
+            string[] podglad = Importuj("importDanychExcelToolStripMenuItem_Click", pliki.Csv("kody.csv", "Kod", "PL-0001", "PL-0002", "PL-0003"),
+                f => DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2,
+                f => DataTests.Pole<CheckBox>(f, "checkBoxColumnHeader").Checked = true);
+
+            Assert.Equal(new[] { "PL-0002" }, podglad);
+            Assert.Equal("PL-0002", TekstPodtekstu());
+            Assert.True(Zrodla().Single().headerYesNo);
+
+            // Edycja tego źródła czyta plik tak samo.
+            podglad = Importuj("buttonTextRegSpecEdit_Click", null, f => DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3);
+            Assert.Equal(new[] { "PL-0003" }, podglad);
+            Assert.Equal("PL-0003", TekstPodtekstu());
             Assert.Empty(komunikaty.pokazane);
         }
 
@@ -163,7 +186,34 @@ namespace Tests
                 DataTests.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 4;   // _
             });
             Assert.Equal("Śliwka_4", TekstPodtekstu());
+
+            // Kolumna odznaczona przy kolejnej edycji nie jest już drukowana.
+            Importuj("buttonTextRegSpecEdit_Click", null, f => Zaznacz(f, "Nazwa"));
+            Assert.Equal("Jabłko", TekstPodtekstu());
             Assert.Single(Zrodla());
+            Assert.Empty(komunikaty.pokazane);
+        }
+
+        [Fact]
+        public void EditButtonOfAnAccessSubTextListsTheColumnsAndRereadsTheRecord()
+        {
+            Importuj("toolStripMenuItemAccessImport_Click", pliki.Accdb(), f =>
+            {
+                DataTests.Pole<ComboBox>(f, "comboBoxSzukaj").SelectedItem = "Nr";
+                Zaznacz(f, "Nazwa");
+            });
+            Assert.Equal("Jabłko", TekstPodtekstu());
+
+            // Edycja: kolumny tabeli na liście, rekord szukany po kolumnie Nr.
+            string[] podglad = Importuj("buttonTextRegSpecEdit_Click", null, f =>
+            {
+                Zaznacz(f, "Nazwa", "Ilosc");
+                DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 2;
+                DataTests.Pole<ComboBox>(f, "comboBoxSeparator").SelectedIndex = 1;   // spacja
+            });
+            Assert.Equal(new[] { "2", "Gruszka żółta", "3" }, podglad);
+            Assert.Equal("Gruszka żółta 3", TekstPodtekstu());
+            Assert.Equal("Towary", Zrodla().Single().tabelaName);
             Assert.Empty(komunikaty.pokazane);
         }
 

@@ -102,7 +102,11 @@ namespace selleLio
                     checkBoxColumnHeader.Checked = false;
                 }
                 if (typBazy == "Access2010")
+                {
                     connStringAccess = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtConnectionString.Text;
+                    // Access tables always have named columns, as in buttonPlikBazy_Click.
+                    headerYesNo = true;
+                }
                 else if (typBazy == "Excel")
                 {
                     bazaFileExt = Path.GetExtension(BazaDanych.fileName);
@@ -115,7 +119,9 @@ namespace selleLio
                             connStringAccess = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtConnectionString.Text + ";"
                                 + "Extended Properties='Excel 12.0 Xml;HDR=YES;'";
                         if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
-                            connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtConnectionString.Text + ";Extended Properties='text;HDR=Yes;FMT=Delimited(,)';";
+                            filename = txtConnectionString.Text;
+                            FileInfo file = new FileInfo(filename);
+                            connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file.DirectoryName + ";Extended Properties='text;HDR=Yes;FMT=Delimited(,)';";
                         }
                         headerYesNo = true;
                     }
@@ -138,12 +144,11 @@ namespace selleLio
                         }
                         headerYesNo = false;
                     }
-
-                    // Loads the saved table's columns and checks those stored in drukowaneKolumny.
-                    // CSV files have no table to list.
-                    if ((bazaFileExt != ".csv") && (bazaFileExt != ".CSV"))
-                        PokazNazwyKolumn(BazaDanych.tabelaName);
                 }
+                // Loads the saved table's columns and checks those stored in drukowaneKolumny.
+                // CSV files have no table to list.
+                if ((bazaFileExt != ".csv") && (bazaFileExt != ".CSV"))
+                    PokazNazwyKolumn(BazaDanych.tabelaName);
                 groupBoxPodglad.Enabled = true;
             }
         }
@@ -220,7 +225,7 @@ namespace selleLio
                     if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
                         filename = txtConnectionString.Text;
                         FileInfo file = new FileInfo(filename);
-                        connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtConnectionString.Text + "; Extended Properties='text;HDR=Yes;FMT=Delimited(,)';"; ;
+                        connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file.DirectoryName + "; Extended Properties='text;HDR=Yes;FMT=Delimited(,)';"; ;
 
                     }
                     headerYesNo = true;
@@ -260,6 +265,11 @@ namespace selleLio
                 catch
                 {
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["langebs_263"]);
+                    return;
+                }
+                finally
+                {
+                    exConn.Close();
                 }
             }
             try
@@ -298,6 +308,10 @@ namespace selleLio
             catch
             {
                 MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+            }
+            finally
+            {
+                exConn.Close();
             }
         }
         private void comboBoxTabela_SelectedIndexChanged(object sender, EventArgs e)
@@ -349,6 +363,9 @@ namespace selleLio
             }
             catch{
                 MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+            }
+            finally{
+                exConn.Close();
             }
         }
         private void buttonUstaw_Click(object sender, EventArgs e)
@@ -453,7 +470,8 @@ namespace selleLio
                         while (reader2.Read())
                         {
                             if ((int)numericUpDownSzukaj.Value == licznik) {
-                                for (int x = 0; x < reader2.FieldCount; x++)
+                                // The grid has one column, for the first field, the only one stored.
+                                for (int x = 0; x < dataGridViewAccess.Columns.Count; x++)
                                 {
                                     string cellVal = reader2[x].ToString();
                                     dataGridViewAccess.Rows[0].Cells[x].Value = cellVal;
@@ -476,6 +494,11 @@ namespace selleLio
                 catch
                 {
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+                    return;
+                }
+                finally
+                {
+                    exConn.Close();
                 }
             }
             try
@@ -541,6 +564,10 @@ namespace selleLio
             {
                 MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
             }
+            finally
+            {
+                exConn.Close();
+            }
         }
         private void comboBoxSzukaj_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -564,13 +591,14 @@ namespace selleLio
             BazaDanych.szukajwgKolumny = rekordSzukaj;
             BazaDanych.headerYesNo = headerYesNo;
 
-            // Checked names are written in place, so drukowaneKolumny must already have a slot for
-            // each checked column.
+            // Checked names are written in place, so drukowaneKolumny is first given a slot for
+            // each listed column.
+            Array.Resize(ref BazaDanych.drukowaneKolumny, checkedListBoxNaglowki.Items.Count);
             for (i = 0; i < checkedListBoxNaglowki.Items.Count; i++)
                     if (checkedListBoxNaglowki.GetItemCheckState(i) == CheckState.Checked)
                         BazaDanych.drukowaneKolumny[numerDrukowanej++] = checkedListBoxNaglowki.Items[i].ToString();
-            // Resized to the number of listed columns.
-            Array.Resize(ref BazaDanych.drukowaneKolumny, i);
+            // Resized to the number of checked columns, so no name from an earlier edit stays.
+            Array.Resize(ref BazaDanych.drukowaneKolumny, numerDrukowanej);
             BazaDanych.hasloName = "brak";
             BazaDanych.numerPodtekstu = 1;
             string tmpSeparator = "";
@@ -612,6 +640,11 @@ namespace selleLio
                         if ((bazaFileExt == ".xlsx") || (bazaFileExt == ".XLSX"))
                             connStringAccess = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtConnectionString.Text + ";"
                                 + "Extended Properties='Excel 12.0 Xml;HDR=Yes;'";
+                        if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
+                            filename = txtConnectionString.Text;
+                            FileInfo file = new FileInfo(filename);
+                            connStringAccess = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file.DirectoryName + "; Extended Properties='text;HDR=Yes;FMT=Delimited(,)';";
+                        }
                     }
                     else if ((bazaFileExt == ".csv") || (bazaFileExt == ".CSV")) {
                             filename = txtConnectionString.Text;
@@ -667,6 +700,12 @@ namespace selleLio
                 catch
                 {
                     MessageBox.Show(SharedClass.LanleTia.LangMessages["connectionWithDatabaseCannotBeEstablished"]);
+                    Array.Resize(ref BazaDanych.trescRecord, i);
+                    return false;
+                }
+                finally
+                {
+                    exConn.Close();
                 }
             }
             try
@@ -729,6 +768,10 @@ namespace selleLio
                 // false is returned.
                 Array.Resize(ref BazaDanych.trescRecord, i);
                 return false;
+            }
+            finally
+            {
+                exConn.Close();
             }
         }
     }
