@@ -201,6 +201,97 @@ namespace Tests
         }
 
         [Fact]
+        public void AnInsertWhoseFileHasNoPreviewTakesNothingFromTheEarlierInsert()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "B");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "B1");
+                Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "B.ETX"));
+                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+
+                NowyTekst(edytor, 4, "A");
+                Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
+                ListView pliki = Pole<ListView>(edytor, "listViewInsText");
+                Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                pliki.Items.Add("B.ETX").Selected = true;
+                Kliknij(edytor, "listViewInsText_Click");
+
+                // Drugi wstawiony: plik z listy zniknął z dysku, podgląd się nie udaje.
+                Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                int drugi = Pole<int>(edytor, "subtextAktywny");
+                pliki.Items.Clear();
+                pliki.Items.Add("X.ETX").Selected = true;
+                Kliknij(edytor, "listViewInsText_Click");
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                Assert.NotEqual(0, drugi);
+                Assert.Null(strText[drugi].bmpIns);
+                Assert.Equal("", new string(strText[drugi].pdtPOZ.PdtName.name).TrimEnd('\0'));
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ADotOnTheSheetFillsOnlyItsOwnCell()
+        {
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "G");
+                Kliknij(edytor, "toolStripButtonNewGraphics_Click");
+                Kliknij(edytor, "toolStripButtonPencil_Click");
+                int zoomGrafiki = Pole<int>(edytor, "grafikaEditorZoom");
+                int szerokosc = Pole<Bitmap>(edytor, "targetBMP").Width;
+                // Kropka w ostatniej kolumnie grafiki, za nią dwie kolumny odstępu z tyłu.
+                Kliknij(edytor, "pictureBoxGraph_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, (szerokosc - 1) * zoomGrafiki, 0, 0));
+                Pole<NumericUpDown>(edytor, "numericUpDownGraphBdist").Value = 2;
+                Kliknij(edytor, "buttonGraphZmienTekst_Click");
+
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                Assert.Equal(2, strText[0].pdtPOZ.PdtGraf.bdist);
+                int zoom = Pole<int>(edytor, "worksheetZoom");
+                Bitmap arkusz = (Bitmap)Pole<PictureBox[]>(edytor, "textPictureBox")[0].Image;
+                Assert.Equal((szerokosc + 2) * zoom, arkusz.Width);
+                // Komórka kropki czarna, odstęp z tyłu bez czarnych pikseli.
+                Assert.Equal(Color.Black.ToArgb(), arkusz.GetPixel((szerokosc - 1) * zoom, 0).ToArgb());
+                for (int px = szerokosc * zoom; px < arkusz.Width; px++)
+                    for (int py = 0; py < arkusz.Height; py++)
+                        Assert.NotEqual(Color.Black.ToArgb(), arkusz.GetPixel(px, py).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void TheMouseOverAScrolledSheetShowsTheSameDotOverABlockAsBesideIt()
+        {
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "S");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789");
+                Kliknij(edytor, "toolStripButtonZoomIn_Click");
+                Kliknij(edytor, "toolStripButtonZoomIn_Click");
+                Panel panel = Pole<Panel>(edytor, "panelEdytor");
+                panel.AutoScrollPosition = new Point(400, 0);
+                int przesuniecie = panel.HorizontalScroll.Value;
+                Assert.True(przesuniecie > 0);
+                typeof(textEdytor).GetMethod("UstawPodtekstyPoZoom", Skladowe).Invoke(edytor, null);
+
+                // Lewy brzeg widoku: na arkuszu i nad blokiem zaczynającym się w kolumnie 0.
+                ToolStripStatusLabel x = Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelXVal");
+                Kliknij(edytor, "panelEdytor_MouseMove", panel, new MouseEventArgs(MouseButtons.None, 0, 0, 1, 0));
+                string naArkuszu = x.Text;
+                Assert.Equal(0, Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[0].pdtPOZ.pt_x0);
+                Kliknij(edytor, "pictureBox_MouseMove", Pole<PictureBox[]>(edytor, "textPictureBox")[0], new MouseEventArgs(MouseButtons.None, 0, przesuniecie, 1, 0));
+                Assert.Equal(naArkuszu, x.Text);
+            }
+        }
+
+        [Fact]
         public void RegisterItemsMakeRegistersOfTheirTextUpToSix()
         {
             using (FormMain edytor = new FormMain(new string[0]))

@@ -310,9 +310,9 @@ namespace selleLio
             offsetY0 = strText[index].pdtPOZ.pt_y0;
             offsetX0 = strText[index].pdtPOZ.pt_x0;
             // Converts the position inside the block's box to sheet dots and shows it 1-based.
-            // Example: at zoom 4 with no scroll, mouse X 10 in a block at x0 5 gives 10/4+5 = 7,
-            // shown as 8.
-            int prawo = point.X / worksheetZoom + (panelEdytor.HorizontalScroll.Value / worksheetZoom);
+            // The box is placed with the scroll already taken off, so none is added here.
+            // Example: at zoom 4, mouse X 10 in a block at x0 5 gives 10/4+5 = 7, shown as 8.
+            int prawo = point.X / worksheetZoom;
             int dol = point.Y / worksheetZoom;
             int poziomie = prawo + offsetX0;
             int pion = dol + offsetY0;
@@ -552,7 +552,7 @@ namespace selleLio
                     int kx = y * worksheetZoom;
                     int dky = (x + 1) * worksheetZoom;
                     int dkx = (y + 1) * worksheetZoom;
-                    Rectangle rect = new Rectangle(ky, kx, dky, dkx);
+                    Rectangle rect = new Rectangle(ky, kx, dky - ky, dkx - kx);
                     // Only ARGB 255,255,255,255 counts as empty. Any other colour, including
                     // partly transparent white, is drawn as a dot.
                     if(kolor.A == 255 && kolor.B == 255 && kolor.G == 255 && kolor.R == 255)

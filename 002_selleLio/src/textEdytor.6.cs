@@ -409,9 +409,10 @@ namespace selleLio
 
                 string path = pathRestore;
 
-                InsTextPrewiew(ref wynikIns, itemStr, path);
+                bool podgladGotowy = InsTextPrewiew(ref wynikIns, itemStr, path);
 
-                if (wynikIns != null)
+                // A failed preview leaves the earlier one in wynikIns, which is not this file.
+                if (podgladGotowy && wynikIns != null)
                 {
                     this.bylInsertText = true;
 
@@ -862,14 +863,17 @@ namespace selleLio
                 // Images taller than the printer's dot height or wider than 1024 px are refused.
                 if (tempBmp.Height > kropkiDrukarki || tempBmp.Width > 1024)
                 {
+                    tempBmp.Dispose();
                     MessageBox.Show(this, SharedClass.LanleTia.LangMessages["tooLargeSize"], SharedClass.LanleTia.LangMessages["error"], MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
 
                 Bitmap gg = new Bitmap(tempBmp);
+                tempBmp.Dispose();
                 // Files may load in indexed formats, so the image is converted to 32bpp ARGB
                 // before SetPixel.
                 targetBMP = gg.Clone(new Rectangle(0, 0, gg.Width, gg.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                gg.Dispose();
                 // The boxes below take the image's own size, so their handlers must not resize it.
                 grafikaReadyExist = false;
 
