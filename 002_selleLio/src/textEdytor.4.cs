@@ -145,9 +145,8 @@ namespace selleLio
         }
         private void toolStripButtonZoomIn_Click(object sender, EventArgs e)
         {
-            // The limit is tested before multiplying, so the zoom can end up one step above
-            // worksheetZoomMax.
-            if (worksheetZoom <= worksheetZoomMax)
+            // No step is taken from worksheetZoomMax itself, so the zoom stays at most the maximum.
+            if (worksheetZoom < worksheetZoomMax)
             {
                 worksheetZoom = worksheetZoom * worksheetZoomStep;
                 panelEdytor.Height = worksheetHeight * worksheetZoom + deltaWorkSheet;
@@ -164,7 +163,7 @@ namespace selleLio
                 {
                     statusCrisCross = true;
                     toolStripButtonCrisCross.Checked = true;
-                    toolStripButtonCrisCross.BackColor = Color.Gainsboro;
+                    toolStripButtonCrisCross.BackColor = Color.PowderBlue;
                 }
                 UstawPodtekstyPoZoom();
                 panelEdytor.Refresh();
@@ -208,7 +207,7 @@ namespace selleLio
                     {
                         statusCrisCross = true;
                         toolStripButtonCrisCross.Checked = true;
-                        toolStripButtonCrisCross.BackColor = Color.Gainsboro;
+                        toolStripButtonCrisCross.BackColor = Color.PowderBlue;
                     }
                 }
                 UstawPodtekstyPoZoom();
@@ -256,6 +255,7 @@ namespace selleLio
                     (strText[subtextAktywny].pdtPOZ.pt_dy + deltaScreenWidth + deltaScreenHeight) * worksheetZoom - 1);
                 Pen myPen = new Pen(Color.Red, 1);
                 e.Graphics.DrawRectangle(myPen, rect);
+                myPen.Dispose();
             }
             Graphics EdytorCanvas;
             EdytorCanvas = panelEdytor.CreateGraphics();
@@ -278,6 +278,7 @@ namespace selleLio
                 {
                     g.DrawLine(x, 0, i, panelEdytor.Width, i);
                 }
+                x.Dispose();
             }
         }
         private void pictureBox_MouseLeave(object sender, EventArgs e)
@@ -447,7 +448,9 @@ namespace selleLio
                         Size size = new Size(dx, dy);
                         textPictureBox[index].Size = size;
                         Bitmap btd = SkalowanieBitmapy(index);
+                        Image staryObraz = textPictureBox[index].Image;
                         textPictureBox[index].Image = btd;
+                        if (staryObraz != null) staryObraz.Dispose();
                     }
                 }
             }
@@ -664,7 +667,7 @@ namespace selleLio
                             // The horizontal scroll offset, converted to dots, is added to the
                             // selected block's left edge together with one before the collision
                             // test.
-                            int Pt_x0_iLeft = pdp.pt_x0 + Convert.ToInt32(System.Math.Ceiling(Convert.ToDouble(panelEdytor.HorizontalScroll.Value / worksheetZoom))) + 1;
+                            int Pt_x0_iLeft = pdp.pt_x0 + Convert.ToInt32(System.Math.Ceiling(Convert.ToDouble(panelEdytor.HorizontalScroll.Value) / worksheetZoom)) + 1;
                             poziomy1 = Pt_x0_iLeft + pdp.pt_dx;
                             poziomy2 = podtekstN.pt_x0 + (podtekstN.pt_dx);
                             if (

@@ -320,7 +320,10 @@ namespace selleLio
 
 
                 // wklejam do listy 
+                Bitmap staryBox = bmpBox[subtextAktywny];
                 bmpBox[subtextAktywny] = ResizeBitmap(bitmapTemp, bitmapTemp.Width, bitmapTemp.Height);
+                bitmapTemp.Dispose();
+                if (staryBox != null) staryBox.Dispose();
 
             }
             catch
@@ -659,7 +662,9 @@ namespace selleLio
 
             pictureBoxGraph.Width = width;
             pictureBoxGraph.Height = height;
+            Image staryObraz = pictureBoxGraph.Image;
             pictureBoxGraph.Image = editorBmp;
+            if (staryObraz != null) staryObraz.Dispose();
 
             pictureBoxOnClickEvent = false;
         }
@@ -714,10 +719,10 @@ namespace selleLio
 
         private void toolStripButtonGraphZoomOut_Click(object sender, EventArgs e)
         {
-            if (grafikaEditorZoom <= grafikaEditorZoomMax)
+            if (grafikaEditorZoom < grafikaEditorZoomMax)
             {
-                // Multiplying enlarges the cells. The check is made before multiplying, so the
-                // zoom can end above grafikaEditorZoomMax.
+                // Multiplying enlarges the cells. No step is taken from grafikaEditorZoomMax
+                // itself, so the zoom stays at most the maximum.
                 grafikaEditorZoom *= grafikaEditorZoomStep;
                 pictureBoxGraph.Height = grafikaEditorHeight * grafikaEditorZoom;
                 pictureBoxGraph.Width = grafikaEditorWidth * grafikaEditorZoom;
@@ -921,7 +926,9 @@ namespace selleLio
 
             if (saveFileDialogGrafika.ShowDialog() == DialogResult.OK)
             {
-                targetBMP.Save(saveFileDialogGrafika.FileName);
+                // The format follows the filter chosen: BMP, JPG, TIFF or PNG.
+                System.Drawing.Imaging.ImageFormat[] formaty = { System.Drawing.Imaging.ImageFormat.Bmp, System.Drawing.Imaging.ImageFormat.Jpeg, System.Drawing.Imaging.ImageFormat.Tiff, System.Drawing.Imaging.ImageFormat.Png };
+                targetBMP.Save(saveFileDialogGrafika.FileName, formaty[saveFileDialogGrafika.FilterIndex - 1]);
             }
         }
 
@@ -1032,7 +1039,9 @@ namespace selleLio
             {
                 // Width and height are both read from the controls, so this handler covers a
                 // change in either.
+                Bitmap staraGrafika = targetBMP;
                 targetBMP = ResizeBitmap(targetBMP, (int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value, targetBMP.Width, targetBMP.Height);
+                staraGrafika.Dispose();
             }
 
             grafikaEditorHeight = (int)numericUpDownGraphHeight.Value;
