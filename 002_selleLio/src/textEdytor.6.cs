@@ -639,7 +639,7 @@ namespace selleLio
                     y = row * grafikaEditorZoom;
                     x2 = column * grafikaEditorZoom + grafikaEditorZoom;
                     y2 = row * grafikaEditorZoom + grafikaEditorZoom;
-                    var rect = new Rectangle(x, y, x2, y2);
+                    var rect = new Rectangle(x, y, x2 - x, y2 - y);
 
                     if (pixelColor.A == 255 && pixelColor.B == 255 && pixelColor.G == 255 && pixelColor.R == 255)
                     {
