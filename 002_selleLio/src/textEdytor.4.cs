@@ -145,9 +145,8 @@ namespace selleLio
         }
         private void toolStripButtonZoomIn_Click(object sender, EventArgs e)
         {
-            // The limit is tested before multiplying, so the zoom can end up one step above
-            // worksheetZoomMax.
-            if (worksheetZoom <= worksheetZoomMax)
+            // No step is taken from worksheetZoomMax itself, so the zoom stays at most the maximum.
+            if (worksheetZoom < worksheetZoomMax)
             {
                 worksheetZoom = worksheetZoom * worksheetZoomStep;
                 panelEdytor.Height = worksheetHeight * worksheetZoom + deltaWorkSheet;
@@ -164,7 +163,7 @@ namespace selleLio
                 {
                     statusCrisCross = true;
                     toolStripButtonCrisCross.Checked = true;
-                    toolStripButtonCrisCross.BackColor = Color.Gainsboro;
+                    toolStripButtonCrisCross.BackColor = Color.PowderBlue;
                 }
                 UstawPodtekstyPoZoom();
                 panelEdytor.Refresh();
@@ -208,7 +207,7 @@ namespace selleLio
                     {
                         statusCrisCross = true;
                         toolStripButtonCrisCross.Checked = true;
-                        toolStripButtonCrisCross.BackColor = Color.Gainsboro;
+                        toolStripButtonCrisCross.BackColor = Color.PowderBlue;
                     }
                 }
                 UstawPodtekstyPoZoom();
@@ -256,6 +255,7 @@ namespace selleLio
                     (strText[subtextAktywny].pdtPOZ.pt_dy + deltaScreenWidth + deltaScreenHeight) * worksheetZoom - 1);
                 Pen myPen = new Pen(Color.Red, 1);
                 e.Graphics.DrawRectangle(myPen, rect);
+                myPen.Dispose();
             }
             Graphics EdytorCanvas;
             EdytorCanvas = panelEdytor.CreateGraphics();
@@ -278,6 +278,7 @@ namespace selleLio
                 {
                     g.DrawLine(x, 0, i, panelEdytor.Width, i);
                 }
+                x.Dispose();
             }
         }
         private void pictureBox_MouseLeave(object sender, EventArgs e)
@@ -310,9 +311,9 @@ namespace selleLio
             offsetY0 = strText[index].pdtPOZ.pt_y0;
             offsetX0 = strText[index].pdtPOZ.pt_x0;
             // Converts the position inside the block's box to sheet dots and shows it 1-based.
-            // Example: at zoom 4 with no scroll, mouse X 10 in a block at x0 5 gives 10/4+5 = 7,
-            // shown as 8.
-            int prawo = point.X / worksheetZoom + (panelEdytor.HorizontalScroll.Value / worksheetZoom);
+            // The box is placed with the scroll already taken off, so none is added here.
+            // Example: at zoom 4, mouse X 10 in a block at x0 5 gives 10/4+5 = 7, shown as 8.
+            int prawo = point.X / worksheetZoom;
             int dol = point.Y / worksheetZoom;
             int poziomie = prawo + offsetX0;
             int pion = dol + offsetY0;
@@ -447,7 +448,9 @@ namespace selleLio
                         Size size = new Size(dx, dy);
                         textPictureBox[index].Size = size;
                         Bitmap btd = SkalowanieBitmapy(index);
+                        Image staryObraz = textPictureBox[index].Image;
                         textPictureBox[index].Image = btd;
+                        if (staryObraz != null) staryObraz.Dispose();
                     }
                 }
             }
@@ -552,7 +555,7 @@ namespace selleLio
                     int kx = y * worksheetZoom;
                     int dky = (x + 1) * worksheetZoom;
                     int dkx = (y + 1) * worksheetZoom;
-                    Rectangle rect = new Rectangle(ky, kx, dky, dkx);
+                    Rectangle rect = new Rectangle(ky, kx, dky - ky, dkx - kx);
                     // Only ARGB 255,255,255,255 counts as empty. Any other colour, including
                     // partly transparent white, is drawn as a dot.
                     if(kolor.A == 255 && kolor.B == 255 && kolor.G == 255 && kolor.R == 255)
@@ -664,7 +667,7 @@ namespace selleLio
                             // The horizontal scroll offset, converted to dots, is added to the
                             // selected block's left edge together with one before the collision
                             // test.
-                            int Pt_x0_iLeft = pdp.pt_x0 + Convert.ToInt32(System.Math.Ceiling(Convert.ToDouble(panelEdytor.HorizontalScroll.Value / worksheetZoom))) + 1;
+                            int Pt_x0_iLeft = pdp.pt_x0 + Convert.ToInt32(System.Math.Ceiling(Convert.ToDouble(panelEdytor.HorizontalScroll.Value) / worksheetZoom)) + 1;
                             poziomy1 = Pt_x0_iLeft + pdp.pt_dx;
                             poziomy2 = podtekstN.pt_x0 + (podtekstN.pt_dx);
                             if (

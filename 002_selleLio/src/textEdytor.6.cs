@@ -320,7 +320,10 @@ namespace selleLio
 
 
                 // wklejam do listy 
+                Bitmap staryBox = bmpBox[subtextAktywny];
                 bmpBox[subtextAktywny] = ResizeBitmap(bitmapTemp, bitmapTemp.Width, bitmapTemp.Height);
+                bitmapTemp.Dispose();
+                if (staryBox != null) staryBox.Dispose();
 
             }
             catch
@@ -409,9 +412,10 @@ namespace selleLio
 
                 string path = pathRestore;
 
-                InsTextPrewiew(ref wynikIns, itemStr, path);
+                bool podgladGotowy = InsTextPrewiew(ref wynikIns, itemStr, path);
 
-                if (wynikIns != null)
+                // A failed preview leaves the earlier one in wynikIns, which is not this file.
+                if (podgladGotowy && wynikIns != null)
                 {
                     this.bylInsertText = true;
 
@@ -635,7 +639,7 @@ namespace selleLio
                     y = row * grafikaEditorZoom;
                     x2 = column * grafikaEditorZoom + grafikaEditorZoom;
                     y2 = row * grafikaEditorZoom + grafikaEditorZoom;
-                    var rect = new Rectangle(x, y, x2, y2);
+                    var rect = new Rectangle(x, y, x2 - x, y2 - y);
 
                     if (pixelColor.A == 255 && pixelColor.B == 255 && pixelColor.G == 255 && pixelColor.R == 255)
                     {
@@ -658,7 +662,9 @@ namespace selleLio
 
             pictureBoxGraph.Width = width;
             pictureBoxGraph.Height = height;
+            Image staryObraz = pictureBoxGraph.Image;
             pictureBoxGraph.Image = editorBmp;
+            if (staryObraz != null) staryObraz.Dispose();
 
             pictureBoxOnClickEvent = false;
         }
@@ -713,10 +719,10 @@ namespace selleLio
 
         private void toolStripButtonGraphZoomOut_Click(object sender, EventArgs e)
         {
-            if (grafikaEditorZoom <= grafikaEditorZoomMax)
+            if (grafikaEditorZoom < grafikaEditorZoomMax)
             {
-                // Multiplying enlarges the cells. The check is made before multiplying, so the
-                // zoom can end above grafikaEditorZoomMax.
+                // Multiplying enlarges the cells. No step is taken from grafikaEditorZoomMax
+                // itself, so the zoom stays at most the maximum.
                 grafikaEditorZoom *= grafikaEditorZoomStep;
                 pictureBoxGraph.Height = grafikaEditorHeight * grafikaEditorZoom;
                 pictureBoxGraph.Width = grafikaEditorWidth * grafikaEditorZoom;
@@ -862,14 +868,17 @@ namespace selleLio
                 // Images taller than the printer's dot height or wider than 1024 px are refused.
                 if (tempBmp.Height > kropkiDrukarki || tempBmp.Width > 1024)
                 {
+                    tempBmp.Dispose();
                     MessageBox.Show(this, SharedClass.LanleTia.LangMessages["tooLargeSize"], SharedClass.LanleTia.LangMessages["error"], MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
 
                 Bitmap gg = new Bitmap(tempBmp);
+                tempBmp.Dispose();
                 // Files may load in indexed formats, so the image is converted to 32bpp ARGB
                 // before SetPixel.
                 targetBMP = gg.Clone(new Rectangle(0, 0, gg.Width, gg.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                gg.Dispose();
                 // The boxes below take the image's own size, so their handlers must not resize it.
                 grafikaReadyExist = false;
 
@@ -917,7 +926,9 @@ namespace selleLio
 
             if (saveFileDialogGrafika.ShowDialog() == DialogResult.OK)
             {
-                targetBMP.Save(saveFileDialogGrafika.FileName);
+                // The format follows the filter chosen: BMP, JPG, TIFF or PNG.
+                System.Drawing.Imaging.ImageFormat[] formaty = { System.Drawing.Imaging.ImageFormat.Bmp, System.Drawing.Imaging.ImageFormat.Jpeg, System.Drawing.Imaging.ImageFormat.Tiff, System.Drawing.Imaging.ImageFormat.Png };
+                targetBMP.Save(saveFileDialogGrafika.FileName, formaty[saveFileDialogGrafika.FilterIndex - 1]);
             }
         }
 
@@ -1028,7 +1039,9 @@ namespace selleLio
             {
                 // Width and height are both read from the controls, so this handler covers a
                 // change in either.
+                Bitmap staraGrafika = targetBMP;
                 targetBMP = ResizeBitmap(targetBMP, (int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value, targetBMP.Width, targetBMP.Height);
+                staraGrafika.Dispose();
             }
 
             grafikaEditorHeight = (int)numericUpDownGraphHeight.Value;
