@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using SharedClass;
 using selleLio;
@@ -262,6 +263,78 @@ namespace Tests
                 Assert.Equal("X2", new string(strText[1].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
                 Assert.Equal("X1", new string(strText[0].pdtPOZ.PdtAscii.bufor).TrimEnd('\0'));
             }
+        }
+
+        [Fact]
+        public void PrinterCodesOfMappedCharsAreOneCharPerByte()
+        {
+            // Konwersja czyta tylko argument; okno nie jest potrzebne.
+            textEdytor edytor = (textEdytor)FormatterServices.GetUninitializedObject(typeof(textEdytor));
+            char[] tekst = new char[501];
+            "ąç".CopyTo(0, tekst, 0, 2);
+            string kody = (string)typeof(textEdytor).GetMethod("ConvertCharToVALNOTEC", Skladowe).Invoke(edytor, new object[] { tekst });
+            Assert.Equal("\u0089\u00B8", kody.TrimEnd('\0'));
+        }
+
+        [Fact]
+        public void TextBufferComesBackAsJustItsText()
+        {
+            textEdytor edytor = (textEdytor)FormatterServices.GetUninitializedObject(typeof(textEdytor));
+            // Bufor podtekstu: treść i kończące '\0'.
+            string tekst = (string)typeof(textEdytor).GetMethod("ConvertVALNOTECToWindows", Skladowe).Invoke(edytor, new object[] { "A\u00B8\0".ToCharArray() });
+            Assert.Equal("Aç", tekst);
+        }
+
+        [Fact]
+        public void RedoAfterUndoesStepsForwardThroughTheUndoneStates()
+        {
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 6, "U");
+                RichTextBox tresc = Pole<RichTextBox>(edytor, "richTextBoxTxtValue");
+                Func<int> ile = () => Pole<STRUKTURA_TEKSTU[]>(edytor, "strText").Count(t => t.pdtPOZ.typ_podtekstu == 0);
+                // Podteksty A, B, C, D; stan zapamiętany do cofnięcia przed B, C i D.
+                foreach (string t in new[] { "A", "B", "C", "D" })
+                {
+                    if (t != "A") typeof(textEdytor).GetMethod("ZapiszDaneUndo", Skladowe).Invoke(edytor, null);
+                    Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                    Wpisz(tresc, t);
+                }
+
+                Kliknij(edytor, "toolStripButtonUndo_Click");
+                Kliknij(edytor, "toolStripButtonUndo_Click");
+                Assert.Equal(2, ile());
+                Kliknij(edytor, "toolStripButtonRedo_Click");
+                Assert.Equal(3, ile());
+                Kliknij(edytor, "toolStripButtonRedo_Click");
+                Assert.Equal(4, ile());
+            }
+        }
+
+        [Fact]
+        public void MenuCutPasteAndDeleteLeaveTheTextUnsaved()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "M" + Guid.NewGuid().ToString("N") + ".ETX");
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                NowyTekst(edytor, 4, "M");
+                Kliknij(edytor, "toolStripButtonNewAscii_Click");
+                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "M1");
+                Ustaw(edytor, "currentProjectFile", plik);
+
+                // Każda zmiana z menu po zapisie: zamknięcie zapyta o zapis.
+                foreach (string pozycja in new[] { "cutToolStripMenuItem_Click", "pasteToolStripMenuItem_Click", "deleteToolStripMenuItem_Click" })
+                {
+                    Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                    Assert.True(Pole<bool>(edytor, "edycjaZapisana"));
+                    Kliknij(edytor, pozycja);
+                    Assert.False(Pole<bool>(edytor, "edycjaZapisana"), pozycja);
+                }
+                Assert.Equal(0, Pole<STRUKTURA_TEKSTU[]>(edytor, "strText").Count(t => t.pdtPOZ.typ_podtekstu == 0));
+            }
+            File.Delete(plik);
         }
 
         [Fact]

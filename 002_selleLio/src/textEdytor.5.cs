@@ -192,9 +192,9 @@ namespace selleLio {
                 bText[i] = 0;
             }
             bText[i] = 0;
-            // All 500 bytes are decoded, so the string also holds the trailing zero bytes as '\0'
-            // characters.
-            return new UTF8Encoding().GetString(bText, 0, bText.Length);
+            // All 500 bytes are decoded, one char per byte (code 184 gives '\u00B8'), so the string
+            // also holds the trailing zero bytes as '\0' characters.
+            return Encoding.GetEncoding(28591).GetString(bText, 0, bText.Length);
         }
 
         private void FontPreview(bool preview) {

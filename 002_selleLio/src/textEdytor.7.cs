@@ -682,35 +682,27 @@ namespace selleLio
 
         private void ZapiszDaneRedo()
         {
-            if (liczRedo <= 5)
+            // As for undo, the n-th snapshot goes into strTextRedo_n, the slot that
+            // OdczytajDaneRedo reads while liczRedo is n.
+            if (liczRedo < 5)
             {
                 liczRedo++;
-                switch (liczUndo)
+                switch (liczRedo)
                 {
                     case 1:
                         Array.Copy(strText, strTextRedo_1, 50);
                         break;
                     case 2:
-                        Array.Copy(strTextRedo_1, strTextRedo_2, 50);
-                        Array.Copy(strText, strTextRedo_1, 50);
+                        Array.Copy(strText, strTextRedo_2, 50);
                         break;
                     case 3:
-                        Array.Copy(strTextRedo_2, strTextRedo_3, 50);
-                        Array.Copy(strText, strTextRedo_2, 50);
-                        Array.Copy(strTextUndo_3, strTextRedo_1, 50);
+                        Array.Copy(strText, strTextRedo_3, 50);
                         break;
                     case 4:
-                        Array.Copy(strTextRedo_3, strTextRedo_4, 50);
-                        Array.Copy(strTextRedo_2, strTextRedo_3, 50);
-                        Array.Copy(strTextRedo_1, strTextRedo_2, 50);
-                        Array.Copy(strText, strTextRedo_1, 50);
+                        Array.Copy(strText, strTextRedo_4, 50);
                         break;
                     case 5:
-                        Array.Copy(strTextRedo_4, strTextRedo_5, 50);
-                        Array.Copy(strTextRedo_3, strTextRedo_4, 50);
-                        Array.Copy(strTextRedo_2, strTextRedo_3, 50);
-                        Array.Copy(strTextRedo_1, strTextRedo_2, 50);
-                        Array.Copy(strText, strTextRedo_1, 50);
+                        Array.Copy(strText, strTextRedo_5, 50);
                         break;
                 }
             }
@@ -762,6 +754,7 @@ namespace selleLio
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SubtextCut();
+            UstawProjektJakoNiezapisany();
         }
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -772,11 +765,13 @@ namespace selleLio
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SubtextPaste();
+            UstawProjektJakoNiezapisany();
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SubtextDelete();
+            UstawProjektJakoNiezapisany();
         }
 
         private void ExtErrorCom()

@@ -530,7 +530,8 @@ namespace selleLio {
                     default: windChartoUni[i] = winChar[i]; break;
                 }
             }
-            return new string(windChartoUni);
+            // The text ends at the first '\0', as in the buffer.
+            return new string(windChartoUni).Split('\0')[0];
         }
         //
         //
