@@ -336,7 +336,11 @@ namespace selleLio {
 
         private void buttonBarZmienTekst_Click(object sender, EventArgs e) => ZmienZawartoscBarkodu();
 
-        private void textBoxBarZawartosc_KeyPress(object sender, KeyPressEventArgs e) => ZmienZawartoscBarkodu();
+        private void textBoxBarZawartosc_KeyPress(object sender, KeyPressEventArgs e) {
+            // As for the text box: only Enter updates here, since the key press comes before the
+            // box holds the typed character.
+            if (e.KeyChar == 13 && textBoxBarZawartosc.TextLength > 0) ZmienZawartoscBarkodu();
+        }
 
         /// <summary>
         /// Only validates the typed text and colors the controls. It neither re-renders nor marks

@@ -307,6 +307,8 @@ namespace selleLio
                                 continue;
                             }
 
+                            // The height of the kept profile comes back.
+                            profilFontHeight = num2;
                             MessageBox.Show(LanleTia.LangMessages["changeProfileImpossible"], LanleTia.LangMessages["error"], MessageBoxButtons.OK);
                             return;
                         }
@@ -610,7 +612,7 @@ namespace selleLio
         {
             // The counter is raised before copying, so the first snapshot goes into strTextUndo_1
             // and the n-th into strTextUndo_n.
-            if (liczUndo <= 5)
+            if (liczUndo < 5)
             {
                 liczUndo++;
                 switch (liczUndo)
@@ -826,6 +828,8 @@ namespace selleLio
                         Console.Write(ex.Message);
                     }
                 }
+
+                xmlTextReader.Close();
             }
             else
             {

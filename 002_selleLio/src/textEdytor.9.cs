@@ -158,11 +158,11 @@ namespace selleLio {
             file = file + "\\PririMex\\TmpBase\\" + fileName + ".bda";
             try {
                 if (File.Exists(file)) {
-                    Stream outputFileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
-                    BinaryFormatter outputFormatter = new BinaryFormatter();
-                    outputFormatter.Binder = new BazaDanychBinder();
-                    bazaDanych = (DATA_BASE_INFO[])outputFormatter.Deserialize(outputFileStream);
-                    outputFileStream.Close();
+                    using (Stream outputFileStream = new FileStream(file, FileMode.Open, FileAccess.Read)) {
+                        BinaryFormatter outputFormatter = new BinaryFormatter();
+                        outputFormatter.Binder = new BazaDanychBinder();
+                        bazaDanych = (DATA_BASE_INFO[])outputFormatter.Deserialize(outputFileStream);
+                    }
                     // True only when the file exists and deserializes.
                     return true;
                 } else {
@@ -473,9 +473,9 @@ namespace selleLio {
                     default: EBSchar[i] = winChar[i]; break;
                 }
             }
-            // Cuts the 501-slot buffer down to the input length. "ąb" gives 2 chars, and an empty
-            // string gives an empty array.
-            Array.Resize(ref EBSchar, winChar.Length);
+            // Cuts the 501-slot buffer down to the input length, at most the 500 mapped chars. "ąb"
+            // gives 2 chars, and an empty string gives an empty array.
+            Array.Resize(ref EBSchar, Math.Min(winChar.Length, 500));
             return EBSchar;
         }
         //
