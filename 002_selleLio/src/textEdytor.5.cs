@@ -192,9 +192,9 @@ namespace selleLio {
                 bText[i] = 0;
             }
             bText[i] = 0;
-            // All 500 bytes are decoded, so the string also holds the trailing zero bytes as '\0'
-            // characters.
-            return new UTF8Encoding().GetString(bText, 0, bText.Length);
+            // All 500 bytes are decoded, one char per byte (code 184 gives '\u00B8'), so the string
+            // also holds the trailing zero bytes as '\0' characters.
+            return Encoding.GetEncoding(28591).GetString(bText, 0, bText.Length);
         }
 
         private void FontPreview(bool preview) {
@@ -336,7 +336,11 @@ namespace selleLio {
 
         private void buttonBarZmienTekst_Click(object sender, EventArgs e) => ZmienZawartoscBarkodu();
 
-        private void textBoxBarZawartosc_KeyPress(object sender, KeyPressEventArgs e) => ZmienZawartoscBarkodu();
+        private void textBoxBarZawartosc_KeyPress(object sender, KeyPressEventArgs e) {
+            // As for the text box: only Enter updates here, since the key press comes before the
+            // box holds the typed character.
+            if (e.KeyChar == 13 && textBoxBarZawartosc.TextLength > 0) ZmienZawartoscBarkodu();
+        }
 
         /// <summary>
         /// Only validates the typed text and colors the controls. It neither re-renders nor marks
