@@ -125,6 +125,14 @@ namespace Tests
             podglad = Importuj("buttonTextRegSpecEdit_Click", null, f => DataTests.Pole<NumericUpDown>(f, "numericUpDownSzukaj").Value = 3);
             Assert.Equal(new[] { "PL-0003" }, podglad);
             Assert.Equal("PL-0003", TekstPodtekstu());
+
+            // Okno drukowania też liczy rekordy od wiersza po nagłówku.
+            using (FormBazaPrint druk = new FormBazaPrint(tekst, 1, 1, 1))
+            {
+                DATA_BASE_INFO zrodlo = Zrodla()[0];
+                Assert.True(druk.WczytajTrescRekordu(1, ref zrodlo));
+                Assert.Equal(new[] { "PL-0001" }, zrodlo.trescRecord);
+            }
             Assert.Empty(komunikaty.pokazane);
         }
 

@@ -498,8 +498,9 @@ namespace SharedClass
                         System.IO.FileInfo fileinfo = new System.IO.FileInfo(filename);
                         // The Jet text driver takes the folder as Data Source and the file name as
                         // the table. For dir\plik.csv it opens dir and the query reads [plik.csv].
-                        // HDR=NO makes the first line data, and FMT=Delimited(,) splits on commas.
-                        connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileinfo.DirectoryName + "; Extended Properties='text;HDR=NO;FMT=Delimited(,)';";
+                        // HDR=NO makes the first line data (HDR=YES, for a file saved with a header
+                        // line, skips it), and FMT=Delimited(,) splits on commas.
+                        connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileinfo.DirectoryName + "; Extended Properties='text;HDR=" + (baza_danych.headerYesNo ? "YES" : "NO") + ";FMT=Delimited(,)';";
                     }
                     break;
                 default:
@@ -671,7 +672,7 @@ namespace SharedClass
                     {
                         filename = baza_danych.fileName;
                         System.IO.FileInfo fileinfo = new System.IO.FileInfo(filename);
-                        connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileinfo.DirectoryName + "; Extended Properties='text;HDR=NO;FMT=Delimited(,)';";
+                        connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileinfo.DirectoryName + "; Extended Properties='text;HDR=" + (baza_danych.headerYesNo ? "YES" : "NO") + ";FMT=Delimited(,)';";
                     }
                     break;
                 default:
