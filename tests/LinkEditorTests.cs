@@ -196,6 +196,27 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void StartUpWithAnUnreachableControllerGoesOnWithoutTheLink()
+        {
+            // Na 127.0.0.2 nikt nie słucha (zastępczy sterownik słucha na 127.0.0.1). Łączenie w
+            // osobnym wątku, żeby zawieszenie było błędem testu.
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                Thread laczenie = new Thread(() => edytor.InitWebSocket("ws://127.0.0.2:9000")) { IsBackground = true };
+                laczenie.Start();
+                Assert.True(laczenie.Join(10000));
+                Assert.Equal(WebSocketState.Closed, EditorTests.Pole<WebSocket>(edytor, "myWebSocket").State);
+                // Zamknięcie łącza dochodzi do okna przez Invoke.
+                for (int i = 0; i < 25; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+        }
+
         private static void Napisy()
         {
             foreach (string k in new[] { "downloadTextFromPrinter", "assignParamsToText", "name", "ok", "cancel",

@@ -21,8 +21,8 @@ namespace selleLio
         WebSocket4Net.WebSocket myWebSocket;
         /// <summary>
         /// Builds the socket to the printer and blocks the calling thread until the socket reports
-        /// Open. It tries again every 500 ms with no limit on attempts, so an unreachable or
-        /// malformed url keeps this method looping. While it runs, the thread that called it does
+        /// Open, or Closed when the connection fails (an unreachable or malformed url); the
+        /// editor then goes on without the link. While it runs, the thread that called it does
         /// nothing else.
         /// </summary>
         public void InitWebSocket(string url)
@@ -36,14 +36,14 @@ namespace selleLio
             myWebSocket.Opened += new EventHandler(myWebSocket_Opened);
             myWebSocket.MessageReceived += new EventHandler<MessageReceivedEventArgs>(myWebSocket_MessageReceived);
             myWebSocket.Closed += new EventHandler(myWebSocket_Closed);
-            // State is read again after each attempt, and the loop exits only once it reads Open.
-            // A socket that opens and drops again between two checks keeps the loop going.
-            while (myWebSocket.State != WebSocketState.Open)
+            // State is read again after each attempt, and the loop exits once it reads Open, or
+            // Closed, which the socket reports after a failed attempt.
+            while (myWebSocket.State != WebSocketState.Open && myWebSocket.State != WebSocketState.Closed)
             {
                 try
                 {
                     // An exception from Open is only written to the console, never shown in the
-                    // UI. The loop then pauses and tries again.
+                    // UI. The loop then pauses and, unless the state reads Open or Closed, tries again.
                     myWebSocket.Open();
                 }
                 catch (Exception e)
