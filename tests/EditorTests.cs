@@ -200,6 +200,39 @@ namespace Tests
             Directory.Delete(folder, true);
         }
 
+        // Tekst A z jednym wstawionym B, a pliki B (i C) w tym samym katalogu.
+        private static string Wstawiane(params string[] pliki)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "A.ETX"), Lacze.TekstXML("A", Lacze.Wstawiony("B", 0)));
+            for (int i = 0; i < pliki.Length; i += 2)
+                File.WriteAllText(Path.Combine(folder, pliki[i] + ".ETX"), pliki[i + 1]);
+            return folder;
+        }
+
+        [Fact]
+        public void TextWithAnInsertedTextThatInsertsItselfOrItsInserterOpens()
+        {
+            // B wstawia siebie; B i C wstawiają się nawzajem.
+            foreach (string[] pliki in new[]
+            {
+                new[] { "B", Lacze.TekstXML("B", Lacze.Wstawiony("B", 0)) },
+                new[] { "B", Lacze.TekstXML("B", Lacze.Wstawiony("C", 0)), "C", Lacze.TekstXML("C", Lacze.Wstawiony("B", 0)) }
+            })
+            {
+                string folder = Wstawiane(pliki);
+                using (FormMain edytor = new FormMain(new string[0]))
+                {
+                    edytor.Show();
+                    Otworz(edytor, Path.Combine(folder, "A.ETX"));
+                    Assert.Equal("A", Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
+                    Assert.Equal(3, Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[0].pdtPOZ.typ_podtekstu);
+                }
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void RegisterItemsMakeRegistersOfTheirTextUpToSix()
         {

@@ -157,6 +157,10 @@ namespace selleLio
         private int PrinterDefaultProfile;
         private bool tabPagesInUpdate;
         private int InsPdtSpecRegCount;
+        // Names of the nested layouts being measured, from the inserted one down; a layout met
+        // again on the way inserts itself and sets podtekstWstawiaSiebie.
+        private System.Collections.Generic.List<string> podtekstyWToku = new System.Collections.Generic.List<string>();
+        private bool podtekstWstawiaSiebie;
         private System.ComponentModel.IContainer components;
         private TabControl tabControlPodteksty;
         private TabPage tabPagesubAscii;

@@ -242,6 +242,15 @@ namespace selleLio
             // the part after "content_" in printer data.
             string subTextFileName = new string(currentText.pdtPOZ.PdtName.name);
 
+            // A layout already being measured on the way down inserts itself and is not read
+            // again; the caller then leaves the inserted text undrawn.
+            if (podtekstyWToku.Contains(subTextFileName))
+            {
+                podtekstWstawiaSiebie = true;
+                return;
+            }
+            podtekstyWToku.Add(subTextFileName);
+
             if (LanleTia.OpenedProjectMode == "file")
             {
                 // fileXMLPath must end with a backslash, as the name is appended directly.
@@ -295,6 +304,7 @@ namespace selleLio
 				}//end if(STR_TXT[i].pdtPOZ.typ_podtekstu != 4)
 			}//end for
 
+			podtekstyWToku.Remove(subTextFileName);
 		} //end WyliczWymiaryPodtekstu
 
 		// wyswietla wszystkie podteksty tekstu
@@ -393,6 +403,9 @@ namespace selleLio
                         {
                             obslugaXML.XmlUtworzLib(out STR_TXT, XmlFileData);
 
+                            podtekstyWToku.Clear();
+                            podtekstyWToku.Add(subTextFileName);
+                            podtekstWstawiaSiebie = false;
                             for (int i = 0; i < STR_TXT.Length; i++)
                             {
                                 if (STR_TXT[i].pdtPOZ.typ_podtekstu != 4)
@@ -431,6 +444,14 @@ namespace selleLio
                                     }
 
                                 }//end if(STR_TXT[i].pdtPOZ.typ_podtekstu != 4)
+                            }
+
+                            // A nested layout that inserts itself, or its inserter, further down
+                            // would be drawn without end, so it is skipped as above.
+                            if (podtekstWstawiaSiebie)
+                            {
+                                xMaxFreeIndentPixel = 0;
+                                continue;
                             }
 
                             // Height is clipped to the worksheet; width is not.
