@@ -234,6 +234,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TextWithAnEmptyInsertedTextOpens()
+        {
+            string folder = Wstawiane("B", Lacze.TekstXML("B"));
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                Otworz(edytor, Path.Combine(folder, "A.ETX"));
+                STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
+                Assert.Equal("B", new string(strText[0].pdtPOZ.PdtName.name));
+                Assert.NotNull(strText[0].bmpIns);
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
         public void RegisterItemsMakeRegistersOfTheirTextUpToSix()
         {
             using (FormMain edytor = new FormMain(new string[0]))

@@ -454,6 +454,14 @@ namespace selleLio
                                 continue;
                             }
 
+                            // A nested layout with nothing to draw keeps its stored size, as one
+                            // that could not be read.
+                            if (insWidth == 0 || insHeight == 0)
+                            {
+                                insWidth = strText[indeks].pdtPOZ.pt_dx;
+                                insHeight = strText[indeks].pdtPOZ.pt_dy;
+                            }
+
                             // Height is clipped to the worksheet; width is not.
                             if(insHeight>worksheetHeight) insHeight = worksheetHeight;
 
