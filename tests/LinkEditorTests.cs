@@ -217,6 +217,28 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void TextFromThePrinterThatInsertsItselfIsNotReadAgain()
+        {
+            // A: rejestr czasu i wstawiony sam A, tak jak przychodzi w odpowiedzi sterownika.
+            STRUKTURA_TEKSTU czas = new STRUKTURA_TEKSTU();
+            czas.pdtPOZ = new PODTEKST_POZYCJA { typ_podtekstu = 0, pt_dx = 30, pt_dy = 7 };
+            czas.pdtPOZ.PdtAscii = new PODTEKST_ASCII { gen = 1, odkr = 33, charSize = 1, rspec = 3 };
+            "HH:MM".CopyTo(0, czas.pdtPOZ.PdtAscii.bufor, 0, 5);
+            Dictionary<string, string> dane = new Dictionary<string, string>()
+            {
+                { "CMD", "DownloadXMLFromPrinter" }, { "TxtName", "A" }, { "content_A", Lacze.TekstXML("A", czas, Lacze.Wstawiony("A", 40)) }
+            };
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                typeof(textEdytor).GetMethod("DownloadXMLFromPrinter_Callback", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edytor, new object[] { dane });
+                Assert.Equal("A", EditorTests.Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
+                // Rejestry wstawionego tekstu liczą się do limitu; sam A nie jest wstawiony.
+                Assert.Equal(0, EditorTests.Pole<int>(edytor, "InsPdtSpecRegCount"));
+            }
+        }
+
         private static void Napisy()
         {
             foreach (string k in new[] { "downloadTextFromPrinter", "assignParamsToText", "name", "ok", "cancel",

@@ -380,8 +380,10 @@ namespace selleLio
                         if (subTextFileName == "") continue;
 
                         // A layout inserting itself is not loaded, since measuring it would open
-                        // the same file again; the match is by file name without extension.
-                        if (System.IO.Path.GetFileNameWithoutExtension(fileName) == subTextFileName)
+                        // the same file again; the match is by file name without extension, or in
+                        // printer mode, where fileName is empty, by the printer's text name.
+                        string nazwaTekstu = LanleTia.OpenedProjectMode == "printer" ? LanleTia.TextFromPrinter["TxtName"] : System.IO.Path.GetFileNameWithoutExtension(fileName);
+                        if (nazwaTekstu == subTextFileName)
                         {
                             // Zapeta petla na prozniaka
                             xMaxFreeIndentPixel = 0;
