@@ -564,9 +564,9 @@ namespace selleLio
 
             SkasujWyborPodtekstu();
             int x_before = 0, x_act = 0;
-            // With no other block starting to the left, x_act keeps this value, the active block's
-            // own right edge.
-            x_act = strText[subtextAktywny].pdtPOZ.pt_x0 + strText[subtextAktywny].pdtPOZ.pt_dx;
+            // With no other block starting to the left, x_act keeps this value, the left edge of
+            // the sheet.
+            x_act = 0;
 
             // Reads 50 entries, so strText must hold at least 50 blocks. Blocks of type 4 and the
             // active block itself are skipped.
