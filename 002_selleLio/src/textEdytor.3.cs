@@ -95,7 +95,7 @@ namespace selleLio {
 
                     // This compares rspec after the remap on the line above, so an incoming 9 is
                     // tested here as 11, not 9.
-                    if (rspec == worksheetZoomMaxPodglad) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
+                    if (rspec == 10) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
 
                     strText[subtextAktywny].pdtPOZ.PdtAscii.gen = generatorNum;
                     // 33 is 0x21: the high nibble 2 is the spacing and the low nibble 1 is the
