@@ -64,8 +64,8 @@ namespace selleLio
             int j = 0;
             UInt16 def_pdt_h;
             string PdtASCIIFontName = "";
-            // Index 0 is not remembered, but it is also the fallback below.
-            if (comboBoxTextFontName.SelectedIndex > 0) PdtASCIIFontName = comboBoxTextFontName.SelectedItem.ToString();
+            // The selected font, the first one too, is remembered to be chosen again below.
+            if (comboBoxTextFontName.SelectedIndex >= 0) PdtASCIIFontName = comboBoxTextFontName.SelectedItem.ToString();
             comboBoxTextFontName.Items.Clear();
             for (int i = 0; i < gen.tgen64.Length; i++)
             {
