@@ -369,14 +369,15 @@ namespace selleLio
         {
             if (comboBoxBarRspec.SelectedIndex == 4) //zmienna R
             {
-                var frmRspecCont = new FormRSpecTxtCont(strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName);
-
-                // The name is written back and the project marked unsaved only on OK. Cancel
-                // leaves both as they were.
-                if (frmRspecCont.ShowDialog(this) == DialogResult.OK)
+                using (var frmRspecCont = new FormRSpecTxtCont(strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName))
                 {
-                    strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName = frmRspecCont.TxtContNameLocal;
-                    UstawProjektJakoNiezapisany();
+                    // The name is written back and the project marked unsaved only on OK. Cancel
+                    // leaves both as they were.
+                    if (frmRspecCont.ShowDialog(this) == DialogResult.OK)
+                    {
+                        strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName = frmRspecCont.TxtContNameLocal;
+                        UstawProjektJakoNiezapisany();
+                    }
                 }
             }
         }
