@@ -94,6 +94,8 @@ namespace selleLio
                 if (profilXML == "7" || profilXML == "8" || profilXML == "9" || profilXML == "10" || profilXML == "13")
                 {
                     punktOdniesienia.Y += (worksheetZoom * (int)(SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
+                    // The larger step is checked against the same limit; past it nothing moves.
+                    if (punktOdniesienia.Y + ptHt > panelEdytor.Height - deltaWorkSheet) return;
                 }
                 else
                 {
@@ -126,6 +128,8 @@ namespace selleLio
                 if (profilXML == "7" || profilXML == "8" || profilXML == "9" || profilXML == "10" || profilXML == "13")
                 {
                     punktOdniesienia.Y -= (worksheetZoom * (int)(SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
+                    // The larger step is checked against the same limit; past it nothing moves.
+                    if (punktOdniesienia.Y - (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom) < 0) return;
                 }
                 else
                 {
