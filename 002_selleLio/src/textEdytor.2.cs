@@ -95,6 +95,7 @@ namespace selleLio
             toolstripImportBtn.Enabled = false;
             pobierzTekstZDrukarkiToolStripMenuItem.Enabled = false;
             wyslijTekstDoDrukarkiToolStripMenuItem.Enabled = false;
+            dolaczBlokPrametrowDoTekstuToolStripMenuItem.Enabled = false;
         }
 
         /// <summary>
