@@ -38,10 +38,10 @@ namespace selleLio
                 DialogResult result = openFileDialogXML.ShowDialog();
                 // Split at '\' below, as when saving (textEdytorToolStrip1.cs).
                 openFileDialogXML.FileName = openFileDialogXML.FileName.Replace('/', '\\');
-                pathTempWorking = openFileDialogXML.FileName;
 
                 if (result == DialogResult.OK)
                 {
+                    pathTempWorking = openFileDialogXML.FileName;
                     // Keeps only the folder, without the trailing backslash.
                     pathTempWorking = pathTempWorking.Substring(0, pathTempWorking.LastIndexOf("\\"));
                     sciezkaPlikuXML = openFileDialogXML.FileName;
