@@ -429,6 +429,7 @@ namespace selleLio {
                         if (targetBMP == null) {
                             Bitmap tempBitmap = new Bitmap((int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value);
                             targetBMP = tempBitmap.Clone(new Rectangle(0, 0, tempBitmap.Width, tempBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                            tempBitmap.Dispose();
                             using (Graphics g = Graphics.FromImage(targetBMP))
                                 g.FillRectangle(Brushes.White, 0, 0, targetBMP.Width, targetBMP.Height);
                             grafikaEditorHeight = targetBMP.Height;
@@ -442,6 +443,7 @@ namespace selleLio {
                                 oldIndex = indeksPdt;
                                 Bitmap tempBitmap = new Bitmap((int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value);
                                 targetBMP = tempBitmap.Clone(new Rectangle(0, 0, tempBitmap.Width, tempBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                tempBitmap.Dispose();
                                 using (Graphics g = Graphics.FromImage(targetBMP))
                                     g.FillRectangle(Brushes.White, 0, 0, targetBMP.Width, targetBMP.Height);
                                 grafikaEditorHeight = targetBMP.Height;
