@@ -313,7 +313,7 @@ namespace selleLio
 
             // Shows each non-empty subtext in the slot with the same index, so textLib must not
             // exceed 50 entries. Returns the smallest x0 drawn, 65535 when nothing is drawn, or 0
-            // once a subtext names its own file.
+            // once a subtext names its own file or a nested layout that inserts itself.
             int xMaxFreeIndentPixel = 65535;
 
             // indeks is a field, not a local; after the loop it equals textLib.Length.
