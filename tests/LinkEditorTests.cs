@@ -196,6 +196,49 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void StartUpWithAnUnreachableControllerGoesOnWithoutTheLink()
+        {
+            // Na 127.0.0.2 nikt nie słucha (zastępczy sterownik słucha na 127.0.0.1). Łączenie w
+            // osobnym wątku, żeby zawieszenie było błędem testu.
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                Thread laczenie = new Thread(() => edytor.InitWebSocket("ws://127.0.0.2:9000")) { IsBackground = true };
+                laczenie.Start();
+                Assert.True(laczenie.Join(10000));
+                Assert.Equal(WebSocketState.Closed, EditorTests.Pole<WebSocket>(edytor, "myWebSocket").State);
+                // Zamknięcie łącza dochodzi do okna przez Invoke.
+                for (int i = 0; i < 25; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+        }
+
+        [Fact]
+        public void TextFromThePrinterThatInsertsItselfIsNotReadAgain()
+        {
+            // A: rejestr czasu i wstawiony sam A, tak jak przychodzi w odpowiedzi sterownika.
+            STRUKTURA_TEKSTU czas = new STRUKTURA_TEKSTU();
+            czas.pdtPOZ = new PODTEKST_POZYCJA { typ_podtekstu = 0, pt_dx = 30, pt_dy = 7 };
+            czas.pdtPOZ.PdtAscii = new PODTEKST_ASCII { gen = 1, odkr = 33, charSize = 1, rspec = 3 };
+            "HH:MM".CopyTo(0, czas.pdtPOZ.PdtAscii.bufor, 0, 5);
+            Dictionary<string, string> dane = new Dictionary<string, string>()
+            {
+                { "CMD", "DownloadXMLFromPrinter" }, { "TxtName", "A" }, { "content_A", Lacze.TekstXML("A", czas, Lacze.Wstawiony("A", 40)) }
+            };
+            using (FormMain edytor = new FormMain(new string[0]))
+            {
+                edytor.Show();
+                typeof(textEdytor).GetMethod("DownloadXMLFromPrinter_Callback", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edytor, new object[] { dane });
+                Assert.Equal("A", EditorTests.Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
+                // Rejestry wstawionego tekstu liczą się do limitu; sam A nie jest wstawiony.
+                Assert.Equal(0, EditorTests.Pole<int>(edytor, "InsPdtSpecRegCount"));
+            }
+        }
+
         private static void Napisy()
         {
             foreach (string k in new[] { "downloadTextFromPrinter", "assignParamsToText", "name", "ok", "cancel",

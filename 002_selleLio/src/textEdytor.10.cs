@@ -94,6 +94,8 @@ namespace selleLio
                 if (profilXML == "7" || profilXML == "8" || profilXML == "9" || profilXML == "10" || profilXML == "13")
                 {
                     punktOdniesienia.Y += (worksheetZoom * (int)(SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
+                    // The larger step is checked against the same limit; past it nothing moves.
+                    if (punktOdniesienia.Y + ptHt > panelEdytor.Height - deltaWorkSheet) return;
                 }
                 else
                 {
@@ -126,6 +128,8 @@ namespace selleLio
                 if (profilXML == "7" || profilXML == "8" || profilXML == "9" || profilXML == "10" || profilXML == "13")
                 {
                     punktOdniesienia.Y -= (worksheetZoom * (int)(SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
+                    // The larger step is checked against the same limit; past it nothing moves.
+                    if (punktOdniesienia.Y - (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom) < 0) return;
                 }
                 else
                 {
@@ -369,14 +373,15 @@ namespace selleLio
         {
             if (comboBoxBarRspec.SelectedIndex == 4) //zmienna R
             {
-                var frmRspecCont = new FormRSpecTxtCont(strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName);
-
-                // The name is written back and the project marked unsaved only on OK. Cancel
-                // leaves both as they were.
-                if (frmRspecCont.ShowDialog(this) == DialogResult.OK)
+                using (var frmRspecCont = new FormRSpecTxtCont(strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName))
                 {
-                    strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName = frmRspecCont.TxtContNameLocal;
-                    UstawProjektJakoNiezapisany();
+                    // The name is written back and the project marked unsaved only on OK. Cancel
+                    // leaves both as they were.
+                    if (frmRspecCont.ShowDialog(this) == DialogResult.OK)
+                    {
+                        strText[subtextAktywny].pdtPOZ.PdtBar.TxtContName = frmRspecCont.TxtContNameLocal;
+                        UstawProjektJakoNiezapisany();
+                    }
                 }
             }
         }

@@ -95,7 +95,7 @@ namespace selleLio {
 
                     // This compares rspec after the remap on the line above, so an incoming 9 is
                     // tested here as 11, not 9.
-                    if (rspec == worksheetZoomMaxPodglad) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
+                    if (rspec == 10) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
 
                     strText[subtextAktywny].pdtPOZ.PdtAscii.gen = generatorNum;
                     // 33 is 0x21: the high nibble 2 is the spacing and the low nibble 1 is the
@@ -429,6 +429,7 @@ namespace selleLio {
                         if (targetBMP == null) {
                             Bitmap tempBitmap = new Bitmap((int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value);
                             targetBMP = tempBitmap.Clone(new Rectangle(0, 0, tempBitmap.Width, tempBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                            tempBitmap.Dispose();
                             using (Graphics g = Graphics.FromImage(targetBMP))
                                 g.FillRectangle(Brushes.White, 0, 0, targetBMP.Width, targetBMP.Height);
                             grafikaEditorHeight = targetBMP.Height;
@@ -442,6 +443,7 @@ namespace selleLio {
                                 oldIndex = indeksPdt;
                                 Bitmap tempBitmap = new Bitmap((int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value);
                                 targetBMP = tempBitmap.Clone(new Rectangle(0, 0, tempBitmap.Width, tempBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                tempBitmap.Dispose();
                                 using (Graphics g = Graphics.FromImage(targetBMP))
                                     g.FillRectangle(Brushes.White, 0, 0, targetBMP.Width, targetBMP.Height);
                                 grafikaEditorHeight = targetBMP.Height;

@@ -38,10 +38,10 @@ namespace selleLio
                 DialogResult result = openFileDialogXML.ShowDialog();
                 // Split at '\' below, as when saving (textEdytorToolStrip1.cs).
                 openFileDialogXML.FileName = openFileDialogXML.FileName.Replace('/', '\\');
-                pathTempWorking = openFileDialogXML.FileName;
 
                 if (result == DialogResult.OK)
                 {
+                    pathTempWorking = openFileDialogXML.FileName;
                     // Keeps only the folder, without the trailing backslash.
                     pathTempWorking = pathTempWorking.Substring(0, pathTempWorking.LastIndexOf("\\"));
                     sciezkaPlikuXML = openFileDialogXML.FileName;
@@ -242,6 +242,15 @@ namespace selleLio
             // the part after "content_" in printer data.
             string subTextFileName = new string(currentText.pdtPOZ.PdtName.name);
 
+            // A layout already being measured on the way down inserts itself and is not read
+            // again; the caller then leaves the inserted text undrawn.
+            if (podtekstyWToku.Contains(subTextFileName))
+            {
+                podtekstWstawiaSiebie = true;
+                return;
+            }
+            podtekstyWToku.Add(subTextFileName);
+
             if (LanleTia.OpenedProjectMode == "file")
             {
                 // fileXMLPath must end with a backslash, as the name is appended directly.
@@ -295,6 +304,7 @@ namespace selleLio
 				}//end if(STR_TXT[i].pdtPOZ.typ_podtekstu != 4)
 			}//end for
 
+			podtekstyWToku.Remove(subTextFileName);
 		} //end WyliczWymiaryPodtekstu
 
 		// wyswietla wszystkie podteksty tekstu
@@ -303,7 +313,7 @@ namespace selleLio
 
             // Shows each non-empty subtext in the slot with the same index, so textLib must not
             // exceed 50 entries. Returns the smallest x0 drawn, 65535 when nothing is drawn, or 0
-            // once a subtext names its own file.
+            // once a subtext names its own file or a nested layout that inserts itself.
             int xMaxFreeIndentPixel = 65535;
 
             // indeks is a field, not a local; after the loop it equals textLib.Length.
@@ -370,8 +380,10 @@ namespace selleLio
                         if (subTextFileName == "") continue;
 
                         // A layout inserting itself is not loaded, since measuring it would open
-                        // the same file again; the match is by file name without extension.
-                        if (System.IO.Path.GetFileNameWithoutExtension(fileName) == subTextFileName)
+                        // the same file again; the match is by file name without extension, or in
+                        // printer mode, where fileName is empty, by the printer's text name.
+                        string nazwaTekstu = LanleTia.OpenedProjectMode == "printer" ? LanleTia.TextFromPrinter["TxtName"] : System.IO.Path.GetFileNameWithoutExtension(fileName);
+                        if (nazwaTekstu == subTextFileName)
                         {
                             // Zapeta petla na prozniaka
                             xMaxFreeIndentPixel = 0;
@@ -393,6 +405,9 @@ namespace selleLio
                         {
                             obslugaXML.XmlUtworzLib(out STR_TXT, XmlFileData);
 
+                            podtekstyWToku.Clear();
+                            podtekstyWToku.Add(subTextFileName);
+                            podtekstWstawiaSiebie = false;
                             for (int i = 0; i < STR_TXT.Length; i++)
                             {
                                 if (STR_TXT[i].pdtPOZ.typ_podtekstu != 4)
@@ -431,6 +446,22 @@ namespace selleLio
                                     }
 
                                 }//end if(STR_TXT[i].pdtPOZ.typ_podtekstu != 4)
+                            }
+
+                            // A nested layout that inserts itself, or its inserter, further down
+                            // would be drawn without end, so it is skipped as above.
+                            if (podtekstWstawiaSiebie)
+                            {
+                                xMaxFreeIndentPixel = 0;
+                                continue;
+                            }
+
+                            // A nested layout with nothing to draw keeps its stored size, as one
+                            // that could not be read.
+                            if (insWidth == 0 || insHeight == 0)
+                            {
+                                insWidth = strText[indeks].pdtPOZ.pt_dx;
+                                insHeight = strText[indeks].pdtPOZ.pt_dy;
                             }
 
                             // Height is clipped to the worksheet; width is not.
