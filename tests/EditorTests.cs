@@ -229,6 +229,15 @@ namespace Tests
                     Otworz(edytor, Path.Combine(folder, "A.ETX"));
                     Assert.Equal("A", Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
                     Assert.Equal(3, Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[0].pdtPOZ.typ_podtekstu);
+
+                    // B z drzewa: podgląd, wstawienie i zapis też się kończą.
+                    Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                    Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
+                    Pole<ListView>(edytor, "listViewInsText").Items.Add("B.ETX").Selected = true;
+                    Kliknij(edytor, "listViewInsText_Click");
+                    Assert.Equal("B", new string(Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[1].pdtPOZ.PdtName.name));
+                    Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
+                    Assert.True(Pole<bool>(edytor, "edycjaZapisana"));
                 }
                 Directory.Delete(folder, true);
             }

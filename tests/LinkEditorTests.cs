@@ -236,6 +236,11 @@ namespace Tests
                 Assert.Equal("A", EditorTests.Pole<ToolStripStatusLabel>(edytor, "toolStripStatusLabelNazwaTekstuVal").Text);
                 // Rejestry wstawionego tekstu liczą się do limitu; sam A nie jest wstawiony.
                 Assert.Equal(0, EditorTests.Pole<int>(edytor, "InsPdtSpecRegCount"));
+
+                // Wysłanie do drukarki dołącza A jeden raz.
+                object[] arg = new object[] { EditorTests.Pole<STRUKTURA_TEKSTU[]>(edytor, "strText"), 0, new Dictionary<string, string>() };
+                typeof(textEdytor).GetMethod("WczytajZawartoscXMLPdtInsName", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edytor, arg);
+                Assert.Equal(1, (int)arg[1]);
             }
         }
 

@@ -5,6 +5,8 @@ namespace SharedClass
         private int nowy_tekst_liczba_kropek;
         private int kropki;
         private int typ_drukarki;
+        // Names of the texts being read and drawn, from the outer one inward.
+        private static System.Collections.Generic.List<string> czytaneTeksty = new System.Collections.Generic.List<string>();
 
         public PdtName(int typDrukarki, int kropkiDrukarki)
         {
@@ -17,7 +19,21 @@ namespace SharedClass
         }
         public void UtworzWzorPodtekstu(string fileName, ref System.Drawing.Bitmap insBMP, ref PTR_PDT_WZOR[] wzor_podtekstu, PODTEKST_NAME PdtInsText, PODTEKST_POZYCJA local_ppoz, int typDrukarki, int kropkiDrukarki, string fileXMLPath, STRUKTURA_TEKSTU[] PdtNameTextLib, System.Collections.ArrayList PdtNameLibText)
         {
-            TextBitmap props = new TextBitmap(fileName, ref insBMP, typDrukarki, kropkiDrukarki, fileXMLPath, local_ppoz, PdtNameTextLib, PdtNameLibText); 
+            // A text read by name (no library given) while the same name is still being drawn
+            // inserts itself, or its inserter, and is left undrawn, so the drawing ends.
+            if (PdtNameTextLib == null && czytaneTeksty.Contains(fileName))
+                return;
+            if (PdtNameTextLib == null)
+                czytaneTeksty.Add(fileName);
+            try
+            {
+                TextBitmap props = new TextBitmap(fileName, ref insBMP, typDrukarki, kropkiDrukarki, fileXMLPath, local_ppoz, PdtNameTextLib, PdtNameLibText); 
+            }
+            finally
+            {
+                if (PdtNameTextLib == null)
+                    czytaneTeksty.Remove(fileName);
+            }
         }
     }
 }

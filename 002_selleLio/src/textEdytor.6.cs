@@ -211,7 +211,9 @@ namespace selleLio
             // Repeats until a full pass over insTextNames leaves every slot null or empty.
             // SkanerInsTextXML takes the array by ref, so scanning one copied file can add the
             // names of inserts nested inside it, and those are then copied and scanned in a later
-            // pass.
+            // pass. A name already scanned is not scanned again, so texts that insert each other
+            // end the loop.
+            List<string> zeskanowane = new List<string>();
             do
             {
                 num = 0;
@@ -252,7 +254,11 @@ namespace selleLio
                             }
                         }
 
-                        xmlServInsText.SkanerInsTextXML(ref insTextNames, pathTemp);
+                        if (!zeskanowane.Contains(ss))
+                        {
+                            zeskanowane.Add(ss);
+                            xmlServInsText.SkanerInsTextXML(ref insTextNames, pathTemp);
+                        }
 
                         insTextNames[z] = null;
                         // Processing a name and then clearing it restarts the scan, so names added

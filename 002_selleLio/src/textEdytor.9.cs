@@ -653,6 +653,9 @@ namespace selleLio {
                             xmlSave.SaveXMLFileFromPdt(strTextPomoc);
                             xmlSave.CloseXMLFile();
                             string strSend = xmlSave.ZapiszStringXML();
+                            // A text already in the request (one that inserts itself or its
+                            // inserter) is not added or walked again, so the walk ends.
+                            if (jsonDict.ContainsValue(strSend)) continue;
                             //
                             // przesyłamy plik tekstowy razem z danymi
                             jsonDict.Add("xmlData_" + pdtInsNameCount.ToString(), strSend);
