@@ -46,7 +46,9 @@ namespace selleLio
             // the old size from targetBMP.
             if (grafikaReady || grafikaReadyExist)
             {
+                Bitmap staraGrafika = targetBMP;
                 targetBMP = ResizeBitmap(targetBMP, (int)numericUpDownGraphWidth.Value, (int)numericUpDownGraphHeight.Value, targetBMP.Width, targetBMP.Height);
+                staraGrafika.Dispose();
             }
 
             grafikaEditorHeight = (int)numericUpDownGraphHeight.Value;
