@@ -177,12 +177,7 @@ namespace Tests
                 Assert.Equal(2, strText[2].pdtPOZ.typ_podtekstu);
                 Assert.Contains(strText[2].pdtPOZ.PdtGraf.bmp, b => b != 0);
 
-                // Wstawiony B z katalogu wybranego w drzewie (ścieżka drzewa zaczyna się od "pc\").
-                Kliknij(edytor, "toolStripButtonNewInsText_Click");
-                Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
-                ListView pliki = Pole<ListView>(edytor, "listViewInsText");
-                pliki.Items.Add("B.ETX").Selected = true;
-                Kliknij(edytor, "listViewInsText_Click");
+                Wstaw(edytor, folder, "B.ETX");
                 Assert.Equal(3, strText[3].pdtPOZ.typ_podtekstu);
 
                 WszystkieWidoczne(edytor, 4);
@@ -212,6 +207,18 @@ namespace Tests
             return folder;
         }
 
+        // Nowy wstawiony podtekst z pliku z katalogu wybranego w drzewie (ścieżka drzewa zaczyna
+        // się od "pc\").
+        private static void Wstaw(textEdytor edytor, string folder, string plik)
+        {
+            Kliknij(edytor, "toolStripButtonNewInsText_Click");
+            Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
+            ListView pliki = Pole<ListView>(edytor, "listViewInsText");
+            pliki.Items.Clear();
+            pliki.Items.Add(plik).Selected = true;
+            Kliknij(edytor, "listViewInsText_Click");
+        }
+
         [Fact]
         public void TextWithAnInsertedTextThatInsertsItselfOrItsInserterOpens()
         {
@@ -231,10 +238,7 @@ namespace Tests
                     Assert.Equal(3, Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[0].pdtPOZ.typ_podtekstu);
 
                     // B z drzewa: podgląd, wstawienie i zapis też się kończą.
-                    Kliknij(edytor, "toolStripButtonNewInsText_Click");
-                    Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
-                    Pole<ListView>(edytor, "listViewInsText").Items.Add("B.ETX").Selected = true;
-                    Kliknij(edytor, "listViewInsText_Click");
+                    Wstaw(edytor, folder, "B.ETX");
                     Assert.Equal("B", new string(Pole<STRUKTURA_TEKSTU[]>(edytor, "strText")[1].pdtPOZ.PdtName.name));
                     Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
                     Assert.True(Pole<bool>(edytor, "edycjaZapisana"));
@@ -261,30 +265,16 @@ namespace Tests
         [Fact]
         public void AnInsertWhoseFileHasNoPreviewTakesNothingFromTheEarlierInsert()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            string folder = Wstawiane("B", Lacze.TekstXML("B"));
             using (FormMain edytor = new FormMain(new string[0]))
             {
                 edytor.Show();
-                NowyTekst(edytor, 4, "B");
-                Kliknij(edytor, "toolStripButtonNewAscii_Click");
-                Wpisz(Pole<RichTextBox>(edytor, "richTextBoxTxtValue"), "B1");
-                Ustaw(edytor, "currentProjectFile", Path.Combine(folder, "B.ETX"));
-                Kliknij(edytor, "zapiszTekstToolStripMenuItem_Click");
-
                 NowyTekst(edytor, 4, "A");
-                Ustaw(edytor, "pathRestore", LanleTia.LangMessages["pc"] + @"\" + folder);
-                ListView pliki = Pole<ListView>(edytor, "listViewInsText");
-                Kliknij(edytor, "toolStripButtonNewInsText_Click");
-                pliki.Items.Add("B.ETX").Selected = true;
-                Kliknij(edytor, "listViewInsText_Click");
+                Wstaw(edytor, folder, "B.ETX");
 
                 // Drugi wstawiony: plik z listy zniknął z dysku, podgląd się nie udaje.
-                Kliknij(edytor, "toolStripButtonNewInsText_Click");
+                Wstaw(edytor, folder, "X.ETX");
                 int drugi = Pole<int>(edytor, "subtextAktywny");
-                pliki.Items.Clear();
-                pliki.Items.Add("X.ETX").Selected = true;
-                Kliknij(edytor, "listViewInsText_Click");
                 STRUKTURA_TEKSTU[] strText = Pole<STRUKTURA_TEKSTU[]>(edytor, "strText");
                 Assert.NotEqual(0, drugi);
                 Assert.Null(strText[drugi].bmpIns);
