@@ -21,9 +21,10 @@ namespace SharedClass
         {
             // A text read by name (no library given) while the same name is still being drawn
             // inserts itself, or its inserter, and is left undrawn, so the drawing ends.
-            if (PdtNameTextLib == null && czytaneTeksty.Contains(fileName))
+            bool czytany = PdtNameTextLib == null;
+            if (czytany && czytaneTeksty.Contains(fileName))
                 return;
-            if (PdtNameTextLib == null)
+            if (czytany)
                 czytaneTeksty.Add(fileName);
             try
             {
@@ -31,7 +32,7 @@ namespace SharedClass
             }
             finally
             {
-                if (PdtNameTextLib == null)
+                if (czytany)
                     czytaneTeksty.Remove(fileName);
             }
         }
