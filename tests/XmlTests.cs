@@ -211,7 +211,7 @@ namespace Tests
             }
             LanleTia.OpenedProjectMode = "file";
 
-            // Jak po zmianie profilu (textEdytor.7.cs): TextBitmap sam czyta folder + nazwa + ".ETX" i rysuje na wzorBMP.
+            // Jak po zmianie profilu (textEdytor.SchowekCofanie.cs): TextBitmap sam czyta folder + nazwa + ".ETX" i rysuje na wzorBMP.
             LanleTia.wzorBMP = new Bitmap(10, 16);
             Bitmap bmp = null;
             new TextBitmap("", ref bmp, 3, 32, folder + Path.DirectorySeparatorChar, default(PODTEKST_POZYCJA), null, null).WyswietlZawartoscPodtekstu(ref bmp, 0, ref t, null, null);
