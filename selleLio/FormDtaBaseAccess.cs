@@ -11,7 +11,7 @@ namespace selleLio
     {
         /// <summary>
         /// Built from typBazy, the file extension and the header choice. PokazNazwyKolumn and
-        /// WyswietRecord reuse it, so it must be built before they run.
+        /// WyswietlRecord reuse it, so it must be built before they run.
         /// </summary>
         string connStringAccess;
         string rekordSzukaj;
@@ -182,10 +182,10 @@ namespace selleLio
                 bazaFileExt = Path.GetExtension(openFileDialogBaza.FileName);
                 buttonPolaczenie.Enabled = true;
                 txtConnectionString.Text = openFileDialogBaza.FileName;
-                string ked = Path.GetExtension(openFileDialogBaza.FileName);
+                string extension = Path.GetExtension(openFileDialogBaza.FileName);
                 // CSV defaults to no header row and the other formats to a header row. The user
                 // may change this before connecting.
-                if ((ked == ".csv") || (ked == ".CSV")) {
+                if ((extension == ".csv") || (extension == ".CSV")) {
                     checkBoxColumnHeader.Checked = false;                   
                 }
                 else {
@@ -448,9 +448,9 @@ namespace selleLio
                     }
                 }
             }
-            WyswietRecord(numerRekord);
+            WyswietlRecord(numerRekord);
         }
-        void WyswietRecord(int numerRekord)
+        void WyswietlRecord(int numerRekord)
         {
             // Records are counted from 1, matching the spinner's minimum.
             int licznik = 1;
@@ -538,13 +538,13 @@ namespace selleLio
                     DataTable myDataTable = new DataTable();
                     // The record number is 1-based and the row index 0-based, e.g. record 3 reads
                     // Rows[2].
-                    int tmpIlosc = (int)numericUpDownSzukaj.Value - 1;
+                    int indeksWiersza = (int)numericUpDownSzukaj.Value - 1;
                     using (OleDbDataAdapter dataAdapter = new OleDbDataAdapter())
                     {
                         dataAdapter.SelectCommand = exManyCommand;
                         dataAdapter.Fill(myDataTable);
                         string tmpstring;
-                        if (tmpIlosc >= myDataTable.Rows.Count)
+                        if (indeksWiersza >= myDataTable.Rows.Count)
                         {
                             MessageBox.Show(SharedClass.LanleTia.LangMessage[317] + "(" + myDataTable.Rows.Count.ToString() + ") ", SharedClass.LanleTia.LangMessage[0], MessageBoxButtons.OK, MessageBoxIcon.Error);
                             tmpstring = "???";
@@ -553,7 +553,7 @@ namespace selleLio
                         {
                             // With HDR=NO the provider names columns F1, F2 and so on. Only the
                             // first column is shown.
-                            tmpstring = myDataTable.Rows[tmpIlosc]["F1"].ToString();
+                            tmpstring = myDataTable.Rows[indeksWiersza]["F1"].ToString();
                         }
                         dataGridViewAccess.Rows[0].Cells[0].Value = tmpstring;
                     }
@@ -677,14 +677,14 @@ namespace selleLio
                     exConn.Open();
                     DataTable myDataTable = new DataTable();
                     // The row comes from the spinner value, not from rekordNumer.
-                    int tmpIlosc = (int)numericUpDownSzukaj.Value-1;
+                    int indeksWiersza = (int)numericUpDownSzukaj.Value-1;
                     using (OleDbDataAdapter dataAdapter = new OleDbDataAdapter())
                     {
 
                         dataAdapter.SelectCommand = cmdImport2;
                         dataAdapter.Fill(myDataTable);
                         // Only the first column of the CSV row is stored.
-                        string tmpstring = myDataTable.Rows[tmpIlosc][0].ToString();
+                        string tmpstring = myDataTable.Rows[indeksWiersza][0].ToString();
                         trescRekord[i++] = tmpstring;
 
                     }
@@ -745,12 +745,12 @@ namespace selleLio
                         exManyCommand.CommandText = "SELECT ALL * FROM " + tabName;
                         exManyCommand.Connection = exConn;
                         DataTable myDataTable = new DataTable();
-                        int tmpIlosc = (int)numericUpDownSzukaj.Value - 1;
+                        int indeksWiersza = (int)numericUpDownSzukaj.Value - 1;
                         using (OleDbDataAdapter dataAdapter = new OleDbDataAdapter())
                         {
                             dataAdapter.SelectCommand = exManyCommand;
                             dataAdapter.Fill(myDataTable);
-                            string tmpstring = myDataTable.Rows[tmpIlosc]["F1"].ToString();
+                            string tmpstring = myDataTable.Rows[indeksWiersza]["F1"].ToString();
                             trescRekord[i++] = tmpstring;
 
                         }
