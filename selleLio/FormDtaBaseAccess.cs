@@ -473,8 +473,7 @@ namespace selleLio
                                 // The grid has one column, for the first field, the only one stored.
                                 for (int x = 0; x < dataGridViewAccess.Columns.Count; x++)
                                 {
-                                    string cellVal = reader2[x].ToString();
-                                    dataGridViewAccess.Rows[0].Cells[x].Value = cellVal;
+                                    dataGridViewAccess.Rows[0].Cells[x].Value = reader2[x].ToString();
                                 }
                                 czyZnaleziono = true;
                                 break;
@@ -575,8 +574,7 @@ namespace selleLio
         }
         private void buttonWstaw_Click(object sender, EventArgs e)
         {
-            int rekordNumer = 1;
-            rekordNumer = (int)numericUpDownSzukaj.Value;
+            int rekordNumer = (int)numericUpDownSzukaj.Value;
             BazaDanychInfo();
             // buttonWstaw has DialogResult OK, so the dialog closes once this handler returns.
             // BazaDanychInfo must run first, because WczytajTrescRekordu reads the table, search
@@ -602,10 +600,9 @@ namespace selleLio
             BazaDanych.hasloName = "brak";
             BazaDanych.numerPodtekstu = 1;
             string tmpSeparator = "";
-            int tmpIndex = comboBoxSeparator.SelectedIndex;
                     // Must stay in step with the designer's item order and the switch in the
                     // constructor.
-                    switch (tmpIndex)
+                    switch (comboBoxSeparator.SelectedIndex)
                     {
                         case 0: tmpSeparator = ""; break;
                         case 1: tmpSeparator = " "; break;
