@@ -81,35 +81,35 @@ namespace selleLio
         /// </summary>
         private void UtworzBMPPdtGraf(ref Bitmap bmp, byte[] bmpDana)
         {
-            int num = bmp.Height - 1;
-            int num2 = bmp.Width - 1;
-            int num3 = bmpDana.Length - 1;
+            int y = bmp.Height - 1;
+            int x = bmp.Width - 1;
+            int indeksBajtu = bmpDana.Length - 1;
             for (int i = 0; i < bmpDana.Length; i++)
             {
                 // Stops when the columns run out, so any extra bytes are left unread. If there are
                 // too few bytes, the left columns keep their old pixels.
-                if (num2 < 0 || num < 0)
+                if (x < 0 || y < 0)
                 {
                     break;
                 }
 
-                byte b = bmpDana[num3];
-                byte b2 = 1;
+                byte bajt = bmpDana[indeksBajtu];
+                byte maska = 1;
                 for (int j = 0; j < 8; j++)
                 {
-                    if ((b & b2) > 0)
+                    if ((bajt & maska) > 0)
                     {
-                        bmp.SetPixel(num2, num, Color.Black);
+                        bmp.SetPixel(x, y, Color.Black);
                     }
                     else
                     {
-                        bmp.SetPixel(num2, num, Color.White);
+                        bmp.SetPixel(x, y, Color.White);
                     }
 
-                    b2 <<= 1;
-                    if (num > 0)
+                    maska <<= 1;
+                    if (y > 0)
                     {
-                        num--;
+                        y--;
                         continue;
                     }
 
@@ -117,12 +117,12 @@ namespace selleLio
                     // column starts on a fresh byte. With a height of 10, the first byte read
                     // fills rows 9 to 2 and the next fills rows 1 and 0; its six upper bits are
                     // ignored.
-                    num = bmp.Height - 1;
-                    num2--;
+                    y = bmp.Height - 1;
+                    x--;
                     break;
                 }
 
-                num3--;
+                indeksBajtu--;
             }
         }
 
@@ -132,71 +132,71 @@ namespace selleLio
         /// </summary>
         private void ZmienZawartoscGrafiki()
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int bajtKolumny = 0;
+            int bit = 0;
+            int pozycja = 0;
             // Rounds up to whole bytes per column. Height 10 gives 2 bytes, so a 32-wide graphic
             // takes 64 bytes.
-            int num4 = targetBMP.Height / 8;
+            int bajtowNaKolumne = targetBMP.Height / 8;
             if (targetBMP.Height % 8 > 0)
             {
-                num4++;
+                bajtowNaKolumne++;
             }
 
-            byte[] array = new byte[targetBMP.Width * num4];
-            byte[] array2 = new byte[num4];
+            byte[] dane = new byte[targetBMP.Width * bajtowNaKolumne];
+            byte[] kolumna = new byte[bajtowNaKolumne];
             for (int i = 0; i < targetBMP.Width; i++)
             {
-                for (int j = 0; j < num4; j++)
+                for (int j = 0; j < bajtowNaKolumne; j++)
                 {
-                    array2[j] = 0;
+                    kolumna[j] = 0;
                 }
 
                 for (int k = 0; k < targetBMP.Height; k++)
                 {
-                    // Bits run from the bottom row upwards: bit 0 of array2[0] is the bottom
+                    // Bits run from the bottom row upwards: bit 0 of kolumna[0] is the bottom
                     // pixel.
                     int y = targetBMP.Height - 1 - k;
                     Color pixel = targetBMP.GetPixel(i, y);
-                    byte b = 1;
+                    byte maska = 1;
                     // Only opaque pure white counts as an unset dot. Any other colour, including a
                     // transparent pixel, sets the dot.
                     if (pixel.A == byte.MaxValue && pixel.B == byte.MaxValue && pixel.G == byte.MaxValue && pixel.R == byte.MaxValue)
                     {
-                        b <<= num2;
-                        b ^= 255;
-                        array2[num] &= b;
+                        maska <<= bit;
+                        maska ^= 255;
+                        kolumna[bajtKolumny] &= maska;
                     }
                     else
                     {
-                        b <<= num2;
-                        array2[num] |= b;
+                        maska <<= bit;
+                        kolumna[bajtKolumny] |= maska;
                     }
 
-                    num2++;
-                    if (num2 >= 8)
+                    bit++;
+                    if (bit >= 8)
                     {
-                        num2 = 0;
-                        num++;
-                        if (num < num4 - 1)
+                        bit = 0;
+                        bajtKolumny++;
+                        if (bajtKolumny < bajtowNaKolumne - 1)
                         {
-                            array2[num] = 0;
+                            kolumna[bajtKolumny] = 0;
                         }
                     }
                 }
 
-                num2 = 0;
-                num = 0;
-                for (int l = 0; l < num4; l++)
+                bit = 0;
+                bajtKolumny = 0;
+                for (int l = 0; l < bajtowNaKolumne; l++)
                 {
                     // Reverses the byte order, so the group holding the top rows comes first in
                     // the column and the bottom group comes last. UtworzBMPPdtGraf depends on this
                     // when it reads from the end.
-                    array[num3++] = array2[num4 - 1 - l];
+                    dane[pozycja++] = kolumna[bajtowNaKolumne - 1 - l];
                 }
             }
 
-            strText[subtextAktywny].pdtPOZ.PdtGraf.bmp = array;
+            strText[subtextAktywny].pdtPOZ.PdtGraf.bmp = dane;
             TrescPodtekstuTabPages(2);
             Bitmap bmp = null;
             new TextBitmap("", ref bmp, typDrukarki, kropkiDrukarki, fileXMLPath, default(PODTEKST_POZYCJA), null, null).WyswietlZawartoscPodtekstu(ref bmp, subtextAktywny, ref strText, null, null);
@@ -281,9 +281,9 @@ namespace selleLio
 
         private void ZmienProfilMenu_Click(object sender, EventArgs e)
         {
-            int num = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
+            int nowyProfil = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
             // Choosing the profile that is already active does nothing and asks nothing.
-            if (!(profilXML != num.ToString()))
+            if (!(profilXML != nowyProfil.ToString()))
             {
                 return;
             }
@@ -292,10 +292,10 @@ namespace selleLio
             {
                 // Column 1 of profileOpis is used as the profile's height. The current profile
                 // index is read from the status label's Tag.
-                int num2 = LanleTia.profileOpis[int.Parse(toolStripStatusProfilLabel.Tag.ToString()), 1];
-                profilFontHeight = LanleTia.profileOpis[num, 1];
+                int staraWysokosc = LanleTia.profileOpis[int.Parse(toolStripStatusProfilLabel.Tag.ToString()), 1];
+                profilFontHeight = LanleTia.profileOpis[nowyProfil, 1];
                 // Items are adjusted only when the new height is lower.
-                if (profilFontHeight < num2)
+                if (profilFontHeight < staraWysokosc)
                 {
                     // Items of type 2 and 3 are never resized. If any of them is taller than the
                     // new height, the whole change is refused. This check runs before anything is
@@ -310,7 +310,7 @@ namespace selleLio
                             }
 
                             // The height of the kept profile comes back.
-                            profilFontHeight = num2;
+                            profilFontHeight = staraWysokosc;
                             MessageBox.Show(LanleTia.LangMessages["changeProfileImpossible"], LanleTia.LangMessages["error"], MessageBoxButtons.OK);
                             return;
                         }
@@ -319,8 +319,8 @@ namespace selleLio
                     // Only items taller than the new height change here. Type 0 gets the profile's
                     // default generator, and type 1 gets its height set to the new height. Each
                     // changed item is rendered again.
-                    byte id = PobierzDomyslnyGeneratorDlaProfilu(num);
-                    string text = "";
+                    byte id = PobierzDomyslnyGeneratorDlaProfilu(nowyProfil);
+                    string nazwaFontu = "";
                     for (int j = 0; j < 50; j++)
                     {
                         if (strText[j].pdtPOZ.pt_dy <= profilFontHeight)
@@ -340,14 +340,14 @@ namespace selleLio
                                     {
                                         if (gen.tgen64[k].id == id)
                                         {
-                                            text = gen.tgen64[k].name;
+                                            nazwaFontu = gen.tgen64[k].name;
                                             break;
                                         }
                                     }
 
                                     for (int l = 0; l < comboBoxTextFontName.Items.Count; l++)
                                     {
-                                        if (comboBoxTextFontName.Items[l].ToString() == text)
+                                        if (comboBoxTextFontName.Items[l].ToString() == nazwaFontu)
                                         {
                                             comboBoxTextFontName.SelectedIndex = l;
                                             break;
@@ -378,13 +378,13 @@ namespace selleLio
                         strText[m].pdtPOZ.pt_y0 = 0;
                     }
 
-                    if (strText[m].pdtPOZ.pt_y0 < LanleTia.profileOpis[num, 4])
+                    if (strText[m].pdtPOZ.pt_y0 < LanleTia.profileOpis[nowyProfil, 4])
                     {
-                        strText[m].pdtPOZ.pt_y0 = (ushort)LanleTia.profileOpis[num, 4];
+                        strText[m].pdtPOZ.pt_y0 = (ushort)LanleTia.profileOpis[nowyProfil, 4];
                     }
                 }
 
-                profilXML = num.ToString();
+                profilXML = nowyProfil.ToString();
                 toolStripStatusProfilLabel.Tag = profilXML;
                 InicjujEdycje();
                 ZnajdzPoLewejModyfikuj(subtextAktywny);
@@ -526,18 +526,18 @@ namespace selleLio
             textPictureBox[subtextAktywny].Visible = false;
             // The first item that is still in use becomes the active one. If every slot is free,
             // subtextAktywny stays on the cleared slot and the tools switch to state 2.
-            bool flag = true;
+            bool wszystkieWolne = true;
             for (int i = 0; i < 50; i++)
             {
                 if (strText[i].pdtPOZ.typ_podtekstu != 4)
                 {
                     subtextAktywny = i;
-                    flag = false;
+                    wszystkieWolne = false;
                     break;
                 }
             }
 
-            if (flag)
+            if (wszystkieWolne)
             {
                 statusToolUstawienia = 2;
                 ZalaczNarzedziPodtekstu();
@@ -784,7 +784,7 @@ namespace selleLio
 
         private bool WczytajPlikWersjiJezykowej(int wersjaJezyka)
         {
-            string text = "";
+            string plikJezyka = "";
             string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // The file is chosen from LanleTia.wersja_jezyka: 1 is PL, 2 is CH, 3 is DE, and any
             // other value is GB. It is looked for beside this program's assembly, where the build
@@ -792,22 +792,22 @@ namespace selleLio
             switch (LanleTia.wersja_jezyka)
             {
                 case 1:
-                    text = directoryName + "\\LangPL.xml";
+                    plikJezyka = directoryName + "\\LangPL.xml";
                     break;
                 case 2:
-                    text = directoryName + "\\LangCH.xml";
+                    plikJezyka = directoryName + "\\LangCH.xml";
                     break;
                 case 3:
-                    text = directoryName + "\\LangDE.xml";
+                    plikJezyka = directoryName + "\\LangDE.xml";
                     break;
                 default:
-                    text = directoryName + "\\LangGB.xml";
+                    plikJezyka = directoryName + "\\LangGB.xml";
                     break;
             }
 
-            if (File.Exists(text))
+            if (File.Exists(plikJezyka))
             {
-                XmlTextReader xmlTextReader = new XmlTextReader(text);
+                XmlTextReader xmlTextReader = new XmlTextReader(plikJezyka);
                 // External resources such as DTDs are not resolved while the file is read.
                 xmlTextReader.XmlResolver = null;
                 while (xmlTextReader.Read())
