@@ -221,8 +221,7 @@ namespace selleLio
                 return;
             }
 
-            int width = Convert.ToInt16(numericUpDownGraphFdist.Value);
-            panelGrFdist.Width = width;
+            panelGrFdist.Width = Convert.ToInt16(numericUpDownGraphFdist.Value);
             if ((grafikaReady || grafikaReadyExist) && !pictureBoxOnClickEvent)
             {
                 ZmienZawartoscGrafiki();
@@ -236,8 +235,7 @@ namespace selleLio
                 return;
             }
 
-            int width = Convert.ToInt16(numericUpDownGraphBdist.Value);
-            panelGrBdist.Width = width;
+            panelGrBdist.Width = Convert.ToInt16(numericUpDownGraphBdist.Value);
             if ((grafikaReady || grafikaReadyExist) && !pictureBoxOnClickEvent)
             {
                 ZmienZawartoscGrafiki();
@@ -520,8 +518,8 @@ namespace selleLio
             strText[subtextAktywny].pdtPOZ.pt_y0 = 0;
             textPictureBox[subtextAktywny].Image = null;
             Size size = new Size(0, 0);
-            size.Height = (int)strText[subtextAktywny].pdtPOZ.pt_dy;
-            size.Width = (int)strText[subtextAktywny].pdtPOZ.pt_dx;
+            size.Height = strText[subtextAktywny].pdtPOZ.pt_dy;
+            size.Width = strText[subtextAktywny].pdtPOZ.pt_dx;
             textPictureBox[subtextAktywny].Size = size;
             textPictureBox[subtextAktywny].Visible = false;
             // The first item that is still in use becomes the active one. If every slot is free,
@@ -564,8 +562,7 @@ namespace selleLio
                 }
             }
 
-            string path = pathRestore;
-            WyswietlWszystkieTekstyMem(path, strText);
+            WyswietlWszystkieTekstyMem(pathRestore, strText);
             ZnajdzPoLewejModyfikuj(subtextAktywny);
             UstawPodtekstyPoZoom();
             PodgladTekstu();
