@@ -25,12 +25,12 @@ namespace selleLio
 
                 try
                 {
-                    string extName;
+                    string fileName;
 
                     foreach (string pathFiles in Directory.GetFiles(getFullPath(nodeCurrent.FullPath)))
                     {
                         var fileInfo = new FileInfo(pathFiles);
-                        extName = fileInfo.Name;
+                        fileName = fileInfo.Name;
                         String extNameSub = fileInfo.Extension;
                         try
                         {
@@ -41,7 +41,7 @@ namespace selleLio
                             String subExtNameSub = extNameSub.ToString().Substring(0, 4);
                             if (subExtNameSub == ".etx" || subExtNameSub == ".ETX")
                             {
-                                var item = new ListViewItem(extName, 0);
+                                var item = new ListViewItem(fileName, 0);
                                 listViewInsText.Items.Add(item);
                             }
                         }
@@ -186,8 +186,8 @@ namespace selleLio
             targetDelete = path;
 
             int i = 0;
-            int num = 0;
-            ushort wysocosc = 0;
+            int pozostalo = 0;
+            ushort wysokoscMaks = 0;
             ushort wysokosc = 0;
             SharedClass.XMLservice xmlServInsText = new SharedClass.XMLservice();
 
@@ -200,9 +200,9 @@ namespace selleLio
                     insTextNames[i++] = new string(strText[ii].pdtPOZ.PdtName.name);
                     // The sum is cast to ushort, so it wraps when it is above 65535.
                     wysokosc = (ushort)(strText[ii].pdtPOZ.pt_dy + strText[ii].pdtPOZ.pt_y0);
-                    if (wysocosc < wysokosc)
+                    if (wysokoscMaks < wysokosc)
                     {
-                        wysocosc = wysokosc;
+                        wysokoscMaks = wysokosc;
                     }
 
                 }
@@ -216,21 +216,21 @@ namespace selleLio
             List<string> zeskanowane = new List<string>();
             do
             {
-                num = 0;
+                pozostalo = 0;
                 for (int z = 0; z < 50; z++)
                 {
                     if (insTextNames[z] != null)
                     {
-                        string ss = insTextNames[z];
-                        string pathTemp = System.IO.Path.GetTempPath() + @"PririMex\" + ss + ".ETX";
+                        string nazwa = insTextNames[z];
+                        string pathTemp = System.IO.Path.GetTempPath() + @"PririMex\" + nazwa + ".ETX";
                         string path0 = pathInsText + @"\" + insTextNames[z] + ".ETX";
                         
-                        string dd = ss.Replace("\0", string.Empty);
+                        string nazwaBezZer = nazwa.Replace("\0", string.Empty);
 
                         // Copying is skipped when source and target are the same path, or when the
                         // name holds only '\0' padding from its fixed-size char array. The name is
                         // still scanned and cleared after this check.
-                        if (pathTemp != path0 && path0 != null && dd != string.Empty)
+                        if (pathTemp != path0 && path0 != null && nazwaBezZer != string.Empty)
                         {
                             // The stale temp copy is deleted only in modes other than 0 and 1. In
                             // those two modes File.Copy without overwrite throws IOException when
@@ -254,9 +254,9 @@ namespace selleLio
                             }
                         }
 
-                        if (!zeskanowane.Contains(ss))
+                        if (!zeskanowane.Contains(nazwa))
                         {
-                            zeskanowane.Add(ss);
+                            zeskanowane.Add(nazwa);
                             xmlServInsText.SkanerInsTextXML(ref insTextNames, pathTemp);
                         }
 
@@ -272,13 +272,13 @@ namespace selleLio
                 {
                     if (!string.IsNullOrEmpty(node))
                     {
-                        num++;
+                        pozostalo++;
                     }
                 }
             }
-            while (num > 0);
+            while (pozostalo > 0);
 
-            return wysocosc;
+            return wysokoscMaks;
 
         }
 
@@ -418,7 +418,7 @@ namespace selleLio
 
                 string path = pathRestore;
 
-                bool podgladGotowy = InsTextPrewiew(ref wynikIns, itemStr, path);
+                bool podgladGotowy = InsTextPreview(ref wynikIns, itemStr, path);
 
                 // A failed preview leaves the earlier one in wynikIns, which is not this file.
                 if (podgladGotowy && wynikIns != null)
@@ -436,7 +436,7 @@ namespace selleLio
             }
         }
 
-        private bool InsTextPrewiew(ref System.Drawing.Bitmap bmpLoc, string s, string path)
+        private bool InsTextPreview(ref System.Drawing.Bitmap bmpLoc, string s, string path)
         {
             ushort widthTemp = 0;
             ushort heightTemp = 0;
@@ -567,8 +567,8 @@ namespace selleLio
                     }
 
                     obrazek = null;
-                    SharedClass.TextBitmap tt = new SharedClass.TextBitmap("", ref obrazek, typDrukarki, kropkiDrukarki, fileXMLPath, strTextXML[indeks].pdtPOZ, strTextXML, tablica);
-                    tt.WyswietlZawartoscPodtekstu(ref insBMP, indeks, ref strTextXML, strTextXML, tablica);
+                    SharedClass.TextBitmap textBitmap = new SharedClass.TextBitmap("", ref obrazek, typDrukarki, kropkiDrukarki, fileXMLPath, strTextXML[indeks].pdtPOZ, strTextXML, tablica);
+                    textBitmap.WyswietlZawartoscPodtekstu(ref insBMP, indeks, ref strTextXML, strTextXML, tablica);
 
 
                     Graphics g = System.Drawing.Graphics.FromImage(bmpLoc);
@@ -879,12 +879,12 @@ namespace selleLio
                     return;
                 }
 
-                Bitmap gg = new Bitmap(tempBmp);
+                Bitmap kopiaBmp = new Bitmap(tempBmp);
                 tempBmp.Dispose();
                 // Files may load in indexed formats, so the image is converted to 32bpp ARGB
                 // before SetPixel.
-                targetBMP = gg.Clone(new Rectangle(0, 0, gg.Width, gg.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                gg.Dispose();
+                targetBMP = kopiaBmp.Clone(new Rectangle(0, 0, kopiaBmp.Width, kopiaBmp.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                kopiaBmp.Dispose();
                 // The boxes below take the image's own size, so their handlers must not resize it.
                 grafikaReadyExist = false;
 
