@@ -480,7 +480,7 @@ namespace selleLio {
             podteskt.mult = (byte)(((byte)aloc << 6) & 0xc0);
             aloc = (byte)numericUpDownBarKrotnosc.Value;
             // Multiplier 16 is stored as 0 so that it fits the low four bits.
-            if (aloc == (byte)16) aloc = 0;
+            if (aloc == 16) aloc = 0;
             podteskt.mult |= (byte)aloc;
             if (checkBoxPodpis.Checked) podteskt.mult |= (byte)(0x10);
             else podteskt.mult &= (byte)(~0x10 & 0xff);
@@ -584,8 +584,7 @@ namespace selleLio {
                         // cleared first.
                         string[] subdirectoryEntries = Directory.GetDirectories(getFullPath(nodeCurrent.FullPath));
                         foreach (string path in subdirectoryEntries) {
-                            string subdirectory = path;
-                            nodeLocal = new TreeNode(GetPathName(subdirectory).ToString(), iImage, iSelectedImage);
+                            nodeLocal = new TreeNode(GetPathName(path).ToString(), iImage, iSelectedImage);
                             nodeCurrentCollection.Add(nodeLocal);
                         }
                     }
@@ -610,8 +609,7 @@ namespace selleLio {
         /// </summary>
         protected string GetPathName(string stringPath) {
             string[] strArray = stringPath.Split('\\', '/');
-            int iCount = strArray.Length;
-            return strArray[iCount - 1];
+            return strArray[strArray.Length - 1];
         }
         #endregion
     }

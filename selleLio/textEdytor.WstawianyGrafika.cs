@@ -416,9 +416,7 @@ namespace selleLio
                     return;
                 }
 
-                string path = pathRestore;
-
-                bool podgladGotowy = InsTextPreview(ref wynikIns, itemStr, path);
+                bool podgladGotowy = InsTextPreview(ref wynikIns, itemStr, pathRestore);
 
                 // A failed preview leaves the earlier one in wynikIns, which is not this file.
                 if (podgladGotowy && wynikIns != null)
