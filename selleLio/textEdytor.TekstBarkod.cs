@@ -200,13 +200,13 @@ namespace selleLio {
         private void FontPreview(bool preview) {
             if (!preview) return;
             if (comboBoxTextFontName.SelectedItem == null) return;
-            PODTEKST_ASCII podteskt = new PODTEKST_ASCII();
+            PODTEKST_ASCII podtekst = new PODTEKST_ASCII();
             PODTEKST_POZYCJA obszar = new PODTEKST_POZYCJA();
             // Falls back to the first font when no font name matches the selection.
-            podteskt.gen = gen.tgen64[0].id;
+            podtekst.gen = gen.tgen64[0].id;
             for (int i = 0; i < gen.tgen64.Length; i++) {
                 if (comboBoxTextFontName.SelectedItem.ToString() == gen.tgen64[i].name) {
-                    podteskt.gen = gen.tgen64[i].id;
+                    podtekst.gen = gen.tgen64[i].id;
                     break;
                 }
             }
@@ -214,18 +214,18 @@ namespace selleLio {
             // Spacing goes in the high nibble and appearance index in the low nibble. Example:
             // spacing 3, appearance 2 gives 0x32. Only the low four bits of spacing survive, and
             // the appearance index must stay below 16 or it spills into the spacing bits.
-            podteskt.odkr = (byte)((aloc << 4) & 0xf0);
-            podteskt.odkr |= (byte)comboBoxTextWyglad.SelectedIndex;
-            podteskt.rot = (byte)comboBoxTextObrot.SelectedIndex;
+            podtekst.odkr = (byte)((aloc << 4) & 0xf0);
+            podtekst.odkr |= (byte)comboBoxTextWyglad.SelectedIndex;
+            podtekst.rot = (byte)comboBoxTextObrot.SelectedIndex;
             string str = "ABC";
-            podteskt.bufor = str.ToCharArray();
+            podtekst.bufor = str.ToCharArray();
             // Buffers end with a '\0' terminator, like the other subtext buffers checked with
             // bufor[0] != 0.
-            Array.Resize(ref podteskt.bufor, str.Length + 1);
-            podteskt.bufor[str.Length] = '\0';
+            Array.Resize(ref podtekst.bufor, str.Length + 1);
+            podtekst.bufor[str.Length] = '\0';
             PdtTekst pdtTekst = new PdtTekst(typDrukarki, kropkiDrukarki, gen);
-            int h = pdtTekst.ObliczWysokoscPodtekstu(podteskt);
-            int dlugoscBMP = pdtTekst.ObliczDlugoscPodtekstu(podteskt, obszar);
+            int h = pdtTekst.ObliczWysokoscPodtekstu(podtekst);
+            int dlugoscBMP = pdtTekst.ObliczDlugoscPodtekstu(podtekst, obszar);
             obszar.pt_x0 = 0;
             obszar.pt_dx = (ushort)dlugoscBMP;
             obszar.pt_y0 = 0;
@@ -240,7 +240,7 @@ namespace selleLio {
             for (int i3 = 0; i3 < dlugoscBMP; i3++) {
                 funk_uni.RzadekWzor(ref NEW_WZOR_PODTEKSTU[i3], 0ul);
             }
-            pdtTekst.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podteskt, obszar, false, 0);
+            pdtTekst.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podtekst, obszar, false, 0);
             Bitmap bit = UtworzBMPRzadkowPodtekstu(h, dlugoscBMP, NEW_WZOR_PODTEKSTU);
             pictureBoxPreview.SizeMode = PictureBoxSizeMode.CenterImage;
             pictureBoxPreview.Image = bit;
@@ -462,48 +462,48 @@ namespace selleLio {
         /// </summary>
         private void BarkodePreview(bool preview) {
             if (!preview) return;
-            PODTEKST_BAR podteskt = new PODTEKST_BAR();
+            PODTEKST_BAR podtekst = new PODTEKST_BAR();
             PODTEKST_POZYCJA obszar = new PODTEKST_POZYCJA();
-            podteskt.gen = (byte)(comboBoxBarCodeName.SelectedIndex + 224);
+            podtekst.gen = (byte)(comboBoxBarCodeName.SelectedIndex + 224);
             // gen 229 and 230 are combo indexes 5 and 6. Setting Value here fires
             // numericUpDownBarWysokosc_ValueChanged, which calls this method again once
             // edycjaStart is set.
-            if (podteskt.gen == 229 || podteskt.gen == 230) {
+            if (podtekst.gen == 229 || podtekst.gen == 230) {
                 if (numericUpDownBarWysokosc.Value < 7) numericUpDownBarWysokosc.Value = 7;
             }
-            podteskt.wys = (ushort)numericUpDownBarWysokosc.Value;
+            podtekst.wys = (ushort)numericUpDownBarWysokosc.Value;
 
             int aloc = (byte)numericUpDownBarKorekcja.Value;
             // mult layout: bits 6-7 correction (0-3), low bits multiplier, 0x10 caption, 0x20
             // inversion. Example: correction 2, multiplier 3, caption on gives 0x80 | 0x03 | 0x10
             // = 0x93.
-            podteskt.mult = (byte)(((byte)aloc << 6) & 0xc0);
+            podtekst.mult = (byte)(((byte)aloc << 6) & 0xc0);
             aloc = (byte)numericUpDownBarKrotnosc.Value;
             // Multiplier 16 is stored as 0 so that it fits the low four bits.
             if (aloc == 16) aloc = 0;
-            podteskt.mult |= (byte)aloc;
-            if (checkBoxPodpis.Checked) podteskt.mult |= (byte)(0x10);
-            else podteskt.mult &= (byte)(~0x10 & 0xff);
-            if (checkBoxInversja.Checked) podteskt.mult |= (byte)(0x20);
-            else podteskt.mult &= (byte)(~0x20 & 0xff);
-            podteskt.fdist = (ushort)numericUpDownBarFdist.Value;
-            podteskt.bdist = (ushort)numericUpDownBarBdist.Value;
-            if (numericUpDownBarCzcionka.Value == 7) podteskt.pafal &= (byte)(~0x80 & 0xff);
-            else podteskt.pafal |= (byte)(0x80);
+            podtekst.mult |= (byte)aloc;
+            if (checkBoxPodpis.Checked) podtekst.mult |= (byte)(0x10);
+            else podtekst.mult &= (byte)(~0x10 & 0xff);
+            if (checkBoxInversja.Checked) podtekst.mult |= (byte)(0x20);
+            else podtekst.mult &= (byte)(~0x20 & 0xff);
+            podtekst.fdist = (ushort)numericUpDownBarFdist.Value;
+            podtekst.bdist = (ushort)numericUpDownBarBdist.Value;
+            if (numericUpDownBarCzcionka.Value == 7) podtekst.pafal &= (byte)(~0x80 & 0xff);
+            else podtekst.pafal |= (byte)(0x80);
             // Value 1 clears bits 0x40 and 0x10. Any other value sets only 0x40.
-            if (numericUpDownBarOdstep.Value == 1) podteskt.pafal &= (byte)(~0x50 & 0xff);
-            else podteskt.pafal |= (byte)(0x40);
+            if (numericUpDownBarOdstep.Value == 1) podtekst.pafal &= (byte)(~0x50 & 0xff);
+            else podtekst.pafal |= (byte)(0x40);
             string str = "0123456789";
-            podteskt.bufor = str.ToCharArray();
-            Array.Resize(ref podteskt.bufor, str.Length + 1);
-            podteskt.bufor[str.Length] = '\0';
+            podtekst.bufor = str.ToCharArray();
+            Array.Resize(ref podtekst.bufor, str.Length + 1);
+            podtekst.bufor[str.Length] = '\0';
             PdtBarcode pdtBarcode = new PdtBarcode(typDrukarki, kropkiDrukarki, gen);
             // Bitmap height equals the bar height value, one pixel row per dot.
-            int h = podteskt.wys;
+            int h = podtekst.wys;
             // This 1000-column scratch array only serves the length calculation. It is then
             // replaced by one sized to the real length.
             PTR_PDT_WZOR[] NEW_WZOR_PODTEKSTU = new PTR_PDT_WZOR[1000];
-            int dlugoscBMP = pdtBarcode.ObliczDlugoscPodtekstu(ref NEW_WZOR_PODTEKSTU, podteskt, obszar);
+            int dlugoscBMP = pdtBarcode.ObliczDlugoscPodtekstu(ref NEW_WZOR_PODTEKSTU, podtekst, obszar);
             obszar.pt_x0 = 0;
             obszar.pt_dx = (ushort)dlugoscBMP;
             obszar.pt_y0 = 0;
@@ -516,7 +516,7 @@ namespace selleLio {
             for (int i = 0; i < dlugoscBMP; i++) {
                 funk_uni.RzadekWzor(ref NEW_WZOR_PODTEKSTU[i], 0ul);
             }
-            pdtBarcode.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podteskt, obszar);
+            pdtBarcode.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podtekst, obszar);
             Bitmap bit = UtworzBMPRzadkowPodtekstu(h, dlugoscBMP, NEW_WZOR_PODTEKSTU);
             pictureBoxBarPreview.SizeMode = PictureBoxSizeMode.CenterImage;
             pictureBoxBarPreview.Image = bit;
