@@ -298,7 +298,7 @@ namespace selleLio
                     // Items of type 2 and 3 are never resized. If any of them is taller than the
                     // new height, the whole change is refused. This check runs before anything is
                     // modified, so a refusal leaves every item untouched.
-                    for (int i = 0; i < 50; i++)
+                    for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
                     {
                         if (strText[i].pdtPOZ.typ_podtekstu == 2 || strText[i].pdtPOZ.typ_podtekstu == 3)
                         {
@@ -319,7 +319,7 @@ namespace selleLio
                     // changed item is rendered again.
                     byte id = PobierzDomyslnyGeneratorDlaProfilu(nowyProfil);
                     string nazwaFontu = "";
-                    for (int j = 0; j < 50; j++)
+                    for (int j = 0; j < LanleTia.MAX_LICZBA_PODTEKSTOW; j++)
                     {
                         if (strText[j].pdtPOZ.pt_dy <= profilFontHeight)
                         {
@@ -369,7 +369,7 @@ namespace selleLio
                 // whose bottom would pass the new height goes back to y0 = 0. Then y0 is raised to
                 // the profile's minimum in column 4. Because the raise comes second, it always
                 // holds.
-                for (int m = 0; m < 50; m++)
+                for (int m = 0; m < LanleTia.MAX_LICZBA_PODTEKSTOW; m++)
                 {
                     if (strText[m].pdtPOZ.pt_y0 + strText[m].pdtPOZ.pt_dy > profilFontHeight)
                     {
@@ -459,7 +459,7 @@ namespace selleLio
 
             // A pasted item goes into the first free slot. If there is none, it overwrites the
             // active item.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if (strText[i].pdtPOZ.typ_podtekstu == 4)
                 {
@@ -525,7 +525,7 @@ namespace selleLio
             // The first item that is still in use becomes the active one. If every slot is free,
             // subtextAktywny stays on the cleared slot and the tools switch to state 2.
             bool wszystkieWolne = true;
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if (strText[i].pdtPOZ.typ_podtekstu != 4)
                 {
@@ -553,7 +553,7 @@ namespace selleLio
             OdczytajDaneUndo();
             // After an undo, the first free slot becomes active. If there is none, the active
             // index is left as it was.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if (strText[i].pdtPOZ.typ_podtekstu == 4)
                 {
@@ -587,7 +587,7 @@ namespace selleLio
                 }
 
                 WyswietlWszystkieTekstyMem(path, strText);
-                for (int i = 0; i < 50; i++)
+                for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
                 {
                     if (strText[i].pdtPOZ.typ_podtekstu == 4)
                     {
@@ -617,19 +617,19 @@ namespace selleLio
                 switch (liczUndo)
                 {
                     case 2:
-                        Array.Copy(strText, strTextUndo_2, 50);
+                        Array.Copy(strText, strTextUndo_2, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 3:
-                        Array.Copy(strText, strTextUndo_3, 50);
+                        Array.Copy(strText, strTextUndo_3, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 4:
-                        Array.Copy(strText, strTextUndo_4, 50);
+                        Array.Copy(strText, strTextUndo_4, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 5:
-                        Array.Copy(strText, strTextUndo_5, 50);
+                        Array.Copy(strText, strTextUndo_5, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 1:
-                        Array.Copy(strText, strTextUndo_1, 50);
+                        Array.Copy(strText, strTextUndo_1, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                 }
             }
@@ -650,19 +650,19 @@ namespace selleLio
                 switch (liczUndo)
                 {
                     case 1:
-                        Array.Copy(strTextUndo_1, strText, 50);
+                        Array.Copy(strTextUndo_1, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 2:
-                        Array.Copy(strTextUndo_2, strText, 50);
+                        Array.Copy(strTextUndo_2, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 3:
-                        Array.Copy(strTextUndo_3, strText, 50);
+                        Array.Copy(strTextUndo_3, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 4:
-                        Array.Copy(strTextUndo_4, strText, 50);
+                        Array.Copy(strTextUndo_4, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 5:
-                        Array.Copy(strTextUndo_5, strText, 50);
+                        Array.Copy(strTextUndo_5, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                 }
 
@@ -691,19 +691,19 @@ namespace selleLio
                 switch (liczRedo)
                 {
                     case 1:
-                        Array.Copy(strText, strTextRedo_1, 50);
+                        Array.Copy(strText, strTextRedo_1, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 2:
-                        Array.Copy(strText, strTextRedo_2, 50);
+                        Array.Copy(strText, strTextRedo_2, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 3:
-                        Array.Copy(strText, strTextRedo_3, 50);
+                        Array.Copy(strText, strTextRedo_3, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 4:
-                        Array.Copy(strText, strTextRedo_4, 50);
+                        Array.Copy(strText, strTextRedo_4, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 5:
-                        Array.Copy(strText, strTextRedo_5, 50);
+                        Array.Copy(strText, strTextRedo_5, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                 }
             }
@@ -723,19 +723,19 @@ namespace selleLio
                 switch (liczRedo)
                 {
                     case 1:
-                        Array.Copy(strTextRedo_1, strText, 50);
+                        Array.Copy(strTextRedo_1, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 2:
-                        Array.Copy(strTextRedo_2, strText, 50);
+                        Array.Copy(strTextRedo_2, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 3:
-                        Array.Copy(strTextRedo_3, strText, 50);
+                        Array.Copy(strTextRedo_3, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 4:
-                        Array.Copy(strTextRedo_4, strText, 50);
+                        Array.Copy(strTextRedo_4, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                     case 5:
-                        Array.Copy(strTextRedo_5, strText, 50);
+                        Array.Copy(strTextRedo_5, strText, LanleTia.MAX_LICZBA_PODTEKSTOW);
                         break;
                 }
 

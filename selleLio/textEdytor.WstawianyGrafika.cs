@@ -193,7 +193,7 @@ namespace selleLio
 
             // Only the first 50 strText slots are examined. A slot counts as an insert when its
             // PdtName is set, and names are packed from index 0 upward.
-            for (int ii = 0; ii < 50; ii++)
+            for (int ii = 0; ii < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; ii++)
             {
                 if (strText[ii].pdtPOZ.PdtName != null)
                 {
