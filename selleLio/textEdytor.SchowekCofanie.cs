@@ -197,7 +197,7 @@ namespace selleLio
             }
 
             strText[subtextAktywny].pdtPOZ.PdtGraf.bmp = dane;
-            TrescPodtekstuTabPages(2);
+            TrescPodtekstuTabPages((int)TYPPDT.PTYPE_GRAFIKA);
             Bitmap bmp = null;
             new TextBitmap("", ref bmp, typDrukarki, kropkiDrukarki, fileXMLPath, default(PODTEKST_POZYCJA), null, null).WyswietlZawartoscPodtekstu(ref bmp, subtextAktywny, ref strText, null, null);
             WyswietlBMPZawartoscPodtekstu(subtextAktywny, bmp);
@@ -300,7 +300,7 @@ namespace selleLio
                     // modified, so a refusal leaves every item untouched.
                     for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
                     {
-                        if (strText[i].pdtPOZ.typ_podtekstu == 2 || strText[i].pdtPOZ.typ_podtekstu == 3)
+                        if (strText[i].pdtPOZ.typ_podtekstu == (byte)TYPPDT.PTYPE_GRAFIKA || strText[i].pdtPOZ.typ_podtekstu == (byte)TYPPDT.PTYPE_INSTEXT)
                         {
                             if (strText[i].pdtPOZ.pt_dy <= profilFontHeight)
                             {
@@ -328,7 +328,7 @@ namespace selleLio
 
                         switch (strText[j].pdtPOZ.typ_podtekstu)
                         {
-                            case 0:
+                            case (byte)TYPPDT.PTYPE_ASCII:
                                 strText[j].pdtPOZ.PdtAscii.gen = id;
                                 // For the active item, the font combo is moved to the generator's
                                 // name, so the panel matches the data.
@@ -354,7 +354,7 @@ namespace selleLio
                                 }
 
                                 break;
-                            case 1:
+                            case (byte)TYPPDT.PTYPE_BARCODE:
                                 strText[j].pdtPOZ.PdtBar.wys = ushort.Parse(profilFontHeight.ToString());
                                 break;
                         }

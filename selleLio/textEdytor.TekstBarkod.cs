@@ -52,9 +52,9 @@ namespace selleLio {
 
         private void ZmienZawartoscTekstu() {
             if (subtextAktywny == 50) return;
-            ZbadajWysokoscPodtekstu(0);
+            ZbadajWysokoscPodtekstu((int)TYPPDT.PTYPE_ASCII);
             // Argument 0 selects the text tab. The barcode path passes 1.
-            TrescPodtekstuTabPages(0);
+            TrescPodtekstuTabPages((int)TYPPDT.PTYPE_ASCII);
 
             Bitmap b = null;
             TextBitmap textBitmap = new TextBitmap(string.Empty, ref b, typDrukarki, kropkiDrukarki, fileXMLPath);
@@ -306,7 +306,7 @@ namespace selleLio {
         #region Barkod
 
         private void ZmienZawartoscBarkodu() {
-            TrescPodtekstuTabPages(1);
+            TrescPodtekstuTabPages((int)TYPPDT.PTYPE_BARCODE);
             PdtBarcode pdtBarcode = new PdtBarcode(typDrukarki, kropkiDrukarki, gen);
             // An empty buffer skips validation and is rendered as is.
             if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] != 0) {

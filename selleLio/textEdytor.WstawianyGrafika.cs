@@ -290,7 +290,7 @@ namespace selleLio
         /// </summary>
         private void ZmienZawartoscInsText()
         {
-            TrescPodtekstuTabPages(3);
+            TrescPodtekstuTabPages((int)SharedClass.TYPPDT.PTYPE_INSTEXT);
 
             try
             {
@@ -534,15 +534,15 @@ namespace selleLio
                     // barcode, graphic, insert.
                     if (strTextXML[indeks].pdtPOZ.PdtAscii != null)
                     {
-                        strTextXML[indeks].pdtPOZ.typ_podtekstu = 0; // ASCII
+                        strTextXML[indeks].pdtPOZ.typ_podtekstu = (byte)SharedClass.TYPPDT.PTYPE_ASCII; // ASCII
                     }
                     else if (strTextXML[indeks].pdtPOZ.PdtBar != null)
                     {
-                        strTextXML[indeks].pdtPOZ.typ_podtekstu = 1; // Barcode
+                        strTextXML[indeks].pdtPOZ.typ_podtekstu = (byte)SharedClass.TYPPDT.PTYPE_BARCODE; // Barcode
                     }
                     else if (strTextXML[indeks].pdtPOZ.PdtGraf != null)
                     {
-                        strTextXML[indeks].pdtPOZ.typ_podtekstu = 2; // Graf
+                        strTextXML[indeks].pdtPOZ.typ_podtekstu = (byte)SharedClass.TYPPDT.PTYPE_GRAFIKA; // Graf
 
                     }
                     else if (strTextXML[indeks].pdtPOZ.PdtName != null)
@@ -551,7 +551,7 @@ namespace selleLio
 
                         fileXMLPath = pathFull.Substring(0, (pathFull.LastIndexOf(@"\") + 1));
                         insBMP = new System.Drawing.Bitmap(strTextXML[indeks].pdtPOZ.pt_dx, strTextXML[indeks].pdtPOZ.pt_dy);
-                        strTextXML[indeks].pdtPOZ.typ_podtekstu = 3; // insert
+                        strTextXML[indeks].pdtPOZ.typ_podtekstu = (byte)SharedClass.TYPPDT.PTYPE_INSTEXT; // insert
 
                         SharedClass.LanleTia.wzorBMP = new Bitmap(strTextXML[indeks].pdtPOZ.pt_dx, strTextXML[indeks].pdtPOZ.pt_dy);
 
