@@ -16,19 +16,19 @@ namespace selleLio {
         /// </summary>
         private void buttonTextRegSpecEdit_Click(object sender, EventArgs e) {
             switch (comboBoxTekstSpecReg.SelectedIndex) {
-                case 5:
+                case (int)RodzajPodtekstu.KanalSpec:
                     if (!bazaEdycjaPodtekstu()) {
                         MessageBox.Show(this, LanleTia.LangMessages["databaseLinkReferencesDeleted"], LanleTia.LangMessages["error"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     break;
-                case 6:
+                case (int)RodzajPodtekstu.DataCzasUni:
                 FormRSpecUnDataCzas formRSpecUnDataCzas = new FormRSpecUnDataCzas();
                     // The date/time dialog's result is not read, and the project is not marked
                     // unsaved.
                     formRSpecUnDataCzas.ShowDialog(this);
                     return;
-                case 9:
+                case (int)RodzajPodtekstu.LicznikUni:
                 // The counter buffer is replaced only when the dialog returns OK. Cancel leaves it
                 // unchanged.
                 FormRSpecLiczniki formRSpecLiczniki = new FormRSpecLiczniki(this.strText[subtextAktywny].pdtPOZ.PdtAscii.rspec_buf);
@@ -37,7 +37,7 @@ namespace selleLio {
                         UstawProjektJakoNiezapisany();
                     }
                     return;
-                case 10:
+                case (int)RodzajPodtekstu.PoleZmienne:
                 FormRSpecVarField frmRSpecVarField = new FormRSpecVarField(this.strText[subtextAktywny].pdtPOZ.PdtAscii.VFName, this.strText[subtextAktywny].pdtPOZ.PdtAscii.VFDefCont);
                     if (frmRSpecVarField.ShowDialog(this) == DialogResult.OK) {
                         this.strText[subtextAktywny].pdtPOZ.PdtAscii.VFName = frmRSpecVarField.VFNameLocal;
