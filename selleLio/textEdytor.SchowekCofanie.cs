@@ -788,13 +788,13 @@ namespace selleLio
             // copies it.
             switch (LanleTia.wersja_jezyka)
             {
-                case 1:
+                case (int)wersja_jezykowa.POLSKI:
                     plikJezyka = directoryName + "\\LangPL.xml";
                     break;
-                case 2:
+                case (int)wersja_jezykowa.CHINESE:
                     plikJezyka = directoryName + "\\LangCH.xml";
                     break;
-                case 3:
+                case (int)wersja_jezykowa.GERMAN:
                     plikJezyka = directoryName + "\\LangDE.xml";
                     break;
                 default:

@@ -27,25 +27,25 @@ namespace selleLio
                 // through to English. Each case sets all four items, so exactly one stays checked.
                 switch (LanleTia.wersja_jezyka)
                 {
-                    case 2:
+                    case (int)wersja_jezykowa.CHINESE:
                         deutchToolStripMenuItem.Checked = false;
                         chineseToolStripMenuItem.Checked = true;
                         polskiToolStripMenuItem.Checked = false;
                         englishToolStripMenuItem.Checked = false;
                         break;
-                    case 1:
+                    case (int)wersja_jezykowa.POLSKI:
                         deutchToolStripMenuItem.Checked = false;
                         chineseToolStripMenuItem.Checked = false;
                         polskiToolStripMenuItem.Checked = true;
                         englishToolStripMenuItem.Checked = false;
                         break;
-                    case 3:
+                    case (int)wersja_jezykowa.GERMAN:
                         deutchToolStripMenuItem.Checked = true;
                         chineseToolStripMenuItem.Checked = false;
                         polskiToolStripMenuItem.Checked = false;
                         englishToolStripMenuItem.Checked = false;
                         break;
-                    case 0:
+                    case (int)wersja_jezykowa.ENGLISH:
                     default:
                         deutchToolStripMenuItem.Checked = false;
                         chineseToolStripMenuItem.Checked = false;
