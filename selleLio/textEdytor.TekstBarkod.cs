@@ -16,19 +16,19 @@ namespace selleLio {
         /// </summary>
         private void buttonTextRegSpecEdit_Click(object sender, EventArgs e) {
             switch (comboBoxTekstSpecReg.SelectedIndex) {
-                case 5:
+                case (int)RodzajPodtekstu.KanalSpec:
                     if (!bazaEdycjaPodtekstu()) {
                         MessageBox.Show(this, LanleTia.LangMessages["databaseLinkReferencesDeleted"], LanleTia.LangMessages["error"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     break;
-                case 6:
+                case (int)RodzajPodtekstu.DataCzasUni:
                 FormRSpecUnDataCzas formRSpecUnDataCzas = new FormRSpecUnDataCzas();
                     // The date/time dialog's result is not read, and the project is not marked
                     // unsaved.
                     formRSpecUnDataCzas.ShowDialog(this);
                     return;
-                case 9:
+                case (int)RodzajPodtekstu.LicznikUni:
                 // The counter buffer is replaced only when the dialog returns OK. Cancel leaves it
                 // unchanged.
                 FormRSpecLiczniki formRSpecLiczniki = new FormRSpecLiczniki(this.strText[subtextAktywny].pdtPOZ.PdtAscii.rspec_buf);
@@ -37,7 +37,7 @@ namespace selleLio {
                         UstawProjektJakoNiezapisany();
                     }
                     return;
-                case 10:
+                case (int)RodzajPodtekstu.PoleZmienne:
                 FormRSpecVarField frmRSpecVarField = new FormRSpecVarField(this.strText[subtextAktywny].pdtPOZ.PdtAscii.VFName, this.strText[subtextAktywny].pdtPOZ.PdtAscii.VFDefCont);
                     if (frmRSpecVarField.ShowDialog(this) == DialogResult.OK) {
                         this.strText[subtextAktywny].pdtPOZ.PdtAscii.VFName = frmRSpecVarField.VFNameLocal;
@@ -52,9 +52,9 @@ namespace selleLio {
 
         private void ZmienZawartoscTekstu() {
             if (subtextAktywny == 50) return;
-            ZbadajWysokoscPodtekstu(0);
+            ZbadajWysokoscPodtekstu((int)TYPPDT.PTYPE_ASCII);
             // Argument 0 selects the text tab. The barcode path passes 1.
-            TrescPodtekstuTabPages(0);
+            TrescPodtekstuTabPages((int)TYPPDT.PTYPE_ASCII);
 
             Bitmap b = null;
             TextBitmap textBitmap = new TextBitmap(string.Empty, ref b, typDrukarki, kropkiDrukarki, fileXMLPath);
@@ -200,13 +200,13 @@ namespace selleLio {
         private void FontPreview(bool preview) {
             if (!preview) return;
             if (comboBoxTextFontName.SelectedItem == null) return;
-            PODTEKST_ASCII podteskt = new PODTEKST_ASCII();
+            PODTEKST_ASCII podtekst = new PODTEKST_ASCII();
             PODTEKST_POZYCJA obszar = new PODTEKST_POZYCJA();
             // Falls back to the first font when no font name matches the selection.
-            podteskt.gen = gen.tgen64[0].id;
+            podtekst.gen = gen.tgen64[0].id;
             for (int i = 0; i < gen.tgen64.Length; i++) {
                 if (comboBoxTextFontName.SelectedItem.ToString() == gen.tgen64[i].name) {
-                    podteskt.gen = gen.tgen64[i].id;
+                    podtekst.gen = gen.tgen64[i].id;
                     break;
                 }
             }
@@ -214,18 +214,18 @@ namespace selleLio {
             // Spacing goes in the high nibble and appearance index in the low nibble. Example:
             // spacing 3, appearance 2 gives 0x32. Only the low four bits of spacing survive, and
             // the appearance index must stay below 16 or it spills into the spacing bits.
-            podteskt.odkr = (byte)((aloc << 4) & 0xf0);
-            podteskt.odkr |= (byte)comboBoxTextWyglad.SelectedIndex;
-            podteskt.rot = (byte)comboBoxTextObrot.SelectedIndex;
+            podtekst.odkr = (byte)((aloc << 4) & 0xf0);
+            podtekst.odkr |= (byte)comboBoxTextWyglad.SelectedIndex;
+            podtekst.rot = (byte)comboBoxTextObrot.SelectedIndex;
             string str = "ABC";
-            podteskt.bufor = str.ToCharArray();
+            podtekst.bufor = str.ToCharArray();
             // Buffers end with a '\0' terminator, like the other subtext buffers checked with
             // bufor[0] != 0.
-            Array.Resize(ref podteskt.bufor, str.Length + 1);
-            podteskt.bufor[str.Length] = '\0';
+            Array.Resize(ref podtekst.bufor, str.Length + 1);
+            podtekst.bufor[str.Length] = '\0';
             PdtTekst pdtTekst = new PdtTekst(typDrukarki, kropkiDrukarki, gen);
-            int h = pdtTekst.ObliczWysokoscPodtekstu(podteskt);
-            int dlugoscBMP = pdtTekst.ObliczDlugoscPodtekstu(podteskt, obszar);
+            int h = pdtTekst.ObliczWysokoscPodtekstu(podtekst);
+            int dlugoscBMP = pdtTekst.ObliczDlugoscPodtekstu(podtekst, obszar);
             obszar.pt_x0 = 0;
             obszar.pt_dx = (ushort)dlugoscBMP;
             obszar.pt_y0 = 0;
@@ -240,7 +240,7 @@ namespace selleLio {
             for (int i3 = 0; i3 < dlugoscBMP; i3++) {
                 funk_uni.RzadekWzor(ref NEW_WZOR_PODTEKSTU[i3], 0ul);
             }
-            pdtTekst.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podteskt, obszar, false, 0);
+            pdtTekst.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podtekst, obszar, false, 0);
             Bitmap bit = UtworzBMPRzadkowPodtekstu(h, dlugoscBMP, NEW_WZOR_PODTEKSTU);
             pictureBoxPreview.SizeMode = PictureBoxSizeMode.CenterImage;
             pictureBoxPreview.Image = bit;
@@ -306,7 +306,7 @@ namespace selleLio {
         #region Barkod
 
         private void ZmienZawartoscBarkodu() {
-            TrescPodtekstuTabPages(1);
+            TrescPodtekstuTabPages((int)TYPPDT.PTYPE_BARCODE);
             PdtBarcode pdtBarcode = new PdtBarcode(typDrukarki, kropkiDrukarki, gen);
             // An empty buffer skips validation and is rendered as is.
             if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] != 0) {
@@ -462,48 +462,48 @@ namespace selleLio {
         /// </summary>
         private void BarkodePreview(bool preview) {
             if (!preview) return;
-            PODTEKST_BAR podteskt = new PODTEKST_BAR();
+            PODTEKST_BAR podtekst = new PODTEKST_BAR();
             PODTEKST_POZYCJA obszar = new PODTEKST_POZYCJA();
-            podteskt.gen = (byte)(comboBoxBarCodeName.SelectedIndex + 224);
+            podtekst.gen = (byte)(comboBoxBarCodeName.SelectedIndex + 224);
             // gen 229 and 230 are combo indexes 5 and 6. Setting Value here fires
             // numericUpDownBarWysokosc_ValueChanged, which calls this method again once
             // edycjaStart is set.
-            if (podteskt.gen == 229 || podteskt.gen == 230) {
+            if (podtekst.gen == 229 || podtekst.gen == 230) {
                 if (numericUpDownBarWysokosc.Value < 7) numericUpDownBarWysokosc.Value = 7;
             }
-            podteskt.wys = (ushort)numericUpDownBarWysokosc.Value;
+            podtekst.wys = (ushort)numericUpDownBarWysokosc.Value;
 
             int aloc = (byte)numericUpDownBarKorekcja.Value;
             // mult layout: bits 6-7 correction (0-3), low bits multiplier, 0x10 caption, 0x20
             // inversion. Example: correction 2, multiplier 3, caption on gives 0x80 | 0x03 | 0x10
             // = 0x93.
-            podteskt.mult = (byte)(((byte)aloc << 6) & 0xc0);
+            podtekst.mult = (byte)(((byte)aloc << 6) & 0xc0);
             aloc = (byte)numericUpDownBarKrotnosc.Value;
             // Multiplier 16 is stored as 0 so that it fits the low four bits.
-            if (aloc == (byte)16) aloc = 0;
-            podteskt.mult |= (byte)aloc;
-            if (checkBoxPodpis.Checked) podteskt.mult |= (byte)(0x10);
-            else podteskt.mult &= (byte)(~0x10 & 0xff);
-            if (checkBoxInversja.Checked) podteskt.mult |= (byte)(0x20);
-            else podteskt.mult &= (byte)(~0x20 & 0xff);
-            podteskt.fdist = (ushort)numericUpDownBarFdist.Value;
-            podteskt.bdist = (ushort)numericUpDownBarBdist.Value;
-            if (numericUpDownBarCzcionka.Value == 7) podteskt.pafal &= (byte)(~0x80 & 0xff);
-            else podteskt.pafal |= (byte)(0x80);
+            if (aloc == 16) aloc = 0;
+            podtekst.mult |= (byte)aloc;
+            if (checkBoxPodpis.Checked) podtekst.mult |= (byte)(0x10);
+            else podtekst.mult &= (byte)(~0x10 & 0xff);
+            if (checkBoxInversja.Checked) podtekst.mult |= (byte)(0x20);
+            else podtekst.mult &= (byte)(~0x20 & 0xff);
+            podtekst.fdist = (ushort)numericUpDownBarFdist.Value;
+            podtekst.bdist = (ushort)numericUpDownBarBdist.Value;
+            if (numericUpDownBarCzcionka.Value == 7) podtekst.pafal &= (byte)(~0x80 & 0xff);
+            else podtekst.pafal |= (byte)(0x80);
             // Value 1 clears bits 0x40 and 0x10. Any other value sets only 0x40.
-            if (numericUpDownBarOdstep.Value == 1) podteskt.pafal &= (byte)(~0x50 & 0xff);
-            else podteskt.pafal |= (byte)(0x40);
+            if (numericUpDownBarOdstep.Value == 1) podtekst.pafal &= (byte)(~0x50 & 0xff);
+            else podtekst.pafal |= (byte)(0x40);
             string str = "0123456789";
-            podteskt.bufor = str.ToCharArray();
-            Array.Resize(ref podteskt.bufor, str.Length + 1);
-            podteskt.bufor[str.Length] = '\0';
+            podtekst.bufor = str.ToCharArray();
+            Array.Resize(ref podtekst.bufor, str.Length + 1);
+            podtekst.bufor[str.Length] = '\0';
             PdtBarcode pdtBarcode = new PdtBarcode(typDrukarki, kropkiDrukarki, gen);
             // Bitmap height equals the bar height value, one pixel row per dot.
-            int h = podteskt.wys;
+            int h = podtekst.wys;
             // This 1000-column scratch array only serves the length calculation. It is then
             // replaced by one sized to the real length.
             PTR_PDT_WZOR[] NEW_WZOR_PODTEKSTU = new PTR_PDT_WZOR[1000];
-            int dlugoscBMP = pdtBarcode.ObliczDlugoscPodtekstu(ref NEW_WZOR_PODTEKSTU, podteskt, obszar);
+            int dlugoscBMP = pdtBarcode.ObliczDlugoscPodtekstu(ref NEW_WZOR_PODTEKSTU, podtekst, obszar);
             obszar.pt_x0 = 0;
             obszar.pt_dx = (ushort)dlugoscBMP;
             obszar.pt_y0 = 0;
@@ -516,7 +516,7 @@ namespace selleLio {
             for (int i = 0; i < dlugoscBMP; i++) {
                 funk_uni.RzadekWzor(ref NEW_WZOR_PODTEKSTU[i], 0ul);
             }
-            pdtBarcode.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podteskt, obszar);
+            pdtBarcode.UtworzWzorPodtekstu(ref NEW_WZOR_PODTEKSTU, podtekst, obszar);
             Bitmap bit = UtworzBMPRzadkowPodtekstu(h, dlugoscBMP, NEW_WZOR_PODTEKSTU);
             pictureBoxBarPreview.SizeMode = PictureBoxSizeMode.CenterImage;
             pictureBoxBarPreview.Image = bit;
@@ -584,8 +584,7 @@ namespace selleLio {
                         // cleared first.
                         string[] subdirectoryEntries = Directory.GetDirectories(getFullPath(nodeCurrent.FullPath));
                         foreach (string path in subdirectoryEntries) {
-                            string subdirectory = path;
-                            nodeLocal = new TreeNode(GetPathName(subdirectory).ToString(), iImage, iSelectedImage);
+                            nodeLocal = new TreeNode(GetPathName(path).ToString(), iImage, iSelectedImage);
                             nodeCurrentCollection.Add(nodeLocal);
                         }
                     }
@@ -610,8 +609,7 @@ namespace selleLio {
         /// </summary>
         protected string GetPathName(string stringPath) {
             string[] strArray = stringPath.Split('\\', '/');
-            int iCount = strArray.Length;
-            return strArray[iCount - 1];
+            return strArray[strArray.Length - 1];
         }
         #endregion
     }
