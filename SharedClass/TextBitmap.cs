@@ -86,7 +86,7 @@ namespace SharedClass
                     // The loaded library stays in the parameter, so later passes of the loop skip
                     // this block.
                     PdtNameLibText = new ArrayList();
-                    String pomocnicze_podtekst, pomocnicze1, pomocnicze2, pomocnicze3;
+                    String wersja, parName, profil, nazwaTekstu;
                     Boolean Wczytano;
 
                     if (Path.GetFileNameWithoutExtension(fileName) == "")
@@ -101,9 +101,9 @@ namespace SharedClass
                         // e.g. "content_A1" for A1.ETX. Any other mode counts as a failed load and
                         // draws the placeholder.
                         if (LanleTia.OpenedProjectMode == "file")
-                            Wczytano = localXml.OtworzPlikTekstXML(out pomocnicze_podtekst, out pomocnicze1, out pomocnicze2, out pomocnicze3, fileName, PdtNameLibText);
+                            Wczytano = localXml.OtworzPlikTekstXML(out wersja, out parName, out profil, out nazwaTekstu, fileName, PdtNameLibText);
                         else if (LanleTia.OpenedProjectMode == "printer")
-                            Wczytano = localXml.WczytajStringXML(LanleTia.TextFromPrinter["content_" + Path.GetFileNameWithoutExtension(fileName)], out pomocnicze_podtekst, out pomocnicze1, out pomocnicze2, out pomocnicze3, fileName, PdtNameLibText);
+                            Wczytano = localXml.WczytajStringXML(LanleTia.TextFromPrinter["content_" + Path.GetFileNameWithoutExtension(fileName)], out wersja, out parName, out profil, out nazwaTekstu, fileName, PdtNameLibText);
                         else
                             Wczytano = false;
                         
