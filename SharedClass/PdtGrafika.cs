@@ -22,7 +22,7 @@ namespace SharedClass
             byte bt;
             PTR_PDT_WZOR dr;
             int dl = 0, i, pachna, it, k, odks;
-            UInt16 als, dlug, height;
+            UInt16 als, wys, height;
             funk_uni ff = new funk_uni();
 
             dr = new PTR_PDT_WZOR();
@@ -33,10 +33,10 @@ namespace SharedClass
            
             pachna = PdtGrafika.bmp.Length / PdtGrafika.wys; /* szerokosc bitmapy */
             als = PdtGrafika.len;                        /* dlugosc bitmapy */
-            dlug = PdtGrafika.wys;
+            wys = PdtGrafika.wys;
 
-            height = (UInt16)(dlug / 8);
-            if ((dlug % 8) > 0) height++;
+            height = (UInt16)(wys / 8);
+            if ((wys % 8) > 0) height++;
 
             if (PdtGrafika.bmp.Length != (height * als))
                 return (-1);
@@ -68,7 +68,7 @@ namespace SharedClass
 
                         bt >>= 1;
                         odks++;
-                        if (odks >= dlug) break;
+                        if (odks >= wys) break;
                     }
                 }
                 dl++;
@@ -80,9 +80,9 @@ namespace SharedClass
         {          
             byte bt;
             int dl = 0, i, odks, it, k;
-            UInt16 als, dlug, height;
+            UInt16 als, wys, bajtyWiersza;
             PTR_PDT_WZOR ops;
-            bool unicode;
+            bool wysPonad128;
             funk_uni ff = new funk_uni();
             int rozmiar;
 
@@ -94,29 +94,29 @@ namespace SharedClass
             byte[] bufor = null;
             
             als = PdtGrafika.len;                        /* dlugosc bitmapy */
-            dlug = PdtGrafika.wys;
+            wys = PdtGrafika.wys;
 
-            height = (UInt16)(als / 8);
-            if ((als % 8) > 0) height++;
+            bajtyWiersza = (UInt16)(als / 8);
+            if ((als % 8) > 0) bajtyWiersza++;
 
             rozmiar = bmpDane.Length / PdtGrafika.wys;
             bufor = new byte[rozmiar];
 
             if (PdtGrafika.wys > 128)
             {
-                unicode = (PdtGrafika.wys / 128) > 0 ? true : false;
+                wysPonad128 = (PdtGrafika.wys / 128) > 0 ? true : false;
             }
             else
             {
-                unicode = false;
+                wysPonad128 = false;
             }
 
             /*
              * Przepisanie bitmapy do wyliczonego tymczasowego Wzoru Podtekstu
              */
-            for (it = 0; it < dlug; ++it)
+            for (it = 0; it < wys; ++it)
             {
-                int liczba_kropek = it * (int)height;
+                int liczba_kropek = it * (int)bajtyWiersza;
 
                 liczba_kropek = bmpDane.Length - (it + 1) * rozmiar;
 
@@ -129,7 +129,7 @@ namespace SharedClass
 
                 dl = 0;
                 odks = 0;
-                for (k = 0; k < height; ++k)
+                for (k = 0; k < bajtyWiersza; ++k)
                 {
                     bt = bufor[k];
                     for (i = 0; i < 8; i++)
@@ -156,7 +156,7 @@ namespace SharedClass
             /* dla bitmapp wys <= 128
                przesuwam wzór do wyrownania od lewej krawedzi a nie od prawej
                (teraz zawsze jest 128 bitow) */
-            if ((unicode == false))
+            if ((wysPonad128 == false))
             {
                 for (dl = 0; dl < PdtGrafika.len; dl++)
                 {
