@@ -52,9 +52,9 @@ namespace SharedClass
         /// after Maximum may be capped. The first source in the .bda file sets the preview
         /// connection.
         /// </summary>
-        public FormBazaPrint(String printTextName, int rekPoczotkowy, int rekKoncowy, int rekPrzeladowanie)
+        public FormBazaPrint(String printTextName, int rekPoczatkowy, int rekKoncowy, int rekPrzeladowanie)
         {
-            rekordPoczotkowy = rekPoczotkowy;
+            rekordPoczotkowy = rekPoczatkowy;
             rekordKoncowy = rekKoncowy;
             rekordPrzeladowanie = rekPrzeladowanie;
 
@@ -138,7 +138,7 @@ namespace SharedClass
         /// </summary>
         private void FormBazaPrint_Load(object sender, EventArgs e)
         {
-            String row;
+            String naglowek;
             int w;
 
             // With no sources (no .bda file) nothing is capped. The first entry's header flag
@@ -189,14 +189,14 @@ namespace SharedClass
             }
             // Columns are cleared first so a repeated Load does not duplicate them.
             dataGridViewRSpec.Columns.Clear();
-            row = LanleTia.LangMessage[313];  // Nazwa bazy
-            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = row, CellTemplate = new DataGridViewTextBoxCell() });
-            row = LanleTia.LangMessage[314];  // Typ bazy
-            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = row, CellTemplate = new DataGridViewTextBoxCell() });
-            row = LanleTia.LangMessage[315];  // Nazwa tabeli
-            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = row, CellTemplate = new DataGridViewTextBoxCell() });
-            row = LanleTia.LangMessage[316];  // Dane
-            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = row, CellTemplate = new DataGridViewTextBoxCell() });
+            naglowek = LanleTia.LangMessage[313];  // Nazwa bazy
+            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = naglowek, CellTemplate = new DataGridViewTextBoxCell() });
+            naglowek = LanleTia.LangMessage[314];  // Typ bazy
+            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = naglowek, CellTemplate = new DataGridViewTextBoxCell() });
+            naglowek = LanleTia.LangMessage[315];  // Nazwa tabeli
+            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = naglowek, CellTemplate = new DataGridViewTextBoxCell() });
+            naglowek = LanleTia.LangMessage[316];  // Dane
+            dataGridViewRSpec.Columns.Add(new DataGridViewColumn { HeaderText = naglowek, CellTemplate = new DataGridViewTextBoxCell() });
             for (int n = 0; n < bazaDanych.Length; n++)
             {
                 // The grid's placeholder row for new entries, which exists once columns are added,
@@ -298,12 +298,12 @@ namespace SharedClass
 
         /// <summary>
         /// The order matters here. BazaPolaczenie fills the column list, the grid gets one column
-        /// per field, and WyswietRecord then fills Rows[0]. Name matching against drukowaneKolumny
+        /// per field, and WyswietlRecord then fills Rows[0]. Name matching against drukowaneKolumny
         /// is exact and case-sensitive, and items checked on an earlier click stay checked.
         /// </summary>
         private void buttonUstaw_Click(object sender, EventArgs e)
         {
-            String currentRow;
+            String nazwaKolumny;
 
             // Zostanie połaczenie z bazą i wczytane zostaną nazwy kolumn
             BazaPolaczenie();
@@ -313,17 +313,17 @@ namespace SharedClass
             for (int n = 0; n < checkedListBoxNaglowki.Items.Count; n++)
             {
                 // Zaznaczenie drukowanych kolumn
-                currentRow = checkedListBoxNaglowki.Items[n].ToString();
+                nazwaKolumny = checkedListBoxNaglowki.Items[n].ToString();
                 for (int m = 0; m < bazaDanych[0].drukowaneKolumny.Length; m++)
                 {
-                    if (bazaDanych[0].drukowaneKolumny[m] == currentRow)
+                    if (bazaDanych[0].drukowaneKolumny[m] == nazwaKolumny)
                     {
                         checkedListBoxNaglowki.SetItemChecked(n, true);
                     }
                 }
 
                 // Dodatie kolumn i ich nazw
-                dataGridViewAccess.Columns.Add(new DataGridViewColumn { HeaderText = currentRow, CellTemplate = new DataGridViewTextBoxCell() });
+                dataGridViewAccess.Columns.Add(new DataGridViewColumn { HeaderText = nazwaKolumny, CellTemplate = new DataGridViewTextBoxCell() });
                 if (n == 0)
                 {
                     dataGridViewAccess.Rows.Add();
@@ -346,14 +346,14 @@ namespace SharedClass
 
             // Cells are filled by field ordinal, so grid columns must follow the reader's field
             // order. Both come from SELECT * on the same table.
-            WyswietRecord((int)numericUpDownSzukaj.Value);
+            WyswietlRecord((int)numericUpDownSzukaj.Value);
 
             button2.Enabled = true;
             
         }
 
         //Wyswietla pobrane wartości
-        private void WyswietRecord(int numerRekord)
+        private void WyswietlRecord(int numerRekord)
         {
             // With a header row, the row whose kolumnaSzukaj equals the number is shown; without
             // one, the row at position numerRekord - 1. Any error shows one message and leaves the
