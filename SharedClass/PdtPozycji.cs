@@ -431,9 +431,9 @@ namespace SharedClass
                             int dlugoscDanych = (int)Math.Min((long)bitmapaDlugosc, pozostalo);
                             byte[] bmpDane = br4.ReadBytes(dlugoscDanych);
 
-                            SharedClass.PdtGrafika props = new SharedClass.PdtGrafika(0x03, f_pdt_pozycji.pt_dx);
+                            SharedClass.PdtGrafika grafika = new SharedClass.PdtGrafika(0x03, f_pdt_pozycji.pt_dx);
 
-                            props.UtworzWzorPodtekstuBMP(ref wzor_podtekstu, ptGRAF, bmpDane);
+                            grafika.UtworzWzorPodtekstuBMP(ref wzor_podtekstu, ptGRAF, bmpDane);
 
 
                             funk_uni ff = new funk_uni();
