@@ -44,13 +44,13 @@ namespace SharedClass
 
             for (it = 0; it < als; ++it)
             {
-                int liczba_kropek = it * (int)height;
+                int liczba_kropek = it * height;
                 System.Buffer.BlockCopy(
                     PdtGrafika.bmp,
                     liczba_kropek,
                     bufor_tmp,
                     0,
-                    (int)height);
+                    height);
 
 
                 odks = 0;
@@ -116,7 +116,7 @@ namespace SharedClass
              */
             for (it = 0; it < wys; ++it)
             {
-                int liczba_kropek = it * (int)bajtyWiersza;
+                int liczba_kropek = it * bajtyWiersza;
 
                 liczba_kropek = bmpDane.Length - (it + 1) * rozmiar;
 

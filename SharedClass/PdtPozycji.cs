@@ -438,9 +438,9 @@ namespace SharedClass
 
                             funk_uni ff = new funk_uni();
 
-                            ic = (int)(ptGRAF.wys / 8);
+                            ic = ptGRAF.wys / 8;
 
-                            int odsuniecie = (int)(ptGRAF.wys % 8);
+                            int odsuniecie = ptGRAF.wys % 8;
                             if (odsuniecie > 0) ic++;
 
                             if (odsuniecie > 0) odsuniecie = 8 - odsuniecie;
@@ -448,7 +448,7 @@ namespace SharedClass
                             for (i = 0; i < ptGRAF.len; ++i)
                             {
                                 ff.RzadekRight(ref wzor_podtekstu[i], odsuniecie);
-                                int wolne = (int)(16 - ic);
+                                int wolne = 16 - ic;
                                 ff.RzadekRight(ref wzor_podtekstu[i], 8 * wolne);
 
                                 for (int j = 0; j < ic; j++)

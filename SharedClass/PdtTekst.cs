@@ -169,7 +169,7 @@ namespace SharedClass
             /* liczę szerokość ciągu znaków */
             while (i < gen_bar.tgen64.Length)
             {
-                if ((int)gen_bar.tgen64[i].id == PdtAscii.gen)
+                if (gen_bar.tgen64[i].id == PdtAscii.gen)
                 {
                     break;
                 }
@@ -451,7 +451,7 @@ namespace SharedClass
                     cL = (UInt16)(ch.view * znL);
                     band = (UInt32)znH;
                     wpy = (UInt32)znH;
-                    rzadek_offset = (UInt16)((UInt32)(len_f) * ch.view);
+                    rzadek_offset = (UInt16)(len_f * ch.view);
                 }
             }
             rzadek_offset *= (UInt16)znL;
@@ -530,7 +530,7 @@ namespace SharedClass
             {
                 // Grows the pattern so every column reserved for this character exists before the
                 // inversion below.
-                Array.Resize<PTR_PDT_WZOR>(ref ptrToPdtWzor, offset_rzadka + (int)rzadek_offset);
+                Array.Resize<PTR_PDT_WZOR>(ref ptrToPdtWzor, offset_rzadka + rzadek_offset);
             }
 
             // jeżeli znak jest zaznaczony analizujemy jego cały wzór i zaznaczamy każdą linie znaku
@@ -538,14 +538,14 @@ namespace SharedClass
             {
                 // Every reserved column is negated in place, so the cursor character appears light
                 // on dark, spacing excluded.
-                for (a = 0; a < (int)rzadek_offset; a++)
+                for (a = 0; a < rzadek_offset; a++)
                 {
                     funkcje.RzadekNot(ref ptrToPdtWzor[offset_rzadka + a],
                         ref ptrToPdtWzor[offset_rzadka + a]);
                 }
             }
 
-            return (int)rzadek_offset;
+            return rzadek_offset;
         }
     }       
 }

@@ -173,7 +173,7 @@ namespace SharedClass
                     if (localBitmap != null)
                     {
                         Graphics localG = System.Drawing.Graphics.FromImage(LanleTia.wzorBMP);
-                        localG.DrawImage(localBitmap, new System.Drawing.Point((int)PdtNameTextLib[localSelectIndex].pdtPOZ.pt_x0, (int)PdtNameTextLib[localSelectIndex].pdtPOZ.pt_y0));
+                        localG.DrawImage(localBitmap, new System.Drawing.Point(PdtNameTextLib[localSelectIndex].pdtPOZ.pt_x0, PdtNameTextLib[localSelectIndex].pdtPOZ.pt_y0));
                         localG.Dispose();
                         localBitmap.Dispose();
                     }
@@ -515,7 +515,7 @@ namespace SharedClass
         private static Bitmap ResizeBitmap(Bitmap sourceBMP, int width, int height)
         {
             Bitmap result = new Bitmap(width, height);
-            using (Graphics g = Graphics.FromImage((Image)result))
+            using (Graphics g = Graphics.FromImage(result))
             {
                 g.DrawImage(sourceBMP, 0, 0, width, height);
             }
