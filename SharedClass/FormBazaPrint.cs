@@ -431,8 +431,7 @@ namespace SharedClass
                 {
                     conn.Open();
                     System.Data.OleDb.OleDbDataReader read = null;
-                    String tabelaNameTmp = NazwaWNawiasach(tabelaName);
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("SELECT * from  " + tabelaNameTmp, conn);
+                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("SELECT * from  " + NazwaWNawiasach(tabelaName), conn);
                     using (read = cmd.ExecuteReader())
                     {
                         int recordsAffected = read.RecordsAffected;

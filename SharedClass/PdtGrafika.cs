@@ -44,10 +44,9 @@ namespace SharedClass
 
             for (it = 0; it < als; ++it)
             {
-                int liczba_kropek = it * height;
                 System.Buffer.BlockCopy(
                     PdtGrafika.bmp,
-                    liczba_kropek,
+                    it * height,
                     bufor_tmp,
                     0,
                     height);
@@ -116,13 +115,9 @@ namespace SharedClass
              */
             for (it = 0; it < wys; ++it)
             {
-                int liczba_kropek = it * bajtyWiersza;
-
-                liczba_kropek = bmpDane.Length - (it + 1) * rozmiar;
-
                 System.Buffer.BlockCopy(
                     bmpDane,
-                    liczba_kropek,
+                    bmpDane.Length - (it + 1) * rozmiar,
                     bufor,
                     0,
                     rozmiar);

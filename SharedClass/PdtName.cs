@@ -28,7 +28,7 @@ namespace SharedClass
                 czytaneTeksty.Add(fileName);
             try
             {
-                TextBitmap props = new TextBitmap(fileName, ref insBMP, typDrukarki, kropkiDrukarki, fileXMLPath, local_ppoz, PdtNameTextLib, PdtNameLibText); 
+                new TextBitmap(fileName, ref insBMP, typDrukarki, kropkiDrukarki, fileXMLPath, local_ppoz, PdtNameTextLib, PdtNameLibText); 
             }
             finally
             {

@@ -448,8 +448,7 @@ namespace SharedClass
                             for (i = 0; i < ptGRAF.len; ++i)
                             {
                                 ff.RzadekRight(ref wzor_podtekstu[i], odsuniecie);
-                                int wolne = 16 - ic;
-                                ff.RzadekRight(ref wzor_podtekstu[i], 8 * wolne);
+                                ff.RzadekRight(ref wzor_podtekstu[i], 8 * (16 - ic));
 
                                 for (int j = 0; j < ic; j++)
                                 {

@@ -337,8 +337,7 @@ namespace SharedClass
                     c = gen_bar.tgen64[i].tab[(int)(wpy + b)];
                     if (ch.code == c)
                     {
-                        byte val = gen_bar.tgen64[i].tab[(int)(wpy+b)+1];
-                        ch.code = val;
+                        ch.code = gen_bar.tgen64[i].tab[(int)(wpy+b)+1];
                         break;
                     }
                 }

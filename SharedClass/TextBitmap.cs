@@ -427,9 +427,7 @@ namespace SharedClass
                     res_pozycja.pt_y0 = 0;
                     res_pozycja.pt_dy = (ushort)gl_pdt_wys;
 
-                    String s = new String(strTextLoc[select_index].pdtPOZ.PdtName.name);
-
-                    NOWY_WZOR_PDTN.UtworzWzorPodtekstu(s, ref bmp, ref NEW_WZOR_PODTEKSTU, TextoverName, res_pozycja, typTBDrukarki, kropkiTBDrukarki, this.fileXMLPathLoc, PdtNameTextLib, PdtNameLibText);
+                    NOWY_WZOR_PDTN.UtworzWzorPodtekstu(new String(strTextLoc[select_index].pdtPOZ.PdtName.name), ref bmp, ref NEW_WZOR_PODTEKSTU, TextoverName, res_pozycja, typTBDrukarki, kropkiTBDrukarki, this.fileXMLPathLoc, PdtNameTextLib, PdtNameLibText);
 
                     if (bmp != null)
                     {
