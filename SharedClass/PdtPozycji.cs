@@ -189,7 +189,7 @@ namespace SharedClass
                                 bufor[index++] = ptASCII.odkr;
                                 pt_dl_rekordu++;
 
-                                if (ptASCII.rspec == 11)
+                                if (ptASCII.rspec == LanleTia.LICZNIK_UNIW)
                                     bufor[index++] = (byte)(ptASCII.rot | 28);
                                 else
                                     bufor[index++] = ptASCII.rot;
@@ -211,7 +211,7 @@ namespace SharedClass
                                     pt_dl_rekordu++;
                                 }
 
-                                if (ptASCII.rspec == 11)
+                                if (ptASCII.rspec == LanleTia.LICZNIK_UNIW)
                                 {
                                     System.Array.Resize<byte>(ref ptASCII.rspec_buf, 4 * 7);
                                     for (int x = 0; x < ptASCII.rspec_buf.Length; x++)
@@ -431,7 +431,7 @@ namespace SharedClass
                             int dlugoscDanych = (int)Math.Min((long)bitmapaDlugosc, pozostalo);
                             byte[] bmpDane = br4.ReadBytes(dlugoscDanych);
 
-                            SharedClass.PdtGrafika grafika = new SharedClass.PdtGrafika(0x03, f_pdt_pozycji.pt_dx);
+                            SharedClass.PdtGrafika grafika = new SharedClass.PdtGrafika(LanleTia.VALNOTEC6000, f_pdt_pozycji.pt_dx);
 
                             grafika.UtworzWzorPodtekstuBMP(ref wzor_podtekstu, ptGRAF, bmpDane);
 

@@ -241,7 +241,7 @@ namespace SharedClass
                     Ascii.bdist = strTextLoc[select_index].pdtPOZ.PdtAscii.bdist;
                     // The 28-entry special buffer is copied only for rspec 11. Other values leave
                     // Ascii.rspec_buf as it was created.
-                    if (Ascii.rspec == 11)
+                    if (Ascii.rspec == LanleTia.LICZNIK_UNIW)
                     {
                         for (int i = 0; i < 28; i++)
                         {
