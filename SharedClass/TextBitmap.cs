@@ -123,7 +123,7 @@ namespace SharedClass
 
                 for (localSelectIndex = 0; localSelectIndex < PdtNameTextLib.Length; localSelectIndex++)
                 {
-                    if (PdtNameTextLib[localSelectIndex].pdtPOZ.typ_podtekstu == 3)
+                    if (PdtNameTextLib[localSelectIndex].pdtPOZ.typ_podtekstu == (byte)TYPPDT.PTYPE_INSTEXT)
                     {
                         // A nested text with no name cannot be rendered. The entry takes the
                         // inserted text's name, position and size, its distances are cleared, and
@@ -230,9 +230,9 @@ namespace SharedClass
             TEMP_WZOR_PODTEKSTU = new PTR_PDT_WZOR[1];
             NEW_WZOR_PODTEKSTU = new PTR_PDT_WZOR[1];
 
-            switch (strTextLoc[select_index].pdtPOZ.typ_podtekstu)
+            switch ((TYPPDT)strTextLoc[select_index].pdtPOZ.typ_podtekstu)
             {
-                case 0:
+                case TYPPDT.PTYPE_ASCII:
                     Ascii.gen = strTextLoc[select_index].pdtPOZ.PdtAscii.gen;
                     Ascii.odkr = strTextLoc[select_index].pdtPOZ.PdtAscii.odkr;
                     Ascii.rot = strTextLoc[select_index].pdtPOZ.PdtAscii.rot;
@@ -302,7 +302,7 @@ namespace SharedClass
 
                     bmp = LocalUtworzBMPRzadkowPodtekstu(gl_pdt_wys, res_pozycja.pt_dx, NEW_WZOR_PODTEKSTU);
                     break;
-                case 1:
+                case TYPPDT.PTYPE_BARCODE:
                     Barcode.fdist = strTextLoc[select_index].pdtPOZ.PdtBar.fdist;
                     Barcode.bdist = strTextLoc[select_index].pdtPOZ.PdtBar.bdist;
                     Barcode.gen = strTextLoc[select_index].pdtPOZ.PdtBar.gen;
@@ -361,7 +361,7 @@ namespace SharedClass
                     bmp = LocalUtworzBMPRzadkowPodtekstu(gl_pdt_wys, res_pozycja.pt_dx, NEW_WZOR_PODTEKSTU);
 
                     break;
-                case 2:
+                case TYPPDT.PTYPE_GRAFIKA:
                     Graph.fdist = strTextLoc[select_index].pdtPOZ.PdtGraf.fdist;
                     Graph.bdist = strTextLoc[select_index].pdtPOZ.PdtGraf.bdist;
                     Graph.gen = strTextLoc[select_index].pdtPOZ.PdtGraf.gen;
@@ -408,7 +408,7 @@ namespace SharedClass
 
                     bmp = LocalUtworzBMPRzadkowPodtekstu(gl_pdt_wys, res_pozycja.pt_dx, NEW_WZOR_PODTEKSTU);
                     break;
-                case 3:
+                case TYPPDT.PTYPE_INSTEXT:
                     // Size comes from the stored entry rather than from a measurement, so the
                     // entry must already hold pt_dx/pt_dy.
                     gl_pdt_wys = strTextLoc[select_index].pdtPOZ.pt_dy;

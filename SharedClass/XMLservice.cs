@@ -109,9 +109,9 @@ namespace SharedClass
             pdt.pdtPOZ.pt_dx = ushort.Parse(pdt.w);
             pdt.pdtPOZ.pt_dy = ushort.Parse(pdt.h);
             pdt.pdtPOZ.typ_podtekstu = Bajt(el, "type");
-            switch (pdt.pdtPOZ.typ_podtekstu)
+            switch ((TYPPDT)pdt.pdtPOZ.typ_podtekstu)
             {
-                case 0:
+                case TYPPDT.PTYPE_ASCII:
                     PODTEKST_ASCII ascii = new PODTEKST_ASCII();
                     ascii.gen = Bajt(el, "gen");
                     ascii.odkr = Bajt(el, "odkr");
@@ -131,7 +131,7 @@ namespace SharedClass
                     ascii.Comment = el.GetAttribute("Comment");
                     pdt.pdtPOZ.PdtAscii = ascii;
                     break;
-                case 1:
+                case TYPPDT.PTYPE_BARCODE:
                     PODTEKST_BAR bar = new PODTEKST_BAR();
                     bar.gen = Bajt(el, "gen");
                     bar.mult = Slowo(el, "mult");
@@ -146,7 +146,7 @@ namespace SharedClass
                     bar.Comment = el.GetAttribute("Comment");
                     pdt.pdtPOZ.PdtBar = bar;
                     break;
-                case 2:
+                case TYPPDT.PTYPE_GRAFIKA:
                     PODTEKST_GRAF graf = new PODTEKST_GRAF();
                     graf.gen = Bajt(el, "gen");
                     graf.wys = Slowo(el, "wys");
@@ -156,7 +156,7 @@ namespace SharedClass
                     graf.bmp = Convert.FromBase64String(el.GetAttribute("bmp"));
                     pdt.pdtPOZ.PdtGraf = graf;
                     break;
-                case 3:
+                case TYPPDT.PTYPE_INSTEXT:
                     PODTEKST_NAME nazwa = new PODTEKST_NAME();
                     nazwa.gen = Bajt(el, "gen");
                     nazwa.rez = Bajt(el, "rez");
@@ -249,8 +249,8 @@ namespace SharedClass
             foreach (STRUKTURA_TEKSTU st in texts)
             {
                 PODTEKST_POZYCJA poz = st.pdtPOZ;
-                if (!(poz.typ_podtekstu == 0 && poz.PdtAscii != null || poz.typ_podtekstu == 1 && poz.PdtBar != null
-                    || poz.typ_podtekstu == 2 && poz.PdtGraf != null || poz.typ_podtekstu == 3 && poz.PdtName != null))
+                if (!(poz.typ_podtekstu == (byte)TYPPDT.PTYPE_ASCII && poz.PdtAscii != null || poz.typ_podtekstu == (byte)TYPPDT.PTYPE_BARCODE && poz.PdtBar != null
+                    || poz.typ_podtekstu == (byte)TYPPDT.PTYPE_GRAFIKA && poz.PdtGraf != null || poz.typ_podtekstu == (byte)TYPPDT.PTYPE_INSTEXT && poz.PdtName != null))
                     continue;
                 pisarz.WriteStartElement("SUBTXT");
                 Pisz("type", poz.typ_podtekstu);
@@ -258,9 +258,9 @@ namespace SharedClass
                 Pisz("y", poz.pt_y0);
                 Pisz("w", poz.pt_dx);
                 Pisz("h", poz.pt_dy);
-                switch (poz.typ_podtekstu)
+                switch ((TYPPDT)poz.typ_podtekstu)
                 {
-                    case 0:
+                    case TYPPDT.PTYPE_ASCII:
                         PODTEKST_ASCII ascii = poz.PdtAscii;
                         Pisz("gen", ascii.gen);
                         Pisz("odkr", ascii.odkr);
@@ -276,7 +276,7 @@ namespace SharedClass
                         Pisz("bufor", DoNul(ascii.bufor));
                         Pisz("Comment", ascii.Comment);
                         break;
-                    case 1:
+                    case TYPPDT.PTYPE_BARCODE:
                         PODTEKST_BAR bar = poz.PdtBar;
                         Pisz("gen", bar.gen);
                         Pisz("mult", bar.mult);
@@ -290,7 +290,7 @@ namespace SharedClass
                         Pisz("rozszerz", DoNul(bar.rozszerz));
                         Pisz("Comment", bar.Comment);
                         break;
-                    case 2:
+                    case TYPPDT.PTYPE_GRAFIKA:
                         PODTEKST_GRAF graf = poz.PdtGraf;
                         Pisz("gen", graf.gen);
                         Pisz("wys", graf.wys);
@@ -299,7 +299,7 @@ namespace SharedClass
                         Pisz("bdist", graf.bdist);
                         Pisz("bmp", Convert.ToBase64String(graf.bmp));
                         break;
-                    case 3:
+                    case TYPPDT.PTYPE_INSTEXT:
                         PODTEKST_NAME nazwa = poz.PdtName;
                         Pisz("gen", nazwa.gen);
                         Pisz("rez", nazwa.rez);
@@ -372,7 +372,7 @@ namespace SharedClass
             foreach (object element in dane)
             {
                 XML_SUBTXT pdt = element as XML_SUBTXT;
-                if (pdt == null || pdt.pdtPOZ.typ_podtekstu != 3)
+                if (pdt == null || pdt.pdtPOZ.typ_podtekstu != (byte)TYPPDT.PTYPE_INSTEXT)
                     continue;
                 string wstawiona = new string(pdt.pdtPOZ.PdtName.name);
                 if (wstawiona == "" || wstawiona == wlasna)
