@@ -455,14 +455,14 @@ namespace SharedClass
         {
             funk_uni localFU = new funk_uni();
 
-            PTR_PDT_WZOR temp_rzadek = new PTR_PDT_WZOR();
-            temp_rzadek.rzadek = new UInt64[2];
+            PTR_PDT_WZOR maska = new PTR_PDT_WZOR();
+            maska.rzadek = new UInt64[2];
 
             PTR_PDT_WZOR temp_rzadek_buf = new PTR_PDT_WZOR();
             temp_rzadek_buf.rzadek = new UInt64[2];
 
-            PTR_PDT_WZOR bit_mask = new PTR_PDT_WZOR();
-            bit_mask.rzadek = new UInt64[2];
+            PTR_PDT_WZOR pustyRzadek = new PTR_PDT_WZOR();
+            pustyRzadek.rzadek = new UInt64[2];
 
             Bitmap temp_bmp;
             // A zero width or height yields a blank 10 by 10 bitmap, because the Bitmap
@@ -483,21 +483,21 @@ namespace SharedClass
             for (int i = 0; i < dlugoscBMP; i++)
             {
                 //Ustawienie pierwszego bitu w masce na MSB
-                localFU.RzadekUstawBitMsb(ref temp_rzadek);
+                localFU.RzadekUstawBitMsb(ref maska);
 
                 for (int j = 0; j < wysokoscBMP; j++)
                 {
-                    if (localFU.RzadekSprawdzMaska(ref NEW_WZOR_PODTEKSTU[i], ref temp_rzadek))
+                    if (localFU.RzadekSprawdzMaska(ref NEW_WZOR_PODTEKSTU[i], ref maska))
                         temp_bmp.SetPixel(i, j, System.Drawing.Color.Black);
                     else
                         temp_bmp.SetPixel(i, j, System.Drawing.Color.White);
 
                     //Przesuniecie bitu maski o 1            
                     localFU.RzadekWzor(ref temp_rzadek_buf, 0);
-                    localFU.RzadekOr(ref temp_rzadek, ref bit_mask);
+                    localFU.RzadekOr(ref maska, ref pustyRzadek);
                     localFU.RzadekNot(ref temp_rzadek_buf, ref temp_rzadek_buf);
-                    localFU.RzadekRight(ref temp_rzadek, 1);
-                    localFU.RzadekAnd(ref temp_rzadek, ref temp_rzadek_buf);
+                    localFU.RzadekRight(ref maska, 1);
+                    localFU.RzadekAnd(ref maska, ref temp_rzadek_buf);
 
                 }//for (int j = 0; j < wysokoscBMP; j++)
 
