@@ -189,7 +189,7 @@ namespace SharedClass
                                 bufor[index++] = ptASCII.odkr;
                                 pt_dl_rekordu++;
 
-                                if (ptASCII.rspec == 11)
+                                if (ptASCII.rspec == LanleTia.LICZNIK_UNIW)
                                     bufor[index++] = (byte)(ptASCII.rot | 28);
                                 else
                                     bufor[index++] = ptASCII.rot;
@@ -211,7 +211,7 @@ namespace SharedClass
                                     pt_dl_rekordu++;
                                 }
 
-                                if (ptASCII.rspec == 11)
+                                if (ptASCII.rspec == LanleTia.LICZNIK_UNIW)
                                 {
                                     System.Array.Resize<byte>(ref ptASCII.rspec_buf, 4 * 7);
                                     for (int x = 0; x < ptASCII.rspec_buf.Length; x++)
@@ -431,16 +431,16 @@ namespace SharedClass
                             int dlugoscDanych = (int)Math.Min((long)bitmapaDlugosc, pozostalo);
                             byte[] bmpDane = br4.ReadBytes(dlugoscDanych);
 
-                            SharedClass.PdtGrafika props = new SharedClass.PdtGrafika(0x03, f_pdt_pozycji.pt_dx);
+                            SharedClass.PdtGrafika grafika = new SharedClass.PdtGrafika(LanleTia.VALNOTEC6000, f_pdt_pozycji.pt_dx);
 
-                            props.UtworzWzorPodtekstuBMP(ref wzor_podtekstu, ptGRAF, bmpDane);
+                            grafika.UtworzWzorPodtekstuBMP(ref wzor_podtekstu, ptGRAF, bmpDane);
 
 
                             funk_uni ff = new funk_uni();
 
-                            ic = (int)(ptGRAF.wys / 8);
+                            ic = ptGRAF.wys / 8;
 
-                            int odsuniecie = (int)(ptGRAF.wys % 8);
+                            int odsuniecie = ptGRAF.wys % 8;
                             if (odsuniecie > 0) ic++;
 
                             if (odsuniecie > 0) odsuniecie = 8 - odsuniecie;
@@ -448,8 +448,7 @@ namespace SharedClass
                             for (i = 0; i < ptGRAF.len; ++i)
                             {
                                 ff.RzadekRight(ref wzor_podtekstu[i], odsuniecie);
-                                int wolne = (int)(16 - ic);
-                                ff.RzadekRight(ref wzor_podtekstu[i], 8 * wolne);
+                                ff.RzadekRight(ref wzor_podtekstu[i], 8 * (16 - ic));
 
                                 for (int j = 0; j < ic; j++)
                                 {

@@ -86,7 +86,7 @@ namespace SharedClass
                     // The loaded library stays in the parameter, so later passes of the loop skip
                     // this block.
                     PdtNameLibText = new ArrayList();
-                    String pomocnicze_podtekst, pomocnicze1, pomocnicze2, pomocnicze3;
+                    String wersja, parName, profil, nazwaTekstu;
                     Boolean Wczytano;
 
                     if (Path.GetFileNameWithoutExtension(fileName) == "")
@@ -101,9 +101,9 @@ namespace SharedClass
                         // e.g. "content_A1" for A1.ETX. Any other mode counts as a failed load and
                         // draws the placeholder.
                         if (LanleTia.OpenedProjectMode == "file")
-                            Wczytano = localXml.OtworzPlikTekstXML(out pomocnicze_podtekst, out pomocnicze1, out pomocnicze2, out pomocnicze3, fileName, PdtNameLibText);
+                            Wczytano = localXml.OtworzPlikTekstXML(out wersja, out parName, out profil, out nazwaTekstu, fileName, PdtNameLibText);
                         else if (LanleTia.OpenedProjectMode == "printer")
-                            Wczytano = localXml.WczytajStringXML(LanleTia.TextFromPrinter["content_" + Path.GetFileNameWithoutExtension(fileName)], out pomocnicze_podtekst, out pomocnicze1, out pomocnicze2, out pomocnicze3, fileName, PdtNameLibText);
+                            Wczytano = localXml.WczytajStringXML(LanleTia.TextFromPrinter["content_" + Path.GetFileNameWithoutExtension(fileName)], out wersja, out parName, out profil, out nazwaTekstu, fileName, PdtNameLibText);
                         else
                             Wczytano = false;
                         
@@ -123,7 +123,7 @@ namespace SharedClass
 
                 for (localSelectIndex = 0; localSelectIndex < PdtNameTextLib.Length; localSelectIndex++)
                 {
-                    if (PdtNameTextLib[localSelectIndex].pdtPOZ.typ_podtekstu == 3)
+                    if (PdtNameTextLib[localSelectIndex].pdtPOZ.typ_podtekstu == (byte)TYPPDT.PTYPE_INSTEXT)
                     {
                         // A nested text with no name cannot be rendered. The entry takes the
                         // inserted text's name, position and size, its distances are cleared, and
@@ -173,7 +173,7 @@ namespace SharedClass
                     if (localBitmap != null)
                     {
                         Graphics localG = System.Drawing.Graphics.FromImage(LanleTia.wzorBMP);
-                        localG.DrawImage(localBitmap, new System.Drawing.Point((int)PdtNameTextLib[localSelectIndex].pdtPOZ.pt_x0, (int)PdtNameTextLib[localSelectIndex].pdtPOZ.pt_y0));
+                        localG.DrawImage(localBitmap, new System.Drawing.Point(PdtNameTextLib[localSelectIndex].pdtPOZ.pt_x0, PdtNameTextLib[localSelectIndex].pdtPOZ.pt_y0));
                         localG.Dispose();
                         localBitmap.Dispose();
                     }
@@ -230,9 +230,9 @@ namespace SharedClass
             TEMP_WZOR_PODTEKSTU = new PTR_PDT_WZOR[1];
             NEW_WZOR_PODTEKSTU = new PTR_PDT_WZOR[1];
 
-            switch (strTextLoc[select_index].pdtPOZ.typ_podtekstu)
+            switch ((TYPPDT)strTextLoc[select_index].pdtPOZ.typ_podtekstu)
             {
-                case 0:
+                case TYPPDT.PTYPE_ASCII:
                     Ascii.gen = strTextLoc[select_index].pdtPOZ.PdtAscii.gen;
                     Ascii.odkr = strTextLoc[select_index].pdtPOZ.PdtAscii.odkr;
                     Ascii.rot = strTextLoc[select_index].pdtPOZ.PdtAscii.rot;
@@ -241,7 +241,7 @@ namespace SharedClass
                     Ascii.bdist = strTextLoc[select_index].pdtPOZ.PdtAscii.bdist;
                     // The 28-entry special buffer is copied only for rspec 11. Other values leave
                     // Ascii.rspec_buf as it was created.
-                    if (Ascii.rspec == 11)
+                    if (Ascii.rspec == LanleTia.LICZNIK_UNIW)
                     {
                         for (int i = 0; i < 28; i++)
                         {
@@ -302,7 +302,7 @@ namespace SharedClass
 
                     bmp = LocalUtworzBMPRzadkowPodtekstu(gl_pdt_wys, res_pozycja.pt_dx, NEW_WZOR_PODTEKSTU);
                     break;
-                case 1:
+                case TYPPDT.PTYPE_BARCODE:
                     Barcode.fdist = strTextLoc[select_index].pdtPOZ.PdtBar.fdist;
                     Barcode.bdist = strTextLoc[select_index].pdtPOZ.PdtBar.bdist;
                     Barcode.gen = strTextLoc[select_index].pdtPOZ.PdtBar.gen;
@@ -361,7 +361,7 @@ namespace SharedClass
                     bmp = LocalUtworzBMPRzadkowPodtekstu(gl_pdt_wys, res_pozycja.pt_dx, NEW_WZOR_PODTEKSTU);
 
                     break;
-                case 2:
+                case TYPPDT.PTYPE_GRAFIKA:
                     Graph.fdist = strTextLoc[select_index].pdtPOZ.PdtGraf.fdist;
                     Graph.bdist = strTextLoc[select_index].pdtPOZ.PdtGraf.bdist;
                     Graph.gen = strTextLoc[select_index].pdtPOZ.PdtGraf.gen;
@@ -408,7 +408,7 @@ namespace SharedClass
 
                     bmp = LocalUtworzBMPRzadkowPodtekstu(gl_pdt_wys, res_pozycja.pt_dx, NEW_WZOR_PODTEKSTU);
                     break;
-                case 3:
+                case TYPPDT.PTYPE_INSTEXT:
                     // Size comes from the stored entry rather than from a measurement, so the
                     // entry must already hold pt_dx/pt_dy.
                     gl_pdt_wys = strTextLoc[select_index].pdtPOZ.pt_dy;
@@ -427,9 +427,7 @@ namespace SharedClass
                     res_pozycja.pt_y0 = 0;
                     res_pozycja.pt_dy = (ushort)gl_pdt_wys;
 
-                    String s = new String(strTextLoc[select_index].pdtPOZ.PdtName.name);
-
-                    NOWY_WZOR_PDTN.UtworzWzorPodtekstu(s, ref bmp, ref NEW_WZOR_PODTEKSTU, TextoverName, res_pozycja, typTBDrukarki, kropkiTBDrukarki, this.fileXMLPathLoc, PdtNameTextLib, PdtNameLibText);
+                    NOWY_WZOR_PDTN.UtworzWzorPodtekstu(new String(strTextLoc[select_index].pdtPOZ.PdtName.name), ref bmp, ref NEW_WZOR_PODTEKSTU, TextoverName, res_pozycja, typTBDrukarki, kropkiTBDrukarki, this.fileXMLPathLoc, PdtNameTextLib, PdtNameLibText);
 
                     if (bmp != null)
                     {
@@ -457,14 +455,14 @@ namespace SharedClass
         {
             funk_uni localFU = new funk_uni();
 
-            PTR_PDT_WZOR temp_rzadek = new PTR_PDT_WZOR();
-            temp_rzadek.rzadek = new UInt64[2];
+            PTR_PDT_WZOR maska = new PTR_PDT_WZOR();
+            maska.rzadek = new UInt64[2];
 
             PTR_PDT_WZOR temp_rzadek_buf = new PTR_PDT_WZOR();
             temp_rzadek_buf.rzadek = new UInt64[2];
 
-            PTR_PDT_WZOR bit_mask = new PTR_PDT_WZOR();
-            bit_mask.rzadek = new UInt64[2];
+            PTR_PDT_WZOR pustyRzadek = new PTR_PDT_WZOR();
+            pustyRzadek.rzadek = new UInt64[2];
 
             Bitmap temp_bmp;
             // A zero width or height yields a blank 10 by 10 bitmap, because the Bitmap
@@ -485,21 +483,21 @@ namespace SharedClass
             for (int i = 0; i < dlugoscBMP; i++)
             {
                 //Ustawienie pierwszego bitu w masce na MSB
-                localFU.RzadekUstawBitMsb(ref temp_rzadek);
+                localFU.RzadekUstawBitMsb(ref maska);
 
                 for (int j = 0; j < wysokoscBMP; j++)
                 {
-                    if (localFU.RzadekSprawdzMaska(ref NEW_WZOR_PODTEKSTU[i], ref temp_rzadek))
+                    if (localFU.RzadekSprawdzMaska(ref NEW_WZOR_PODTEKSTU[i], ref maska))
                         temp_bmp.SetPixel(i, j, System.Drawing.Color.Black);
                     else
                         temp_bmp.SetPixel(i, j, System.Drawing.Color.White);
 
                     //Przesuniecie bitu maski o 1            
                     localFU.RzadekWzor(ref temp_rzadek_buf, 0);
-                    localFU.RzadekOr(ref temp_rzadek, ref bit_mask);
+                    localFU.RzadekOr(ref maska, ref pustyRzadek);
                     localFU.RzadekNot(ref temp_rzadek_buf, ref temp_rzadek_buf);
-                    localFU.RzadekRight(ref temp_rzadek, 1);
-                    localFU.RzadekAnd(ref temp_rzadek, ref temp_rzadek_buf);
+                    localFU.RzadekRight(ref maska, 1);
+                    localFU.RzadekAnd(ref maska, ref temp_rzadek_buf);
 
                 }//for (int j = 0; j < wysokoscBMP; j++)
 
@@ -515,7 +513,7 @@ namespace SharedClass
         private static Bitmap ResizeBitmap(Bitmap sourceBMP, int width, int height)
         {
             Bitmap result = new Bitmap(width, height);
-            using (Graphics g = Graphics.FromImage((Image)result))
+            using (Graphics g = Graphics.FromImage(result))
             {
                 g.DrawImage(sourceBMP, 0, 0, width, height);
             }
