@@ -158,10 +158,10 @@ namespace selleLio {
             file = file + "\\PririMex\\TmpBase\\" + fileName + ".bda";
             try {
                 if (File.Exists(file)) {
-                    using (Stream outputFileStream = new FileStream(file, FileMode.Open, FileAccess.Read)) {
-                        BinaryFormatter outputFormatter = new BinaryFormatter();
-                        outputFormatter.Binder = new BazaDanychBinder();
-                        bazaDanych = (DATA_BASE_INFO[])outputFormatter.Deserialize(outputFileStream);
+                    using (Stream inputFileStream = new FileStream(file, FileMode.Open, FileAccess.Read)) {
+                        BinaryFormatter inputFormatter = new BinaryFormatter();
+                        inputFormatter.Binder = new BazaDanychBinder();
+                        bazaDanych = (DATA_BASE_INFO[])inputFormatter.Deserialize(inputFileStream);
                     }
                     // True only when the file exists and deserializes.
                     return true;
@@ -188,17 +188,17 @@ namespace selleLio {
                     Directory.CreateDirectory(fileTmp);
                 }
                 string plik;
-                Stream inputFileStream;
+                Stream outputFileStream;
                 // Every entry is stamped with the text name before saving, so the file records
                 // which text it belongs to.
                 for (int i = 0; i < bazaDanych.Length; i++) {
                     bazaDanych[i].textName = fileName;
                 }
                 plik = fileName;
-                inputFileStream = new FileStream(fileTmp + "\\" + plik + ".bda", FileMode.OpenOrCreate, FileAccess.Write);
+                outputFileStream = new FileStream(fileTmp + "\\" + plik + ".bda", FileMode.OpenOrCreate, FileAccess.Write);
                 BinaryFormatter serializer = new BinaryFormatter();
-                serializer.Serialize(inputFileStream, bazaDanych);
-                inputFileStream.Close();
+                serializer.Serialize(outputFileStream, bazaDanych);
+                outputFileStream.Close();
             } catch {
             }
         }
