@@ -187,15 +187,13 @@ namespace selleLio {
                 if (!Directory.Exists(fileTmp)) {
                     Directory.CreateDirectory(fileTmp);
                 }
-                string plik;
                 Stream outputFileStream;
                 // Every entry is stamped with the text name before saving, so the file records
                 // which text it belongs to.
                 for (int i = 0; i < bazaDanych.Length; i++) {
                     bazaDanych[i].textName = fileName;
                 }
-                plik = fileName;
-                outputFileStream = new FileStream(fileTmp + "\\" + plik + ".bda", FileMode.OpenOrCreate, FileAccess.Write);
+                outputFileStream = new FileStream(fileTmp + "\\" + fileName + ".bda", FileMode.OpenOrCreate, FileAccess.Write);
                 BinaryFormatter serializer = new BinaryFormatter();
                 serializer.Serialize(outputFileStream, bazaDanych);
                 outputFileStream.Close();
