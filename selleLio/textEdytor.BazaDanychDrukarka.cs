@@ -616,33 +616,33 @@ namespace selleLio {
         private void WczytajZawartoscXMLPdtInsName(STRUKTURA_TEKSTU[] strText, ref int pdtInsNameCount, Dictionary<string, string> jsonDict) {
             //
             XMLservice xmlPars = new XMLservice();
-            string cp;                  // nazwa odkodowanego numeru strony utworzonego tekstu drukarkowego
-            string id_str;              // id pliku
-            string data_mod;            // data modyfikacji
-            string time_mod;            // czas modyfikacji
+            string textName;            // nazwa tekstu
+            string version;             // wersja tekstu
+            string parName;             // nazwa bloku parametrów
+            string profile;             // profil
             // Walks the subtexts depth first. Each InsName subtext with a non-empty name loads
             // "<name>.ETX", adds it to the request, and then descends into that text's own
             // subtexts.
-            for (int ilosc_podtekstow = 0; ilosc_podtekstow < strText.Length; ilosc_podtekstow++) {
+            for (int numer_podtekstu = 0; numer_podtekstu < strText.Length; numer_podtekstu++) {
                 //
                 //
                 // test czy występuje pole typu InsName
-                if (strText[ilosc_podtekstow].pdtPOZ.typ_podtekstu == (int)TypType.iInsName) {
+                if (strText[numer_podtekstu].pdtPOZ.typ_podtekstu == (int)TypType.iInsName) {
                     // InsName – Insertion of content of a Host-Computer Variable (pole podmienne, wykorzystywane do obsługi pól dynamicznych pochodzących z systemów wyższego rzędu).
-                    string nazwaVar = new string(strText[ilosc_podtekstow].pdtPOZ.PdtName.name);
+                    string nazwaVar = new string(strText[numer_podtekstu].pdtPOZ.PdtName.name);
                     // A subtext with an empty variable name has no .ETX file to load.
                     if (nazwaVar != "") {
                         // nie DLL, dekodujemy plik XML
-                        ArrayList f_p_o = new ArrayList();
+                        ArrayList XmlFileData = new ArrayList();
                         // A linked text is read where the display reads it: from the printer's
                         // reply for a text taken from the printer, else from fileXMLPath. One
                         // that cannot be read is skipped without notice, and so are all texts
                         // linked below it.
                         bool zDrukarki = LanleTia.OpenedProjectMode == "printer" && LanleTia.TextFromPrinter.ContainsKey("content_" + nazwaVar);
-                        if (zDrukarki ? xmlPars.WczytajStringXML(LanleTia.TextFromPrinter["content_" + nazwaVar], out id_str, out data_mod, out time_mod, out cp, "", f_p_o)
-                                      : xmlPars.OtworzPlikTekstXML(out id_str, out data_mod, out time_mod, out cp, fileXMLPath + nazwaVar + ".ETX", f_p_o)) {
+                        if (zDrukarki ? xmlPars.WczytajStringXML(LanleTia.TextFromPrinter["content_" + nazwaVar], out version, out parName, out profile, out textName, "", XmlFileData)
+                                      : xmlPars.OtworzPlikTekstXML(out version, out parName, out profile, out textName, fileXMLPath + nazwaVar + ".ETX", XmlFileData)) {
                             STRUKTURA_TEKSTU[] 	strTextPomoc;
-                            xmlPars.XmlUtworzLib(out strTextPomoc, f_p_o);
+                            xmlPars.XmlUtworzLib(out strTextPomoc, XmlFileData);
                         //
                         // wysłanie pliku XML do JASONA
                             XMLservice xmlSave = new XMLservice();
