@@ -481,14 +481,14 @@ namespace selleLio {
         private string ConvertVALNOTECToWindows(char[] s)
         {
             char[] windChartoUni = new char[501];
-            char[] winChar = new char[501];
-            winChar = s;
+            char[] EBSchar = new char[501];
+            EBSchar = s;
             // The reverse map covers only the special codes. 'æ' and Cyrillic letters were sent as
             // plain ASCII, so they come back as that ASCII ('й' returns as 'q').
             for (int i = 0; i < s.Length; i++)
             {
                 if (i >= 501) break;
-                switch (winChar[i])
+                switch (EBSchar[i])
                 {
                     case '\u00B8': windChartoUni[i] = 'ç'; break;
                     case '\u00AD': windChartoUni[i] = 'Ç'; break;
@@ -525,7 +525,7 @@ namespace selleLio {
                     case '\u008D': windChartoUni[i] = 'ń'; break;
                     case '\u0082': windChartoUni[i] = 'Ę'; break;
                     case '\u008B': windChartoUni[i] = 'ę'; break;
-                    default: windChartoUni[i] = winChar[i]; break;
+                    default: windChartoUni[i] = EBSchar[i]; break;
                 }
             }
             // The text ends at the first '\0', as in the buffer.
