@@ -555,8 +555,8 @@ namespace selleLio {
         //
         // Komunikat OOO
         private void oToolStripMenuItem_Click_1(object sender, EventArgs e) {
-            AboutBox odbwt = new AboutBox("");
-            odbwt.ShowDialog(this);
+            AboutBox aboutBox = new AboutBox("");
+            aboutBox.ShowDialog(this);
         }
         //
         // pozyskiwanie tekstów z drukarki
