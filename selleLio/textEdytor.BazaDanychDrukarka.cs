@@ -275,7 +275,7 @@ namespace selleLio {
         //
         //
         // obsługa infrmacji zwrotnej po dodaniu i zmianie nazwy bloku
-        protected virtual void OnFirstNameUpdated(NameUpdatedEventArgs e) {
+        protected virtual void OnSelleLioUpdated(NameUpdatedEventArgs e) {
             // With no subscriber the event is null, and raising it would throw.
             if (selleLioUpdated != null) {
                 selleLioUpdated(this, e);
