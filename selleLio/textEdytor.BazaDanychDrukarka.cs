@@ -69,7 +69,7 @@ namespace selleLio {
             if (f.ShowDialog(this) == DialogResult.OK) {
                 // BazaDanychDoPdtText links the imported data to the new subtext this call makes
                 // active. When it is refused (no free slot or register), nothing is imported.
-                if (!NowyPodtekstAscii(string.Empty, 5)) return;
+                if (!NowyPodtekstAscii(string.Empty, (int)Specyfikacje.iNieRegularna)) return;
                 BazaDanychDoPdtText(f, 0);
                 // Both import menus are disabled only after a confirmed import. Cancelling leaves
                 // them enabled.
@@ -83,7 +83,7 @@ namespace selleLio {
         private void importDanychExcelToolStripMenuItem_Click(object sender, EventArgs e) {
             FormDtaBaseAccess f = new FormDtaBaseAccess("Excel", 0, null);
             if (f.ShowDialog(this) == DialogResult.OK) {
-                if (!NowyPodtekstAscii(string.Empty, 5)) return;
+                if (!NowyPodtekstAscii(string.Empty, (int)Specyfikacje.iNieRegularna)) return;
                 BazaDanychDoPdtText(f, 0);
                 toolStripDropDownAccess.Enabled = false;
                 toolStripDropDownExcel.Enabled = false;
