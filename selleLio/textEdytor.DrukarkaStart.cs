@@ -104,10 +104,10 @@ namespace selleLio
         /// </summary>
         private void GetPrinterIdentifier_Callback(System.Collections.Generic.Dictionary<string, string> data)
         {
-            PrinterIdent = (string)data["IR_IDENT"];
-            PrinterNameLen = (string)data["IR_NAMELEN"];
-            PrinterDots = (string)data["IR_DOTS"];
-            PrinterSerNum = (string)data["IR_SERNUM"];
+            PrinterIdent = data["IR_IDENT"];
+            PrinterNameLen = data["IR_NAMELEN"];
+            PrinterDots = data["IR_DOTS"];
+            PrinterSerNum = data["IR_SERNUM"];
             PrinterFLDate = System.Int32.Parse(data["FLDATE"]);
 
             // A head with more dots gets its own profiles plus those of every smaller head. For
