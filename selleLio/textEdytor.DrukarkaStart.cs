@@ -935,13 +935,13 @@ namespace selleLio
         /// </summary>
         private byte PobierzDomyslnyGeneratorDlaProfilu(int profil)
         {
-            byte resedGeneratorOut = 19;
+            byte domyslnyGenerator = 19;
             switch (profil)
             {
                 case 1: //5xn
                 case 14: //9xn
                     {
-                        resedGeneratorOut = 3;
+                        domyslnyGenerator = 3;
                         break;
                     }
                 case 2: //7xn
@@ -950,26 +950,26 @@ namespace selleLio
                 case 9: //50x5x7xn
                 case 15: //90x7xn
                     {
-                        resedGeneratorOut = 1;
+                        domyslnyGenerator = 1;
                         break;
                     }
                 case 3: //11xn
                 case 10: //50x7x11xn
                 case 16: //90x7x11xn
                     {
-                        resedGeneratorOut = 21;
+                        domyslnyGenerator = 21;
                         break;
                     }
                 case 4: //16xn
                 case 11: //50x7x11x16xn
                 case 17: //90x7x11x16xn
                     {
-                        resedGeneratorOut = 2;
+                        domyslnyGenerator = 2;
                         break;
                     }
                 case 5: //25xn
                     {
-                        resedGeneratorOut = 6;
+                        domyslnyGenerator = 6;
                         break;
                     }
                 case 6: //32xn
@@ -980,7 +980,7 @@ namespace selleLio
                         break;
                     }
             }
-            return resedGeneratorOut;
+            return domyslnyGenerator;
         }
     }
 }
