@@ -397,14 +397,14 @@ namespace selleLio
         public bool[] VALNOTEC6000StatusGlowica = new bool[8];
         public bool[] VALNOTEC1500Status = new bool[1];
         private int worksheetHeight = 1;
-        private int worksheetZoom = 4;
+        private int worksheetZoom = worksheetZoomDefault;
         private int worksheetZoomMin = 2;
         private int worksheetZoomMinPodglad = 1;
         private int worksheetZoomMax = 16;
         private int worksheetZoomStep = 2;
         private int grafikaEditorHeight = 1;
         private int grafikaEditorWidth = 2;
-        private int grafikaEditorZoom = 4;
+        private int grafikaEditorZoom = grafikaEditorZoomDefault;
         private int grafikaEditorZoomMin = 2;
         private int grafikaEditorZoomMax = 16;
         private int grafikaEditorZoomStep = 2;

@@ -201,7 +201,7 @@ namespace selleLio
                 textPictureBox[size].Visible = false;
             }
             worksheetHeight = 1;
-            worksheetZoom = 4;
+            worksheetZoom = worksheetZoomDefault;
             deltaWorkSheet = 0;
             panelEdytor.Height = worksheetHeight * worksheetZoom + deltaWorkSheet;
 
