@@ -181,24 +181,24 @@ namespace selleLio
             moveSubText = false;
             Array.Resize<DATA_BASE_INFO>(ref bazaDanych, 0);
 
-            for (int size = 0; size < 50; size++)
+            for (int i = 0; i < 50; i++)
             {
-                strText[size].pdtPOZ.typ_podtekstu = 4;
-                strText[size].pdtPOZ.PdtAscii = null;
-                strText[size].pdtPOZ.PdtBar = null;
-                strText[size].pdtPOZ.PdtGraf = null;
-                strText[size].pdtPOZ.PdtName = null;
-                strText[size].pdtPOZ.pt_dx = 0;
-                strText[size].pdtPOZ.pt_dy = 0;
-                strText[size].pdtPOZ.pt_x0 = 0;
-                strText[size].pdtPOZ.pt_y0 = 0;
-                textPictureBox[size].Image = null;
+                strText[i].pdtPOZ.typ_podtekstu = 4;
+                strText[i].pdtPOZ.PdtAscii = null;
+                strText[i].pdtPOZ.PdtBar = null;
+                strText[i].pdtPOZ.PdtGraf = null;
+                strText[i].pdtPOZ.PdtName = null;
+                strText[i].pdtPOZ.pt_dx = 0;
+                strText[i].pdtPOZ.pt_dy = 0;
+                strText[i].pdtPOZ.pt_x0 = 0;
+                strText[i].pdtPOZ.pt_y0 = 0;
+                textPictureBox[i].Image = null;
                 System.Drawing.Size tmp = new System.Drawing.Size(0, 0);
                 // dx and dy were just zeroed, so every box becomes 0 by 0.
-                tmp.Height = (int)strText[size].pdtPOZ.pt_dy;
-                tmp.Width = (int)strText[size].pdtPOZ.pt_dx;
-                textPictureBox[size].Size = tmp;
-                textPictureBox[size].Visible = false;
+                tmp.Height = (int)strText[i].pdtPOZ.pt_dy;
+                tmp.Width = (int)strText[i].pdtPOZ.pt_dx;
+                textPictureBox[i].Size = tmp;
+                textPictureBox[i].Visible = false;
             }
             worksheetHeight = 1;
             worksheetZoom = worksheetZoomDefault;
