@@ -195,8 +195,8 @@ namespace selleLio
                 textPictureBox[i].Image = null;
                 System.Drawing.Size tmp = new System.Drawing.Size(0, 0);
                 // dx and dy were just zeroed, so every box becomes 0 by 0.
-                tmp.Height = (int)strText[i].pdtPOZ.pt_dy;
-                tmp.Width = (int)strText[i].pdtPOZ.pt_dx;
+                tmp.Height = strText[i].pdtPOZ.pt_dy;
+                tmp.Width = strText[i].pdtPOZ.pt_dx;
                 textPictureBox[i].Size = tmp;
                 textPictureBox[i].Visible = false;
             }
@@ -236,7 +236,7 @@ namespace selleLio
 
                 kropkiDrukarki = (UInt16)LanleTia.profileOpis[formProfil.profil, 3];
 
-                existLiczbaKropekLoc = (int)LanleTia.profileOpis[formProfil.profil, 3];
+                existLiczbaKropekLoc = LanleTia.profileOpis[formProfil.profil, 3];
 
                 profilXML = formProfil.profil.ToString();
 

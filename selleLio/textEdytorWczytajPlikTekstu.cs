@@ -515,7 +515,7 @@ namespace selleLio
                         pictureBoxInsTxt.SizeMode = PictureBoxSizeMode.CenterImage;
                         pictureBoxInsTxt.Width = insBMP.Width;
                         pictureBoxInsTxt.Height = insBMP.Height;
-                        pictureBoxInsTxt.Image = (Image)insBMP;
+                        pictureBoxInsTxt.Image = insBMP;
                     }
 
                     if (xMaxFreeIndentPixel > strText[indeks].pdtPOZ.pt_x0)
