@@ -787,8 +787,7 @@ namespace selleLio
             //aktualny podtekst (ostatnio aktywny)
             int activeSubTxt = subtextAktywny;
 
-            byte typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
-            switch (typPodtekstu)
+            switch (strText[subtextAktywny].pdtPOZ.typ_podtekstu)
             {
                 case 0: // ascii
                     if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0)

@@ -41,8 +41,7 @@ namespace selleLio
             if (saveFileDialogXML.FileName=="" || saveAs==1)
             {
                 if (saveFileDialogXML.FileName=="") saveFileDialogXML.FileName = toolStripStatusLabelNazwaTekstuVal.Text + ".ETX";
-                DialogResult result = saveFileDialogXML.ShowDialog();
-                if (result != DialogResult.OK) return false;
+                if (saveFileDialogXML.ShowDialog() != DialogResult.OK) return false;
             }
 
             // The paths below are split at '\'; a dialog under mono gives '/', which MONO_IOMAP=all
@@ -126,8 +125,7 @@ namespace selleLio
 
             // Falls back to the full path as the name when the text name is empty.
             if (toolStripStatusLabelNazwaTekstuVal.Text == "") toolStripStatusLabelNazwaTekstuVal.Text = saveFileDialogXML.FileName;
-            string tekstBazowy = toolStripStatusLabelNazwaTekstuVal.Text;
-            BazaDanychWriteFileTmpBase(tekstBazowy);
+            BazaDanychWriteFileTmpBase(toolStripStatusLabelNazwaTekstuVal.Text);
 
             UstawProjektJakoZapisany();
 
@@ -226,9 +224,7 @@ namespace selleLio
         private void NowyTekst()
         {
             FormProfil formProfil = new FormProfil(PrinterDefaultProfile, int.Parse(this.PrinterNameLen));
-            DialogResult dialogEvent = formProfil.ShowDialog(this);
-
-            if (dialogEvent == DialogResult.OK)
+            if (formProfil.ShowDialog(this) == DialogResult.OK)
             {
                 CzyscZasobyDlaTekstu();
 

@@ -331,14 +331,12 @@ namespace selleLio
                     strText[indeks].pdtPOZ = textLib[indeks].pdtPOZ;
 
                     //locations
-                    Point strText_point = new Point(strText[indeks].pdtPOZ.pt_x0 * worksheetZoom, strText[indeks].pdtPOZ.pt_y0 * worksheetZoom);
                     // Positions and sizes are kept in dots and scaled by worksheetZoom; at zoom 4
                     // an x0 of 10 lands at pixel 40.
-                    textPictureBox[indeks].Location = strText_point;
+                    textPictureBox[indeks].Location = new Point(strText[indeks].pdtPOZ.pt_x0 * worksheetZoom, strText[indeks].pdtPOZ.pt_y0 * worksheetZoom);
 
                     //size
-                    Size strText_textSize = new Size(strText[indeks].pdtPOZ.pt_dx * worksheetZoom, strText[indeks].pdtPOZ.pt_dy * worksheetZoom);
-                    textPictureBox[indeks].Size = strText_textSize;
+                    textPictureBox[indeks].Size = new Size(strText[indeks].pdtPOZ.pt_dx * worksheetZoom, strText[indeks].pdtPOZ.pt_dy * worksheetZoom);
 
                     //add to edytor panel
                     panelEdytor.Controls.Add(textPictureBox[indeks]);
