@@ -789,30 +789,30 @@ namespace selleLio
 
             switch (strText[subtextAktywny].pdtPOZ.typ_podtekstu)
             {
-                case 0: // ascii
+                case (int)SharedClass.TYPPDT.PTYPE_ASCII: // ascii
                     if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0)
                     {
                         SubtextDelete();
                     }
                     break;
-                case 1: // kod kreskowy
+                case (int)SharedClass.TYPPDT.PTYPE_BARCODE: // kod kreskowy
                     if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] == 0)
                     {
                         SubtextDelete();
                     }
                     break;
-                case 3: // wstawiony tekst
+                case (int)SharedClass.TYPPDT.PTYPE_INSTEXT: // wstawiony tekst
                     if ((strText[subtextAktywny].pdtPOZ.PdtName.name.Length == 0) || (strText[subtextAktywny].pdtPOZ.PdtName.name[0] == 0))
                     {
                         SubtextDelete();
                     }
                     break;
-                case 2:
+                case (int)SharedClass.TYPPDT.PTYPE_GRAFIKA:
                     //grafika jeśli wykasuje w edytorze bitmapy to skasowanie incjacji uploadu
                     grafikaReady = false;
                     grafikaReadyExist = false;
 
-                    if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 2)
+                    if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)SharedClass.TYPPDT.PTYPE_GRAFIKA)
                     {
                         bool nie_znaleziono_bitmapy = true;
                         for (int indx = 0; indx < strText[subtextAktywny].pdtPOZ.PdtGraf.bmp.Length; indx++)

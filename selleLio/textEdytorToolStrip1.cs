@@ -27,9 +27,9 @@ namespace selleLio
             // An empty active subtext is deleted first: text or barcode whose buffer starts with
             // 0, or a graphic whose bitmap bytes are all 0. This happens even if the dialog is
             // then cancelled.
-            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 0 && strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) SubtextDelete();
-            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 1 && strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] == 0) SubtextDelete();
-            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 2)
+            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_ASCII && strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) SubtextDelete();
+            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE && strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] == 0) SubtextDelete();
+            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_GRAFIKA)
             {
                 Boolean checker = true;
                 for (int licz = 0; licz < strText[subtextAktywny].pdtPOZ.PdtGraf.bmp.Length; licz++) if (strText[subtextAktywny].pdtPOZ.PdtGraf.bmp[licz]!=0) checker = false;

@@ -130,7 +130,7 @@ namespace selleLio
             {
                 // A barcode whose gen exceeds 230 becomes an empty slot (type 4) rather than being
                 // removed, so the other subtexts keep their slot indices.
-                if ((STR_TXT[licznik].pdtPOZ.typ_podtekstu == 1) && (STR_TXT[licznik].pdtPOZ.PdtBar.gen>230))
+                if ((STR_TXT[licznik].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE) && (STR_TXT[licznik].pdtPOZ.PdtBar.gen>230))
                 {
                     flagUnsupportedBarcode = true;
                     STR_TXT[licznik].pdtPOZ.typ_podtekstu = 4;
@@ -277,7 +277,7 @@ namespace selleLio
 						subTxtHeight = STR_TXT[i].pdtPOZ.pt_y0 + STR_TXT[i].pdtPOZ.pt_dy;
 					}
 
-					if(STR_TXT[i].pdtPOZ.typ_podtekstu == 3)
+					if(STR_TXT[i].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_INSTEXT)
 					{
 						int nestedWidth;
 						int nestedHeight;
@@ -289,13 +289,13 @@ namespace selleLio
 
 					// InsPdtSpecRegCount is a field shared across the whole load, so every call
 					// adds to it.
-					if((STR_TXT[i].pdtPOZ.typ_podtekstu == 0) && (STR_TXT[i].pdtPOZ.PdtAscii.rspec != 0))
+					if((STR_TXT[i].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_ASCII) && (STR_TXT[i].pdtPOZ.PdtAscii.rspec != 0))
 					{
 						//licznik wystapien rejestrow specjalnych w podtekstach
 						InsPdtSpecRegCount++;
 					}
 
-					if((STR_TXT[i].pdtPOZ.typ_podtekstu == 1) && (STR_TXT[i].pdtPOZ.PdtBar.rspec != 0))
+					if((STR_TXT[i].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE) && (STR_TXT[i].pdtPOZ.PdtBar.rspec != 0))
 					{
 						//licznik wystapien rejestrow specjalnych w podtekstach
 						InsPdtSpecRegCount++;
@@ -347,15 +347,15 @@ namespace selleLio
                     // slot with none keeps the type copied from textLib.
                     if (strText[indeks].pdtPOZ.PdtAscii != null)
                     {
-                        strText[indeks].pdtPOZ.typ_podtekstu = 0;
+                        strText[indeks].pdtPOZ.typ_podtekstu = (int)TYPPDT.PTYPE_ASCII;
                     }
                     else if (strText[indeks].pdtPOZ.PdtBar != null)
                     {
-                        strText[indeks].pdtPOZ.typ_podtekstu = 1;
+                        strText[indeks].pdtPOZ.typ_podtekstu = (int)TYPPDT.PTYPE_BARCODE;
                     }
                     else if (strText[indeks].pdtPOZ.PdtGraf != null)
                     {
-                        strText[indeks].pdtPOZ.typ_podtekstu = 2;
+                        strText[indeks].pdtPOZ.typ_podtekstu = (int)TYPPDT.PTYPE_GRAFIKA;
                     }
                     else if (strText[indeks].pdtPOZ.PdtName != null)
                     {
@@ -420,7 +420,7 @@ namespace selleLio
                                         insHeight = STR_TXT[i].pdtPOZ.pt_y0 + STR_TXT[i].pdtPOZ.pt_dy;
                                     }
 
-                                    if (STR_TXT[i].pdtPOZ.typ_podtekstu == 3)
+                                    if (STR_TXT[i].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_INSTEXT)
                                     {
                                         int subTxtWidth = 0;
                                         int subTxtHeight = 0;
@@ -431,13 +431,13 @@ namespace selleLio
                                         if (insHeight < subTxtHeight) { insHeight = subTxtHeight; }
                                     }
 
-                                    if (STR_TXT[i].pdtPOZ.typ_podtekstu == 0 && STR_TXT[i].pdtPOZ.PdtAscii.rspec != 0)
+                                    if (STR_TXT[i].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_ASCII && STR_TXT[i].pdtPOZ.PdtAscii.rspec != 0)
                                     {
                                         //licznik wystapien rejestrow specjalnych w podtekstach
                                         InsPdtSpecRegCount += 1;
                                     }
 
-                                    if (STR_TXT[i].pdtPOZ.typ_podtekstu == 1 && STR_TXT[i].pdtPOZ.PdtBar.rspec != 0)
+                                    if (STR_TXT[i].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE && STR_TXT[i].pdtPOZ.PdtBar.rspec != 0)
                                     {
                                         //licznik wystapien rejestrow specjalnych w podtekstach
                                         InsPdtSpecRegCount += 1;
@@ -467,7 +467,7 @@ namespace selleLio
 
 
                             insBMP = new Bitmap(insWidth, insHeight);
-                            strText[indeks].pdtPOZ.typ_podtekstu = 3;
+                            strText[indeks].pdtPOZ.typ_podtekstu = (int)TYPPDT.PTYPE_INSTEXT;
 
                             LanleTia.wzorBMP = new Bitmap(insWidth, insHeight);
                             LanleTia.insBMP_X = 0;
