@@ -69,7 +69,7 @@ namespace selleLio {
             if (f.ShowDialog(this) == DialogResult.OK) {
                 // BazaDanychDoPdtText links the imported data to the new subtext this call makes
                 // active. When it is refused (no free slot or register), nothing is imported.
-                if (!NowyPodtekstAscii(string.Empty, 5)) return;
+                if (!NowyPodtekstAscii(string.Empty, (int)Specyfikacje.iNieRegularna)) return;
                 BazaDanychDoPdtText(f, 0);
                 // Both import menus are disabled only after a confirmed import. Cancelling leaves
                 // them enabled.
@@ -83,7 +83,7 @@ namespace selleLio {
         private void importDanychExcelToolStripMenuItem_Click(object sender, EventArgs e) {
             FormDtaBaseAccess f = new FormDtaBaseAccess("Excel", 0, null);
             if (f.ShowDialog(this) == DialogResult.OK) {
-                if (!NowyPodtekstAscii(string.Empty, 5)) return;
+                if (!NowyPodtekstAscii(string.Empty, (int)Specyfikacje.iNieRegularna)) return;
                 BazaDanychDoPdtText(f, 0);
                 toolStripDropDownAccess.Enabled = false;
                 toolStripDropDownExcel.Enabled = false;
@@ -158,10 +158,10 @@ namespace selleLio {
             file = file + "\\PririMex\\TmpBase\\" + fileName + ".bda";
             try {
                 if (File.Exists(file)) {
-                    using (Stream outputFileStream = new FileStream(file, FileMode.Open, FileAccess.Read)) {
-                        BinaryFormatter outputFormatter = new BinaryFormatter();
-                        outputFormatter.Binder = new BazaDanychBinder();
-                        bazaDanych = (DATA_BASE_INFO[])outputFormatter.Deserialize(outputFileStream);
+                    using (Stream inputFileStream = new FileStream(file, FileMode.Open, FileAccess.Read)) {
+                        BinaryFormatter inputFormatter = new BinaryFormatter();
+                        inputFormatter.Binder = new BazaDanychBinder();
+                        bazaDanych = (DATA_BASE_INFO[])inputFormatter.Deserialize(inputFileStream);
                     }
                     // True only when the file exists and deserializes.
                     return true;
@@ -187,18 +187,16 @@ namespace selleLio {
                 if (!Directory.Exists(fileTmp)) {
                     Directory.CreateDirectory(fileTmp);
                 }
-                string plik;
-                Stream inputFileStream;
+                Stream outputFileStream;
                 // Every entry is stamped with the text name before saving, so the file records
                 // which text it belongs to.
                 for (int i = 0; i < bazaDanych.Length; i++) {
                     bazaDanych[i].textName = fileName;
                 }
-                plik = fileName;
-                inputFileStream = new FileStream(fileTmp + "\\" + plik + ".bda", FileMode.OpenOrCreate, FileAccess.Write);
+                outputFileStream = new FileStream(fileTmp + "\\" + fileName + ".bda", FileMode.OpenOrCreate, FileAccess.Write);
                 BinaryFormatter serializer = new BinaryFormatter();
-                serializer.Serialize(inputFileStream, bazaDanych);
-                inputFileStream.Close();
+                serializer.Serialize(outputFileStream, bazaDanych);
+                outputFileStream.Close();
             } catch {
             }
         }
@@ -277,7 +275,7 @@ namespace selleLio {
         //
         //
         // obsługa infrmacji zwrotnej po dodaniu i zmianie nazwy bloku
-        protected virtual void OnFirstNameUpdated(NameUpdatedEventArgs e) {
+        protected virtual void OnSelleLioUpdated(NameUpdatedEventArgs e) {
             // With no subscriber the event is null, and raising it would throw.
             if (selleLioUpdated != null) {
                 selleLioUpdated(this, e);
@@ -483,14 +481,14 @@ namespace selleLio {
         private string ConvertVALNOTECToWindows(char[] s)
         {
             char[] windChartoUni = new char[501];
-            char[] winChar = new char[501];
-            winChar = s;
+            char[] EBSchar = new char[501];
+            EBSchar = s;
             // The reverse map covers only the special codes. 'æ' and Cyrillic letters were sent as
             // plain ASCII, so they come back as that ASCII ('й' returns as 'q').
             for (int i = 0; i < s.Length; i++)
             {
                 if (i >= 501) break;
-                switch (winChar[i])
+                switch (EBSchar[i])
                 {
                     case '\u00B8': windChartoUni[i] = 'ç'; break;
                     case '\u00AD': windChartoUni[i] = 'Ç'; break;
@@ -527,7 +525,7 @@ namespace selleLio {
                     case '\u008D': windChartoUni[i] = 'ń'; break;
                     case '\u0082': windChartoUni[i] = 'Ę'; break;
                     case '\u008B': windChartoUni[i] = 'ę'; break;
-                    default: windChartoUni[i] = winChar[i]; break;
+                    default: windChartoUni[i] = EBSchar[i]; break;
                 }
             }
             // The text ends at the first '\0', as in the buffer.
@@ -557,8 +555,8 @@ namespace selleLio {
         //
         // Komunikat OOO
         private void oToolStripMenuItem_Click_1(object sender, EventArgs e) {
-            AboutBox odbwt = new AboutBox("");
-            odbwt.ShowDialog(this);
+            AboutBox aboutBox = new AboutBox("");
+            aboutBox.ShowDialog(this);
         }
         //
         // pozyskiwanie tekstów z drukarki
@@ -618,33 +616,33 @@ namespace selleLio {
         private void WczytajZawartoscXMLPdtInsName(STRUKTURA_TEKSTU[] strText, ref int pdtInsNameCount, Dictionary<string, string> jsonDict) {
             //
             XMLservice xmlPars = new XMLservice();
-            string cp;                  // nazwa odkodowanego numeru strony utworzonego tekstu drukarkowego
-            string id_str;              // id pliku
-            string data_mod;            // data modyfikacji
-            string time_mod;            // czas modyfikacji
+            string textName;            // nazwa tekstu
+            string version;             // wersja tekstu
+            string parName;             // nazwa bloku parametrów
+            string profile;             // profil
             // Walks the subtexts depth first. Each InsName subtext with a non-empty name loads
             // "<name>.ETX", adds it to the request, and then descends into that text's own
             // subtexts.
-            for (int ilosc_podtekstow = 0; ilosc_podtekstow < strText.Length; ilosc_podtekstow++) {
+            for (int numer_podtekstu = 0; numer_podtekstu < strText.Length; numer_podtekstu++) {
                 //
                 //
                 // test czy występuje pole typu InsName
-                if (strText[ilosc_podtekstow].pdtPOZ.typ_podtekstu == (int)TypType.iInsName) {
+                if (strText[numer_podtekstu].pdtPOZ.typ_podtekstu == (int)TypType.iInsName) {
                     // InsName – Insertion of content of a Host-Computer Variable (pole podmienne, wykorzystywane do obsługi pól dynamicznych pochodzących z systemów wyższego rzędu).
-                    string nazwaVar = new string(strText[ilosc_podtekstow].pdtPOZ.PdtName.name);
+                    string nazwaVar = new string(strText[numer_podtekstu].pdtPOZ.PdtName.name);
                     // A subtext with an empty variable name has no .ETX file to load.
                     if (nazwaVar != "") {
                         // nie DLL, dekodujemy plik XML
-                        ArrayList f_p_o = new ArrayList();
+                        ArrayList XmlFileData = new ArrayList();
                         // A linked text is read where the display reads it: from the printer's
                         // reply for a text taken from the printer, else from fileXMLPath. One
                         // that cannot be read is skipped without notice, and so are all texts
                         // linked below it.
                         bool zDrukarki = LanleTia.OpenedProjectMode == "printer" && LanleTia.TextFromPrinter.ContainsKey("content_" + nazwaVar);
-                        if (zDrukarki ? xmlPars.WczytajStringXML(LanleTia.TextFromPrinter["content_" + nazwaVar], out id_str, out data_mod, out time_mod, out cp, "", f_p_o)
-                                      : xmlPars.OtworzPlikTekstXML(out id_str, out data_mod, out time_mod, out cp, fileXMLPath + nazwaVar + ".ETX", f_p_o)) {
+                        if (zDrukarki ? xmlPars.WczytajStringXML(LanleTia.TextFromPrinter["content_" + nazwaVar], out version, out parName, out profile, out textName, "", XmlFileData)
+                                      : xmlPars.OtworzPlikTekstXML(out version, out parName, out profile, out textName, fileXMLPath + nazwaVar + ".ETX", XmlFileData)) {
                             STRUKTURA_TEKSTU[] 	strTextPomoc;
-                            xmlPars.XmlUtworzLib(out strTextPomoc, f_p_o);
+                            xmlPars.XmlUtworzLib(out strTextPomoc, XmlFileData);
                         //
                         // wysłanie pliku XML do JASONA
                             XMLservice xmlSave = new XMLservice();

@@ -104,10 +104,10 @@ namespace selleLio
         /// </summary>
         private void GetPrinterIdentifier_Callback(System.Collections.Generic.Dictionary<string, string> data)
         {
-            PrinterIdent = (string)data["IR_IDENT"];
-            PrinterNameLen = (string)data["IR_NAMELEN"];
-            PrinterDots = (string)data["IR_DOTS"];
-            PrinterSerNum = (string)data["IR_SERNUM"];
+            PrinterIdent = data["IR_IDENT"];
+            PrinterNameLen = data["IR_NAMELEN"];
+            PrinterDots = data["IR_DOTS"];
+            PrinterSerNum = data["IR_SERNUM"];
             PrinterFLDate = System.Int32.Parse(data["FLDATE"]);
 
             // A head with more dots gets its own profiles plus those of every smaller head. For
@@ -397,14 +397,14 @@ namespace selleLio
         public bool[] VALNOTEC6000StatusGlowica = new bool[8];
         public bool[] VALNOTEC1500Status = new bool[1];
         private int worksheetHeight = 1;
-        private int worksheetZoom = 4;
+        private int worksheetZoom = worksheetZoomDefault;
         private int worksheetZoomMin = 2;
         private int worksheetZoomMinPodglad = 1;
         private int worksheetZoomMax = 16;
         private int worksheetZoomStep = 2;
         private int grafikaEditorHeight = 1;
         private int grafikaEditorWidth = 2;
-        private int grafikaEditorZoom = 4;
+        private int grafikaEditorZoom = grafikaEditorZoomDefault;
         private int grafikaEditorZoomMin = 2;
         private int grafikaEditorZoomMax = 16;
         private int grafikaEditorZoomStep = 2;
@@ -787,33 +787,32 @@ namespace selleLio
             //aktualny podtekst (ostatnio aktywny)
             int activeSubTxt = subtextAktywny;
 
-            byte typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
-            switch (typPodtekstu)
+            switch (strText[subtextAktywny].pdtPOZ.typ_podtekstu)
             {
-                case 0: // ascii
+                case (int)SharedClass.TYPPDT.PTYPE_ASCII: // ascii
                     if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0)
                     {
                         SubtextDelete();
                     }
                     break;
-                case 1: // kod kreskowy
+                case (int)SharedClass.TYPPDT.PTYPE_BARCODE: // kod kreskowy
                     if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] == 0)
                     {
                         SubtextDelete();
                     }
                     break;
-                case 3: // wstawiony tekst
+                case (int)SharedClass.TYPPDT.PTYPE_INSTEXT: // wstawiony tekst
                     if ((strText[subtextAktywny].pdtPOZ.PdtName.name.Length == 0) || (strText[subtextAktywny].pdtPOZ.PdtName.name[0] == 0))
                     {
                         SubtextDelete();
                     }
                     break;
-                case 2:
+                case (int)SharedClass.TYPPDT.PTYPE_GRAFIKA:
                     //grafika jeśli wykasuje w edytorze bitmapy to skasowanie incjacji uploadu
                     grafikaReady = false;
                     grafikaReadyExist = false;
 
-                    if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 2)
+                    if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)SharedClass.TYPPDT.PTYPE_GRAFIKA)
                     {
                         bool nie_znaleziono_bitmapy = true;
                         for (int indx = 0; indx < strText[subtextAktywny].pdtPOZ.PdtGraf.bmp.Length; indx++)
@@ -935,13 +934,13 @@ namespace selleLio
         /// </summary>
         private byte PobierzDomyslnyGeneratorDlaProfilu(int profil)
         {
-            byte resedGeneratorOut = 19;
+            byte domyslnyGenerator = 19;
             switch (profil)
             {
                 case 1: //5xn
                 case 14: //9xn
                     {
-                        resedGeneratorOut = 3;
+                        domyslnyGenerator = 3;
                         break;
                     }
                 case 2: //7xn
@@ -950,26 +949,26 @@ namespace selleLio
                 case 9: //50x5x7xn
                 case 15: //90x7xn
                     {
-                        resedGeneratorOut = 1;
+                        domyslnyGenerator = 1;
                         break;
                     }
                 case 3: //11xn
                 case 10: //50x7x11xn
                 case 16: //90x7x11xn
                     {
-                        resedGeneratorOut = 21;
+                        domyslnyGenerator = 21;
                         break;
                     }
                 case 4: //16xn
                 case 11: //50x7x11x16xn
                 case 17: //90x7x11x16xn
                     {
-                        resedGeneratorOut = 2;
+                        domyslnyGenerator = 2;
                         break;
                     }
                 case 5: //25xn
                     {
-                        resedGeneratorOut = 6;
+                        domyslnyGenerator = 6;
                         break;
                     }
                 case 6: //32xn
@@ -980,7 +979,7 @@ namespace selleLio
                         break;
                     }
             }
-            return resedGeneratorOut;
+            return domyslnyGenerator;
         }
     }
 }

@@ -27,9 +27,9 @@ namespace selleLio
             // An empty active subtext is deleted first: text or barcode whose buffer starts with
             // 0, or a graphic whose bitmap bytes are all 0. This happens even if the dialog is
             // then cancelled.
-            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 0 && strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) SubtextDelete();
-            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 1 && strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] == 0) SubtextDelete();
-            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == 2)
+            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_ASCII && strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) SubtextDelete();
+            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE && strText[subtextAktywny].pdtPOZ.PdtBar.bufor[0] == 0) SubtextDelete();
+            if (strText[subtextAktywny].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_GRAFIKA)
             {
                 Boolean checker = true;
                 for (int licz = 0; licz < strText[subtextAktywny].pdtPOZ.PdtGraf.bmp.Length; licz++) if (strText[subtextAktywny].pdtPOZ.PdtGraf.bmp[licz]!=0) checker = false;
@@ -41,8 +41,7 @@ namespace selleLio
             if (saveFileDialogXML.FileName=="" || saveAs==1)
             {
                 if (saveFileDialogXML.FileName=="") saveFileDialogXML.FileName = toolStripStatusLabelNazwaTekstuVal.Text + ".ETX";
-                DialogResult result = saveFileDialogXML.ShowDialog();
-                if (result != DialogResult.OK) return false;
+                if (saveFileDialogXML.ShowDialog() != DialogResult.OK) return false;
             }
 
             // The paths below are split at '\'; a dialog under mono gives '/', which MONO_IOMAP=all
@@ -126,8 +125,7 @@ namespace selleLio
 
             // Falls back to the full path as the name when the text name is empty.
             if (toolStripStatusLabelNazwaTekstuVal.Text == "") toolStripStatusLabelNazwaTekstuVal.Text = saveFileDialogXML.FileName;
-            string tekstBazowy = toolStripStatusLabelNazwaTekstuVal.Text;
-            BazaDanychWriteFileTmpBase(tekstBazowy);
+            BazaDanychWriteFileTmpBase(toolStripStatusLabelNazwaTekstuVal.Text);
 
             UstawProjektJakoZapisany();
 
@@ -181,27 +179,27 @@ namespace selleLio
             moveSubText = false;
             Array.Resize<DATA_BASE_INFO>(ref bazaDanych, 0);
 
-            for (int size = 0; size < 50; size++)
+            for (int i = 0; i < 50; i++)
             {
-                strText[size].pdtPOZ.typ_podtekstu = 4;
-                strText[size].pdtPOZ.PdtAscii = null;
-                strText[size].pdtPOZ.PdtBar = null;
-                strText[size].pdtPOZ.PdtGraf = null;
-                strText[size].pdtPOZ.PdtName = null;
-                strText[size].pdtPOZ.pt_dx = 0;
-                strText[size].pdtPOZ.pt_dy = 0;
-                strText[size].pdtPOZ.pt_x0 = 0;
-                strText[size].pdtPOZ.pt_y0 = 0;
-                textPictureBox[size].Image = null;
+                strText[i].pdtPOZ.typ_podtekstu = 4;
+                strText[i].pdtPOZ.PdtAscii = null;
+                strText[i].pdtPOZ.PdtBar = null;
+                strText[i].pdtPOZ.PdtGraf = null;
+                strText[i].pdtPOZ.PdtName = null;
+                strText[i].pdtPOZ.pt_dx = 0;
+                strText[i].pdtPOZ.pt_dy = 0;
+                strText[i].pdtPOZ.pt_x0 = 0;
+                strText[i].pdtPOZ.pt_y0 = 0;
+                textPictureBox[i].Image = null;
                 System.Drawing.Size tmp = new System.Drawing.Size(0, 0);
                 // dx and dy were just zeroed, so every box becomes 0 by 0.
-                tmp.Height = (int)strText[size].pdtPOZ.pt_dy;
-                tmp.Width = (int)strText[size].pdtPOZ.pt_dx;
-                textPictureBox[size].Size = tmp;
-                textPictureBox[size].Visible = false;
+                tmp.Height = strText[i].pdtPOZ.pt_dy;
+                tmp.Width = strText[i].pdtPOZ.pt_dx;
+                textPictureBox[i].Size = tmp;
+                textPictureBox[i].Visible = false;
             }
             worksheetHeight = 1;
-            worksheetZoom = 4;
+            worksheetZoom = worksheetZoomDefault;
             deltaWorkSheet = 0;
             panelEdytor.Height = worksheetHeight * worksheetZoom + deltaWorkSheet;
 
@@ -226,9 +224,7 @@ namespace selleLio
         private void NowyTekst()
         {
             FormProfil formProfil = new FormProfil(PrinterDefaultProfile, int.Parse(this.PrinterNameLen));
-            DialogResult dialogEvent = formProfil.ShowDialog(this);
-
-            if (dialogEvent == DialogResult.OK)
+            if (formProfil.ShowDialog(this) == DialogResult.OK)
             {
                 CzyscZasobyDlaTekstu();
 
@@ -236,7 +232,7 @@ namespace selleLio
 
                 kropkiDrukarki = (UInt16)LanleTia.profileOpis[formProfil.profil, 3];
 
-                existLiczbaKropekLoc = (int)LanleTia.profileOpis[formProfil.profil, 3];
+                existLiczbaKropekLoc = LanleTia.profileOpis[formProfil.profil, 3];
 
                 profilXML = formProfil.profil.ToString();
 
