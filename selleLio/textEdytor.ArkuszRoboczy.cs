@@ -259,10 +259,10 @@ namespace selleLio
             }
             Graphics EdytorCanvas;
             EdytorCanvas = panelEdytor.CreateGraphics();
-            SiataPanelEdytor(EdytorCanvas);
+            SiatkaPanelEdytor(EdytorCanvas);
             EdytorCanvas.Dispose();
         }
-        private void SiataPanelEdytor(Graphics g)
+        private void SiatkaPanelEdytor(Graphics g)
         {
             if (statusCrisCross == true)
             {
@@ -482,10 +482,10 @@ namespace selleLio
             int dy = strText[ind].pdtPOZ.pt_dy * worksheetZoom;
             int frontDist = 0;
             int backDist = 0;
-            byte typPodtkestu = strText[ind].pdtPOZ.typ_podtekstu;
+            byte typPodtekstu = strText[ind].pdtPOZ.typ_podtekstu;
             // The margins come from the part that matches the block type. Any other type leaves
             // both margins at 0.
-            switch (typPodtkestu)
+            switch (typPodtekstu)
             {
                 case 0:
                     {
@@ -515,18 +515,18 @@ namespace selleLio
             Bitmap bmp = new Bitmap(dx, dy);
             Graphics gImage = Graphics.FromImage(bmp);
             SolidBrush bPen = new SolidBrush(Color.Black);
-            SolidBrush brushBackgroud;
+            SolidBrush brushBackground;
             if (statusToolUstawienia == 1)
             {
-                brushBackgroud = new SolidBrush(Color.Wheat);
+                brushBackground = new SolidBrush(Color.Wheat);
             }
             else
             {
                 textPictureBox[ind].BorderStyle = BorderStyle.None;
-                brushBackgroud = new SolidBrush(Color.White);
+                brushBackground = new SolidBrush(Color.White);
             }
             SolidBrush brushTransparent = new SolidBrush(Color.Transparent);
-            SolidBrush brushSelectedBackgroud = new SolidBrush(Color.LightSteelBlue);
+            SolidBrush brushSelectedBackground = new SolidBrush(Color.LightSteelBlue);
             // The front margin is painted as one strip, and the pixel loop below skips its
             // columns.
             Rectangle rectBorder = new Rectangle(
@@ -536,11 +536,11 @@ namespace selleLio
                 bmpBox[ind].Height * worksheetZoom);
             if (ind == subtextAktywny)
             {
-                gImage.FillRectangle(brushSelectedBackgroud, rectBorder);
+                gImage.FillRectangle(brushSelectedBackground, rectBorder);
             }
             else
             {
-                gImage.FillRectangle(brushBackgroud, rectBorder);
+                gImage.FillRectangle(brushBackground, rectBorder);
             }
             for (int y = 0; y < bmpBox[ind].Height; y++)
             {
@@ -562,11 +562,11 @@ namespace selleLio
                     {
                         if(subtextAktywny == ind && statusToolUstawienia > 0)
                         {
-                            gImage.FillRectangle(brushSelectedBackgroud, rect);
+                            gImage.FillRectangle(brushSelectedBackground, rect);
                         }
                         else
                         {
-                            gImage.FillRectangle(brushBackgroud, rect);
+                            gImage.FillRectangle(brushBackground, rect);
                             if (statusCrisCross == false)
                             {
                                 gImage.FillRectangle(brushTransparent, rect);
@@ -604,14 +604,14 @@ namespace selleLio
                     }
                 }
             }
-            brushBackgroud.Dispose();
+            brushBackground.Dispose();
             bPen.Dispose();
             brushTransparent.Dispose();
-            brushSelectedBackgroud.Dispose();
+            brushSelectedBackground.Dispose();
             gImage.Dispose();
             // The grid is drawn over the finished block image, so it shows across blocks too.
             Graphics gf = Graphics.FromImage(bmp);
-            SiataPanelEdytor(gf);
+            SiatkaPanelEdytor(gf);
             gf.Dispose();
             return bmp;
         }
