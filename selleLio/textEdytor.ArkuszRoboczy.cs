@@ -551,11 +551,11 @@ namespace selleLio
                     Color kolor = bmpBox[ind].GetPixel(x, y);
                     // Example: at zoom 4, pixel x=3, y=2 gives a cell origin of (12, 8) and a
                     // circle centred at (14, 10) with radius 2.
-                    int ky = x * worksheetZoom;
-                    int kx = y * worksheetZoom;
-                    int dky = (x + 1) * worksheetZoom;
-                    int dkx = (y + 1) * worksheetZoom;
-                    Rectangle rect = new Rectangle(ky, kx, dky - ky, dkx - kx);
+                    int kx = x * worksheetZoom;
+                    int ky = y * worksheetZoom;
+                    int dkx = (x + 1) * worksheetZoom;
+                    int dky = (y + 1) * worksheetZoom;
+                    Rectangle rect = new Rectangle(kx, ky, dkx - kx, dky - ky);
                     // Only ARGB 255,255,255,255 counts as empty. Any other colour, including
                     // partly transparent white, is drawn as a dot.
                     if(kolor.A == 255 && kolor.B == 255 && kolor.G == 255 && kolor.R == 255)
@@ -581,11 +581,11 @@ namespace selleLio
                             // block adds no dots.
                             if(bmpBox[ind].Height == 1 && bmpBox[ind].Width == 1)
                             {
-                                FillCircle(gImage, brushTransparent, ky + worksheetZoom / 2, kx + worksheetZoom / 2, worksheetZoom / 2);
+                                FillCircle(gImage, brushTransparent, kx + worksheetZoom / 2, ky + worksheetZoom / 2, worksheetZoom / 2);
                             }
                             else
                             {
-                                FillCircle(gImage, bPen, ky + worksheetZoom / 2, kx + worksheetZoom / 2, worksheetZoom / 2);
+                                FillCircle(gImage, bPen, kx + worksheetZoom / 2, ky + worksheetZoom / 2, worksheetZoom / 2);
                                 liczbaKropekCnt++;
                             }
                         }
