@@ -271,14 +271,14 @@ namespace selleLio
                 float[] dashVals = new float[2];
                 dashVals[0] = 1;
                 dashVals[1] = worksheetZoom - 1;
-                Pen x = new Pen(Color.Gray, 1);
-                x.DashPattern = dashVals;
+                Pen pen = new Pen(Color.Gray, 1);
+                pen.DashPattern = dashVals;
                 // Draws one line per dot row, stopping at the sheet height.
                 for (int i = 0; i <= panelEdytor.Height - deltaWorkSheet; i = i + worksheetZoom)
                 {
-                    g.DrawLine(x, 0, i, panelEdytor.Width, i);
+                    g.DrawLine(pen, 0, i, panelEdytor.Width, i);
                 }
-                x.Dispose();
+                pen.Dispose();
             }
         }
         private void pictureBox_MouseLeave(object sender, EventArgs e)
@@ -887,10 +887,10 @@ namespace selleLio
                         if (struBefore.pdtPOZ.pt_y0 + struBefore.pdtPOZ.pt_dy > struAfter.pdtPOZ.pt_y0 &&
                             struAfter.pdtPOZ.pt_y0 + struAfter.pdtPOZ.pt_dy > struBefore.pdtPOZ.pt_y0)
                         {
-                            int test = struAfter.pdtPOZ.pt_x0 + struAfter.pdtPOZ.pt_dx;
-                            if (poziomy < test)
+                            int prawyBrzeg = struAfter.pdtPOZ.pt_x0 + struAfter.pdtPOZ.pt_dx;
+                            if (poziomy < prawyBrzeg)
                             {
-                                poziomy = test;
+                                poziomy = prawyBrzeg;
                             }
                         }
                     }
