@@ -53,7 +53,7 @@ namespace selleLio
         {
             // Every spacing change marks the project unsaved, even when the value ends up the
             // same.
-            ZmniejeszFdistModyfikuj();
+            ZmniejszFdistModyfikuj();
             UstawProjektJakoNiezapisany();
         }
 
@@ -65,7 +65,7 @@ namespace selleLio
 
         private void toolStripButtonBackDistDown_Click(object sender, EventArgs e)
         {
-            ZmniejeszBdistModyfikuj();
+            ZmniejszBdistModyfikuj();
             UstawProjektJakoNiezapisany();
         }
 

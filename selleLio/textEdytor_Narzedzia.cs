@@ -318,7 +318,7 @@ namespace selleLio
         /// reapplies the block even when the value did not change. The three methods below follow
         /// the same rule for the other direction and for bdist.
         /// </summary>
-        private void ZmniejeszFdistModyfikuj()
+        private void ZmniejszFdistModyfikuj()
         {
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
@@ -390,7 +390,7 @@ namespace selleLio
             }
             return;
         }
-        private void ZmniejeszBdistModyfikuj()
+        private void ZmniejszBdistModyfikuj()
         {
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
