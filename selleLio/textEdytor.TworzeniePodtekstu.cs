@@ -263,13 +263,11 @@ namespace selleLio {
             int i, x, y, z;
             int dy_poz;
             string tempString  = "";
-            string tempString2;
             dy_poz = 0;
 
             switch (typ_podtekstu) {
                 case 0: // ASCII
-                    tempString2 = ConvertVALNOTECToWindows(textLibLoc[indeksPdt].pdtPOZ.PdtAscii.bufor);
-                    richTextBoxTxtValue.Text = tempString2;
+                    richTextBoxTxtValue.Text = ConvertVALNOTECToWindows(textLibLoc[indeksPdt].pdtPOZ.PdtAscii.bufor);
 
                     // WYPELNIANIE COMBOBOXA NAZW GENERATOROW
                     i = 0;
