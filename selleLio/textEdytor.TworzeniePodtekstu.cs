@@ -262,7 +262,7 @@ namespace selleLio {
         void TabPagesTrescPodtekstu(int typ_podtekstu, int indeksPdt, STRUKTURA_TEKSTU[] textLibLoc, bool preview) {
             int i, x, y, z;
             int dy_poz;
-            string tempString  = "";
+            string nazwaGeneratora = "";
             dy_poz = 0;
 
             switch (typ_podtekstu) {
@@ -319,14 +319,14 @@ namespace selleLio {
                     try {
                         for (x = 0; x < gen.tgen64.Length; x++) {
                             if (gen.tgen64[x].id == textLibLoc[indeksPdt].pdtPOZ.PdtAscii.gen) {
-                                tempString = gen.tgen64[x].name;
+                                nazwaGeneratora = gen.tgen64[x].name;
                                 break;
                             }
                         }
 
                         i = 0;
                         for (x = 0; x < comboBoxTextFontName.Items.Count; x++) {
-                            if (comboBoxTextFontName.Items[x].ToString() == tempString) {
+                            if (comboBoxTextFontName.Items[x].ToString() == nazwaGeneratora) {
                                 if (i >= 0) comboBoxTextFontName.SelectedIndex = i;
                                 string tt = comboBoxTextFontName.SelectedItem.ToString();
                                 break;
@@ -463,13 +463,13 @@ namespace selleLio {
                     numericUpDownInsTxtFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtName.fdist;
                     numericUpDownInsTxtBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtName.bdist;
 
-                    String nType = new String(textLibLoc[indeksPdt].pdtPOZ.PdtName.name);
+                    String nazwa = new String(textLibLoc[indeksPdt].pdtPOZ.PdtName.name);
                     // A name with no dot gets ".ETX" for display only, and the stored name is
                     // unchanged.
-                    if (nType.LastIndexOf(".") >= 0) {
-                        labelInsTextName.Text = nType;
+                    if (nazwa.LastIndexOf(".") >= 0) {
+                        labelInsTextName.Text = nazwa;
                     } else {
-                        labelInsTextName.Text = nType + ".ETX";
+                        labelInsTextName.Text = nazwa + ".ETX";
                     }
 
                     pictureBoxOnClickEvent = false;
