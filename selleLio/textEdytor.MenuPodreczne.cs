@@ -93,7 +93,7 @@ namespace selleLio
                 // to int and then scaled by the zoom. Every other profile moves by one zoom unit.
                 if (profilXML == "7" || profilXML == "8" || profilXML == "9" || profilXML == "10" || profilXML == "13")
                 {
-                    punktOdniesienia.Y += (worksheetZoom * (int)(SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
+                    punktOdniesienia.Y += (worksheetZoom * (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
                     // The larger step is checked against the same limit; past it nothing moves.
                     if (punktOdniesienia.Y + ptHt > panelEdytor.Height - deltaWorkSheet) return;
                 }
@@ -127,7 +127,7 @@ namespace selleLio
             {
                 if (profilXML == "7" || profilXML == "8" || profilXML == "9" || profilXML == "10" || profilXML == "13")
                 {
-                    punktOdniesienia.Y -= (worksheetZoom * (int)(SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
+                    punktOdniesienia.Y -= (worksheetZoom * (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] + SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 2]));
                     // The larger step is checked against the same limit; past it nothing moves.
                     if (punktOdniesienia.Y - (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom) < 0) return;
                 }

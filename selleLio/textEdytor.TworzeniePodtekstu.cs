@@ -64,7 +64,7 @@ namespace selleLio {
             // x_max is the rightmost edge of all used slots, and the new element starts there. For
             // example, x0 10 with dx 5 gives x_max 15. r starts from InsPdtSpecRegCount and adds
             // each text or barcode with a nonzero rspec.
-            x_max = 0; r = (int)InsPdtSpecRegCount;
+            x_max = 0; r = InsPdtSpecRegCount;
             for (x = 0; x < 50; x++) {
                 if (strText[x].pdtPOZ.typ_podtekstu != 4) {
                     int k = (strText[x].pdtPOZ.pt_x0 + strText[x].pdtPOZ.pt_dx);
@@ -122,7 +122,7 @@ namespace selleLio {
 
                     previewText = true;
                     FontPreview(previewText);
-                    richTextBoxTxtValue.Text = (string)defaultText;
+                    richTextBoxTxtValue.Text = defaultText;
                     ZmienZawartoscTekstu();
 
                     break;
@@ -242,15 +242,15 @@ namespace selleLio {
         /// </summary>
         bool UtworzBitmapePodtekstu(int typ_podtekstu) {
             Size bitmapSize = new Size(0, 0);
-            bitmapSize.Height = (int)strText[subtextAktywny].pdtPOZ.pt_dy;
-            bitmapSize.Width  = (int)strText[subtextAktywny].pdtPOZ.pt_dx;
+            bitmapSize.Height = strText[subtextAktywny].pdtPOZ.pt_dy;
+            bitmapSize.Width  = strText[subtextAktywny].pdtPOZ.pt_dx;
             textPictureBox[subtextAktywny].Size = bitmapSize;
 
             Bitmap localBitmap = new Bitmap(bitmapSize.Width, bitmapSize.Height);
 
-            textPictureBox[subtextAktywny].InitialImage = (Image)null;
+            textPictureBox[subtextAktywny].InitialImage = null;
             textPictureBox[subtextAktywny].Visible = false;
-            textPictureBox[subtextAktywny].Image = (Image)localBitmap;
+            textPictureBox[subtextAktywny].Image = localBitmap;
 
             return true;
         }

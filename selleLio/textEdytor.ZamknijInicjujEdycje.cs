@@ -50,7 +50,7 @@ namespace selleLio
             int index = 0;
             // Worksheet height is profile column 3 plus column 4; with 32 and 8 it is 40.
             // profilXML must be a number, or Convert.ToInt16 throws.
-            worksheetHeight = (UInt16)(LanleTia.profileOpis[(int)Convert.ToInt16(profilXML), 3] + LanleTia.profileOpis[(int)Convert.ToInt16(profilXML), 4]);
+            worksheetHeight = (UInt16)(LanleTia.profileOpis[Convert.ToInt16(profilXML), 3] + LanleTia.profileOpis[Convert.ToInt16(profilXML), 4]);
 
             splitContainer1.Panel2.Show();
             splitContainer1.IsSplitterFixed = false;
@@ -79,7 +79,7 @@ namespace selleLio
                     comboBoxTextFontName.Items.Insert(index, gen.tgen64[i].name);
                     index++;
                 }
-                SharedClass.LanleTia.FontCRC[(int)gen.tgen64[i].id] = gen.tgen64[i].crc;
+                SharedClass.LanleTia.FontCRC[gen.tgen64[i].id] = gen.tgen64[i].crc;
             };
             for (int i = 0; i < comboBoxTextFontName.Items.Count; i++)
             {
@@ -108,7 +108,7 @@ namespace selleLio
             comboBoxBarCodeName.SelectedIndex = 0;
             String barCodeNazwa = comboBoxBarCodeName.SelectedItem.ToString();
 
-            numericUpDownBarWysokosc.Maximum = (UInt16)LanleTia.profileOpis[(int)Convert.ToInt16(profilXML), 1];
+            numericUpDownBarWysokosc.Maximum = (UInt16)LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
             numericUpDownBarWysokosc.Minimum = 1;
 
             int reg=0;
@@ -125,12 +125,12 @@ namespace selleLio
             numericUpDownGraphWidth.Value = 1;
             // Maximum is set before Value, since NumericUpDown throws when Value lies outside
             // Minimum and Maximum.
-            numericUpDownGraphHeight.Maximum = (UInt16)LanleTia.profileOpis[(int)Convert.ToInt16(profilXML), 1];
+            numericUpDownGraphHeight.Maximum = (UInt16)LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
             numericUpDownGraphHeight.Minimum = 2;
-            numericUpDownGraphHeight.Value = (UInt16)LanleTia.profileOpis[(int)Convert.ToInt16(profilXML), 1];
+            numericUpDownGraphHeight.Value = (UInt16)LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
 
 
-            panelEdytor.Height = (int)(worksheetHeight * worksheetZoom + deltaWorkSheet);
+            panelEdytor.Height = worksheetHeight * worksheetZoom + deltaWorkSheet;
 
             //panelEdytor mniejszy od okna roboczego - wysrodkuj ramke wzgledem edytora
 

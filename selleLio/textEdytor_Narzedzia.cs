@@ -31,19 +31,19 @@ namespace selleLio
                     {
                         // Defaults to the first font id first, so a name that matches no entry
                         // still leaves a valid generator. The catch falls back to the same id.
-                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = ((byte)gen.tgen64[0].id);
+                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = gen.tgen64[0].id;
                         for (int i = 0; i < gen.tgen64.Length; i++)
                         {
                             if(comboBoxTextFontName.SelectedItem.ToString() == gen.tgen64[i].name)
                             {
-                                strText[subtextAktywny].pdtPOZ.PdtAscii.gen = ((byte)gen.tgen64[i].id);
+                                strText[subtextAktywny].pdtPOZ.PdtAscii.gen = gen.tgen64[i].id;
                                 break;
                             }
                         }
                     }
                     catch
                     {
-                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = ((byte)gen.tgen64[0].id);
+                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = gen.tgen64[0].id;
                     }
                     // charSize depends on the generator chosen above, so this check must stay
                     // after the font lookup.
@@ -63,7 +63,7 @@ namespace selleLio
                     // low 4 bits of the spacing survive, so 17 is stored as 1. SelectedIndex -1
                     // masks to 0x0F.
                     byte gd_s = (byte)(comboBoxTextWyglad.SelectedIndex & 0x0F);
-                    strText[subtextAktywny].pdtPOZ.PdtAscii.odkr = (byte)gd_s;
+                    strText[subtextAktywny].pdtPOZ.PdtAscii.odkr = gd_s;
                     gd_s = (byte)numericUpDownTextOdstęp.Value;
                     strText[subtextAktywny].pdtPOZ.PdtAscii.odkr |= (byte)((gd_s << 4) & 0xF0);
                     strText[subtextAktywny].pdtPOZ.PdtAscii.rot = ((byte)comboBoxTextObrot.SelectedIndex);
@@ -204,17 +204,17 @@ namespace selleLio
                         break;
                     }
                     SharedClass.PODTEKST_ASCII podtekst_ascii = new PODTEKST_ASCII();
-                    podtekst_ascii.gen = ((byte)gen.tgen64[0].id);
+                    podtekst_ascii.gen = gen.tgen64[0].id;
                     for (int i = 0; i < gen.tgen64.Length; i++)
                     {
                         if (comboBoxTextFontName.SelectedItem.ToString() == gen.tgen64[i].name)
                         {
-                            podtekst_ascii.gen = ((byte)gen.tgen64[i].id);
+                            podtekst_ascii.gen = gen.tgen64[i].id;
                             break;
                         }
                     }
                     byte gd_s = (byte)(comboBoxTextWyglad.SelectedIndex & 0x0F);
-                    podtekst_ascii.odkr = (byte)gd_s;
+                    podtekst_ascii.odkr = gd_s;
                     gd_s = (byte)numericUpDownTextOdstęp.Value;
                     podtekst_ascii.odkr |= (byte)((gd_s << 4) & 0xF0);
                     podtekst_ascii.rot = ((byte)comboBoxTextObrot.SelectedIndex);
@@ -681,7 +681,7 @@ namespace selleLio
             Point loc = textPictureBox[subtextAktywny].Location;
             // The top position comes from column 4 of the profile row. profilXML must convert to
             // Int16 or Convert throws.
-            loc.Y =  (int)LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom;
+            loc.Y =  LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom;
             textPictureBox[subtextAktywny].Location = loc;
             WyswietlUstawX0Y0(loc);
             ZnajdzPoLewejModyfikuj(subtextAktywny);
