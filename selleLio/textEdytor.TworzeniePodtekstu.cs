@@ -132,7 +132,7 @@ namespace selleLio {
                     strText[subtextAktywny].pdtPOZ.PdtBar.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtBar.fdist = 0;
                     // 0xE0 is the first barcode type, since the page selects index gen minus 0xE0.
-                    strText[subtextAktywny].pdtPOZ.PdtBar.gen = (byte)0xE0;
+                    strText[subtextAktywny].pdtPOZ.PdtBar.gen = 0xE0;
                     checkBoxPodpis.Checked = true;
                     checkBoxPodpis.Enabled = true;
                     numericUpDownBarCzcionka.Enabled = true;
@@ -142,18 +142,18 @@ namespace selleLio {
                     // 0x11 is multiplicity 1 with caption. pafal bit 0x80 shows font 5 and bit
                     // 0x40 shows spacing 2 when the page is filled.
                     byte mult, pafal;
-                    pafal = (byte)(0xC0);
-                    mult = (byte)0x11;
+                    pafal = 0xC0;
+                    mult = 0x11;
 
                     if (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] < 9) {
                         checkBoxPodpis.Checked = true;
                         checkBoxPodpis.Enabled = true;
-                        mult = (byte)0x11;
+                        mult = 0x11;
                         numericUpDownBarCzcionka.Value = 5;
                         numericUpDownBarCzcionka.Enabled = false;
                         numericUpDownBarOdstep.Value = 1;
                         numericUpDownBarOdstep.Enabled = false;
-                        pafal = (byte)(0xC0);
+                        pafal = 0xC0;
                     }
 
                     // Both profile checks apply in turn: a height under 8 passes the block above
@@ -161,7 +161,7 @@ namespace selleLio {
                     if (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] < 8) {
                         checkBoxPodpis.Checked = false;
                         checkBoxPodpis.Enabled = false;
-                        mult = (byte)1;
+                        mult = 1;
                         numericUpDownBarCzcionka.Enabled = false;
                         numericUpDownBarOdstep.Enabled = false;
                     }
@@ -188,11 +188,11 @@ namespace selleLio {
                 case 2:
                     strText[subtextAktywny].pdtPOZ.typ_podtekstu = 2;
                     strText[subtextAktywny].pdtPOZ.PdtGraf = new PODTEKST_GRAF();
-                    strText[subtextAktywny].pdtPOZ.PdtGraf.gen = (byte)254;
+                    strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 254;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.fdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.wys = (ushort)SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
-                    strText[subtextAktywny].pdtPOZ.PdtGraf.len = (byte)1;
+                    strText[subtextAktywny].pdtPOZ.PdtGraf.len = 1;
                     // A graphic starts all zero, so it counts as empty by the check at the top of
                     // this method and is deleted if left unchanged when another element is
                     // created.
@@ -200,7 +200,7 @@ namespace selleLio {
 
                     strText[subtextAktywny].pdtPOZ.pt_x0 = (ushort)x_max;
                     strText[subtextAktywny].pdtPOZ.pt_y0 = (ushort)SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 4];    // y
-                    strText[subtextAktywny].pdtPOZ.pt_dx = (byte)32;
+                    strText[subtextAktywny].pdtPOZ.pt_dx = 32;
                     strText[subtextAktywny].pdtPOZ.pt_dy = (ushort)SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
                     TabPagesTrescPodtekstu(typ_podtekstu, subtextAktywny, strText, true);
 
@@ -208,7 +208,7 @@ namespace selleLio {
                 case 3:
                     strText[subtextAktywny].pdtPOZ.typ_podtekstu = 3;
                     strText[subtextAktywny].pdtPOZ.PdtName = new PODTEKST_NAME();
-                    strText[subtextAktywny].pdtPOZ.PdtName.gen = (byte)255;
+                    strText[subtextAktywny].pdtPOZ.PdtName.gen = 255;
                     strText[subtextAktywny].pdtPOZ.PdtName.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.fdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.rez = 0;
