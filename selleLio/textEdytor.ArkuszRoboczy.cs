@@ -108,14 +108,14 @@ namespace selleLio
                 SharedClass.XMLservice xMLservice = new SharedClass.XMLservice();
                 string fullname = openFileDialogParXML.FileName;
                 xMLservice.OtworzPlikParXML(fullname);
-                byte[] sekcjaDanych = new byte[32];
+                byte[] sekcjaDanych = new byte[SharedClass.LanleTia.BLOK_PARAMETROW_LENGTH];
                 // The block name is the file name up to its first dot, so "abc.def.xml" gives
                 // "abc". A name without a dot makes IndexOf return -1 and Substring throw.
                 int index = fullname.LastIndexOf(@"\");
                 string plikName = fullname.Substring(index + 1);
                 int indNazwa = plikName.IndexOf(".");
                 string blokName = plikName.Substring(0, indNazwa);
-                SharedClass.FormParametry parForm = new SharedClass.FormParametry(blokName, 11, ref sekcjaDanych); // Wczytuję plik parametrów
+                SharedClass.FormParametry parForm = new SharedClass.FormParametry(blokName, SharedClass.LanleTia.VALNOTEC6200, ref sekcjaDanych); // Wczytuję plik parametrów
                 parForm.ShowDialog(this);
             }
         }
@@ -124,7 +124,7 @@ namespace selleLio
         /// </summary>
         private void toolStripButtonZoomOneToOne_Click(object sender, EventArgs e)
         {
-            worksheetZoom = 4;
+            worksheetZoom = worksheetZoomDefault;
             panelEdytor.Height = (worksheetHeight * worksheetZoom) + deltaWorkSheet;
             // If space is left below the editor and the splitter has not been moved by hand, the
             // splitter goes halfway into that space. A container of 600 and a panel of 400 put it

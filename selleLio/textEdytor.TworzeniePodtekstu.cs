@@ -311,7 +311,7 @@ namespace selleLio {
                         case 9: case 10: // Custom reg
                             buttonTextRegSpecEdit.Visible = true;
                             break;
-                        default: richTextBoxTxtValue.MaxLength = 500; break;
+                        default: richTextBoxTxtValue.MaxLength = LanleTia.MAX_ASCII_TEXT; break;
                     }
                     lastPpozDy = (ushort)dy_poz;
                     
