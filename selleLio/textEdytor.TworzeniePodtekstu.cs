@@ -90,12 +90,12 @@ namespace selleLio {
 
                     byte generatorNum = PobierzDomyslnyGeneratorDlaProfilu(Int32.Parse(toolStripStatusProfilLabel.Tag.ToString()));
 
-                    if (rspec < 9) { buttonTextRegSpecEdit.Visible = false; }
-                    if (rspec == 9) { rspec = 11; buttonTextRegSpecEdit.Visible = true; }
+                    if (rspec < (int)RodzajPodtekstu.LicznikUni) { buttonTextRegSpecEdit.Visible = false; }
+                    if (rspec == (int)RodzajPodtekstu.LicznikUni) { rspec = LanleTia.LICZNIK_UNIW; buttonTextRegSpecEdit.Visible = true; }
 
                     // This compares rspec after the remap on the line above, so an incoming 9 is
                     // tested here as 11, not 9.
-                    if (rspec == 10) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
+                    if (rspec == (int)RodzajPodtekstu.PoleZmienne) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
 
                     strText[subtextAktywny].pdtPOZ.PdtAscii.gen = generatorNum;
                     // 33 is 0x21: the high nibble 2 is the spacing and the low nibble 1 is the
@@ -307,8 +307,8 @@ namespace selleLio {
                     // Registers 3 and 4 limit the text to 8 characters. For 9 and 10, MaxLength is
                     // not set, so the previous limit stays.
                     switch (comboBoxTekstSpecReg.SelectedIndex) {
-                        case 3: case 4: richTextBoxTxtValue.MaxLength = 8; break;
-                        case 9: case 10: // Custom reg
+                        case (int)RodzajPodtekstu.Czas: case (int)RodzajPodtekstu.Data: richTextBoxTxtValue.MaxLength = 8; break;
+                        case (int)RodzajPodtekstu.LicznikUni: case (int)RodzajPodtekstu.PoleZmienne: // Custom reg
                             buttonTextRegSpecEdit.Visible = true;
                             break;
                         default: richTextBoxTxtValue.MaxLength = LanleTia.MAX_ASCII_TEXT; break;
