@@ -487,25 +487,25 @@ namespace selleLio
             // both margins at 0.
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)SharedClass.TYPPDT.PTYPE_ASCII:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtAscii.fdist;
                         backDist = strText[ind].pdtPOZ.PdtAscii.bdist;
                     }
                     break;
-                case 1:
+                case (int)SharedClass.TYPPDT.PTYPE_BARCODE:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtBar.fdist;
                         backDist = strText[ind].pdtPOZ.PdtBar.bdist;
                     }
                     break;
-                case 2:
+                case (int)SharedClass.TYPPDT.PTYPE_GRAFIKA:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtGraf.fdist;
                         backDist = strText[ind].pdtPOZ.PdtGraf.bdist;
                     }
                     break;
-                case 3:
+                case (int)SharedClass.TYPPDT.PTYPE_INSTEXT:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtName.fdist;
                         backDist = strText[ind].pdtPOZ.PdtName.bdist;
@@ -802,28 +802,28 @@ namespace selleLio
             // Only types 0 to 3 take the new x0. Any other type is written back unchanged.
             switch (pdp.typ_podtekstu)
             {
-                case 0:
+                case (int)SharedClass.TYPPDT.PTYPE_ASCII:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
                         pdp.pt_dx += delta_dx;
                         break;
                     }
-                case 1:
+                case (int)SharedClass.TYPPDT.PTYPE_BARCODE:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
                         pdp.pt_dx += delta_dx;
                         break;
                     }
-                case 2:
+                case (int)SharedClass.TYPPDT.PTYPE_GRAFIKA:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
                         pdp.pt_dx += delta_dx;
                         break;
                     }
-                case 3:
+                case (int)SharedClass.TYPPDT.PTYPE_INSTEXT:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;

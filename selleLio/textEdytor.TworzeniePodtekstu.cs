@@ -26,11 +26,11 @@ namespace selleLio {
             // elements do not keep a slot.
             if (subtextAktywny != 0xFFFF) {
                 switch (strText[subtextAktywny].pdtPOZ.typ_podtekstu) {
-                    case 0: if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) { SubtextDelete(); } break;
-                    case 1: if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor   [0] == 0) { SubtextDelete(); } break;
-                    case 3: if (strText[subtextAktywny].pdtPOZ.PdtName.name.Length == 0) { SubtextDelete(); break; }
+                    case (int)TYPPDT.PTYPE_ASCII: if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) { SubtextDelete(); } break;
+                    case (int)TYPPDT.PTYPE_BARCODE: if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor   [0] == 0) { SubtextDelete(); } break;
+                    case (int)TYPPDT.PTYPE_INSTEXT: if (strText[subtextAktywny].pdtPOZ.PdtName.name.Length == 0) { SubtextDelete(); break; }
                         if (strText[subtextAktywny].pdtPOZ.PdtName.name[0] == 0) { SubtextDelete(); } break;
-                    case 2:
+                    case (int)TYPPDT.PTYPE_GRAFIKA:
                         bool pusta_grafika = true;
                         for (i = 0; i < strText[subtextAktywny].pdtPOZ.PdtGraf.bmp.Length; ++i) {
                             if (strText[subtextAktywny].pdtPOZ.PdtGraf.bmp[i] != 0) pusta_grafika = false;
@@ -69,8 +69,8 @@ namespace selleLio {
                 if (strText[x].pdtPOZ.typ_podtekstu != 4) {
                     int k = (strText[x].pdtPOZ.pt_x0 + strText[x].pdtPOZ.pt_dx);
                     if (k > x_max) x_max = k;
-                    if (strText[x].pdtPOZ.typ_podtekstu == 0 && strText[x].pdtPOZ.PdtAscii.rspec != 0) r++;
-                    if (strText[x].pdtPOZ.typ_podtekstu == 1 && strText[x].pdtPOZ.PdtBar.rspec != 0) r++;
+                    if (strText[x].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_ASCII && strText[x].pdtPOZ.PdtAscii.rspec != 0) r++;
+                    if (strText[x].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE && strText[x].pdtPOZ.PdtBar.rspec != 0) r++;
                 }
             }
 
@@ -82,8 +82,8 @@ namespace selleLio {
                 return false;
             }
             switch (typ_podtekstu) {
-                case 0:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 0;
+                case (int)TYPPDT.PTYPE_ASCII:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_ASCII;
                     strText[subtextAktywny].pdtPOZ.PdtAscii = new PODTEKST_ASCII();
                     strText[subtextAktywny].pdtPOZ.PdtAscii.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtAscii.fdist = 0;
@@ -126,8 +126,8 @@ namespace selleLio {
                     ZmienZawartoscTekstu();
 
                     break;
-                case 1:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 1;
+                case (int)TYPPDT.PTYPE_BARCODE:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_BARCODE;
                     strText[subtextAktywny].pdtPOZ.PdtBar = new PODTEKST_BAR();
                     strText[subtextAktywny].pdtPOZ.PdtBar.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtBar.fdist = 0;
@@ -185,8 +185,8 @@ namespace selleLio {
                     textBoxBarZawartosc.Text = "";
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 2;
+                case (int)TYPPDT.PTYPE_GRAFIKA:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_GRAFIKA;
                     strText[subtextAktywny].pdtPOZ.PdtGraf = new PODTEKST_GRAF();
                     strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 254;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = 0;
@@ -205,8 +205,8 @@ namespace selleLio {
                     TabPagesTrescPodtekstu(typ_podtekstu, subtextAktywny, strText, true);
 
                     break;
-                case 3:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 3;
+                case (int)TYPPDT.PTYPE_INSTEXT:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_INSTEXT;
                     strText[subtextAktywny].pdtPOZ.PdtName = new PODTEKST_NAME();
                     strText[subtextAktywny].pdtPOZ.PdtName.gen = 255;
                     strText[subtextAktywny].pdtPOZ.PdtName.bdist = 0;
@@ -266,7 +266,7 @@ namespace selleLio {
             dy_poz = 0;
 
             switch (typ_podtekstu) {
-                case 0: // ASCII
+                case (int)TYPPDT.PTYPE_ASCII: // ASCII
                     richTextBoxTxtValue.Text = ConvertVALNOTECToWindows(textLibLoc[indeksPdt].pdtPOZ.PdtAscii.bufor);
 
                     // WYPELNIANIE COMBOBOXA NAZW GENERATOROW
@@ -340,7 +340,7 @@ namespace selleLio {
 
                     FontPreview(preview);
                     break;
-                case 1: // Bar
+                case (int)TYPPDT.PTYPE_BARCODE: // Bar
                     numericUpDownBarFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtBar.fdist;
                     numericUpDownBarBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtBar.bdist;
 
@@ -412,7 +412,7 @@ namespace selleLio {
 
                     BarkodePreview(preview);
                     break;
-                case 2: // Graf
+                case (int)TYPPDT.PTYPE_GRAFIKA: // Graf
                     numericUpDownGraphFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtGraf.fdist;
                     numericUpDownGraphBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtGraf.bdist;
                     numericUpDownGraphHeight.Value = textLibLoc[indeksPdt].pdtPOZ.PdtGraf.wys;
@@ -459,7 +459,7 @@ namespace selleLio {
                     }
 
                     break;
-                case 3: // NAME
+                case (int)TYPPDT.PTYPE_INSTEXT: // NAME
                     numericUpDownInsTxtFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtName.fdist;
                     numericUpDownInsTxtBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtName.bdist;
 

@@ -18,7 +18,7 @@ namespace selleLio
         {
             switch (typ_podtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (strText[subtextAktywny].pdtPOZ.PdtAscii == null)
                     {
                         return;
@@ -81,7 +81,7 @@ namespace selleLio
                     strText[subtextAktywny].pdtPOZ.PdtAscii.bufor.SetValue('\0', len);
                     break;
 
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     // The barcode generator is the combo index offset by 224. Indices 5 and 6 give
                     // 229 and 230, which force a height of at least 7.
                     strText[subtextAktywny].pdtPOZ.PdtBar.gen = ((byte)(comboBoxBarCodeName.SelectedIndex + 224));
@@ -155,7 +155,7 @@ namespace selleLio
                     strText[subtextAktywny].pdtPOZ.PdtBar.bufor.SetValue('\0', lenb);
                     break;
 
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 0xFE;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.fdist = ((UInt16)numericUpDownGraphFdist.Value);
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = ((UInt16)numericUpDownGraphBdist.Value);
@@ -165,7 +165,7 @@ namespace selleLio
                     Array.Resize(ref strText[subtextAktywny].pdtPOZ.PdtGraf.bmp, lene);
                     break;
 
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     strText[subtextAktywny].pdtPOZ.PdtName.gen = 0xff;
                     strText[subtextAktywny].pdtPOZ.PdtName.rez = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.fdist = ((UInt16)numericUpDownInsTxtFdist.Value);
@@ -198,7 +198,7 @@ namespace selleLio
             int wysokoscPodtekstu = 0;
             switch (typ_podtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (comboBoxTextFontName.SelectedItem == null)
                     {
                         break;
@@ -228,7 +228,7 @@ namespace selleLio
                     wysokoscPodtekstu = new PdtTekst(typDrukarki, kropkiDrukarki, gen).ObliczWysokoscPodtekstu(podtekst_ascii);
                     break;
 
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     strText[subtextAktywny].pdtPOZ.PdtBar.gen = ((byte)(comboBoxBarCodeName.SelectedIndex + 224));
                     if ((strText[subtextAktywny].pdtPOZ.PdtBar.gen == 229) || (strText[subtextAktywny].pdtPOZ.PdtBar.gen == 230))
                     {
@@ -287,7 +287,7 @@ namespace selleLio
                     strText[subtextAktywny].pdtPOZ.PdtBar.bufor.SetValue('\0', lenb);
                     break;
 
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 0xFE;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.fdist = ((UInt16)numericUpDownGraphFdist.Value);
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = ((UInt16)numericUpDownGraphBdist.Value);
@@ -297,7 +297,7 @@ namespace selleLio
                     Array.Resize(ref strText[subtextAktywny].pdtPOZ.PdtGraf.bmp, lene);
                     break;
 
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     strText[subtextAktywny].pdtPOZ.PdtName.gen = 0xff;
                     strText[subtextAktywny].pdtPOZ.PdtName.rez = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.fdist = ((UInt16)numericUpDownInsTxtFdist.Value);
@@ -323,28 +323,28 @@ namespace selleLio
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownFdist.Value > numericUpDownFdist.Minimum)
                     {
                         numericUpDownFdist.Value = numericUpDownFdist.Value - 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarFdist.Value > numericUpDownBarFdist.Minimum)
                     {
                         numericUpDownBarFdist.Value = numericUpDownBarFdist.Value - 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphFdist.Value > numericUpDownGraphFdist.Minimum)
                     {
                         numericUpDownGraphFdist.Value = numericUpDownGraphFdist.Value - 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtFdist.Value > numericUpDownInsTxtFdist.Minimum)
                     {
                         numericUpDownInsTxtFdist.Value = numericUpDownInsTxtFdist.Value - 1;
@@ -359,28 +359,28 @@ namespace selleLio
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownFdist.Value < numericUpDownFdist.Maximum)
                     {
                         numericUpDownFdist.Value = numericUpDownFdist.Value + 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarFdist.Value < numericUpDownBarFdist.Maximum)
                     {
                         numericUpDownBarFdist.Value = numericUpDownBarFdist.Value + 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphFdist.Value < numericUpDownGraphFdist.Maximum)
                     {
                         numericUpDownGraphFdist.Value = numericUpDownGraphFdist.Value + 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtFdist.Value < numericUpDownInsTxtFdist.Maximum)
                     {
                         numericUpDownInsTxtFdist.Value = numericUpDownInsTxtFdist.Value + 1;
@@ -395,28 +395,28 @@ namespace selleLio
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownBdist.Value > numericUpDownBdist.Minimum)
                     {
                         numericUpDownBdist.Value = numericUpDownBdist.Value - 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarBdist.Value > numericUpDownBarBdist.Minimum)
                     {
                         numericUpDownBarBdist.Value = numericUpDownBarBdist.Value - 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphBdist.Value > numericUpDownGraphBdist.Minimum)
                     {
                         numericUpDownGraphBdist.Value = numericUpDownGraphBdist.Value - 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtBdist.Value > numericUpDownInsTxtBdist.Minimum)
                     {
                         numericUpDownInsTxtBdist.Value = numericUpDownInsTxtBdist.Value - 1;
@@ -431,28 +431,28 @@ namespace selleLio
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownBdist.Value < numericUpDownBdist.Maximum)
                     {
                         numericUpDownBdist.Value = numericUpDownBdist.Value + 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarBdist.Value < numericUpDownBarBdist.Maximum)
                     {
                         numericUpDownBarBdist.Value = numericUpDownBarBdist.Value + 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphBdist.Value < numericUpDownGraphBdist.Maximum)
                     {
                         numericUpDownGraphBdist.Value = numericUpDownGraphBdist.Value + 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtBdist.Value < numericUpDownInsTxtBdist.Maximum)
                     {
                         numericUpDownInsTxtBdist.Value = numericUpDownInsTxtBdist.Value + 1;
