@@ -929,7 +929,7 @@ namespace selleLio
         }
         private void toolStripButtonNewAscii_Click(object sender, EventArgs e)
         {
-            NowyPodtekstAscii("", 0);
+            NowyPodtekstAscii("", (int)RodzajPodtekstu.Zwykly);
             UstawProjektJakoNiezapisany();
         }
     }
