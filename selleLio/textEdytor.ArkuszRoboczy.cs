@@ -292,11 +292,11 @@ namespace selleLio
             PictureBox pictureBox = (PictureBox)sender;
             // All 50 boxes are cleared before the one under the cursor is looked up. If no name
             // matches, block 0 is used.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 textPictureBox[i].BackColor = Color.Transparent;
             }
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if (pictureBox.Name == textPictureBox[i].Name)
                 {
@@ -430,7 +430,7 @@ namespace selleLio
         {
             Point punkt = new Point(0, 0);
             liczbaKropekCnt = 0;
-            for (int index = 0; index < 50; index++)
+            for (int index = 0; index < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; index++)
             {
                 if (strText[index].pdtPOZ.typ_podtekstu != 4)
                 {
@@ -647,7 +647,7 @@ namespace selleLio
                 int poziomy1, poziomy2;
                 int pionowy1, pionowy2;
                 SharedClass.PODTEKST_POZYCJA podtekstN = new SharedClass.PODTEKST_POZYCJA();
-                for (int x = 0; x < 50; x++)
+                for (int x = 0; x < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; x++)
                 {
                     if ((x != select_index) && (strText[x].pdtPOZ.typ_podtekstu != 4))
                     {
@@ -702,7 +702,7 @@ namespace selleLio
                 // so their spacing relative to each other is kept.
                 if (Min_x != 3276700)
                 {
-                    for (int x = 0; x < 50; x++)
+                    for (int x = 0; x < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; x++)
                     {
                         if ((x != select_index) && (strText[x].pdtPOZ.typ_podtekstu != 4))
                         {
@@ -739,7 +739,7 @@ namespace selleLio
             SharedClass.PODTEKST_POZYCJA checkSub = new SharedClass.PODTEKST_POZYCJA();
             pdp = strText[select_index].pdtPOZ;
             poziomyEnd = pdp.pt_x0;
-            for (k = 0; k < 50; k++)
+            for (k = 0; k < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; k++)
             {
                 if ((k != select_index) && (strText[k].pdtPOZ.typ_podtekstu != 4))
                 {
@@ -838,7 +838,7 @@ namespace selleLio
         {
             int poziomy = 0;
             int liczba = 0;
-            for (int k = 0; k < 50; k++)
+            for (int k = 0; k < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; k++)
             {
                 if (strText[k].pdtPOZ.typ_podtekstu != 4)
                 {
@@ -849,7 +849,7 @@ namespace selleLio
             // Only slots whose type is not 4 are packed. With none, the array is empty and the
             // loop does nothing.
             SharedClass.SubTxtPositions[] arrayPos = new SharedClass.SubTxtPositions[liczba];
-            for (int k = 0; k < 50; k++)
+            for (int k = 0; k < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; k++)
             {
                 if (strText[k].pdtPOZ.typ_podtekstu != 4)
                 {

@@ -44,17 +44,17 @@ namespace selleLio {
             // i keeps the previous active index for restoring on failure. 50 is past the last slot
             // (0..49) and means no free slot was found.
             i = subtextAktywny;
-            subtextAktywny = 50;
+            subtextAktywny = LanleTia.MAX_LICZBA_PODTEKSTOW;
             grafikaReadyExist = false;
 
-            for (j = 0; j < 50; j++) {
+            for (j = 0; j < LanleTia.MAX_LICZBA_PODTEKSTOW; j++) {
                 // Type 4 marks a free slot, and the first one found is used.
                 if (strText[j].pdtPOZ.typ_podtekstu == 4) {
                     subtextAktywny = j;
                     break;
                 }
             }
-            if (subtextAktywny == 50) {
+            if (subtextAktywny == LanleTia.MAX_LICZBA_PODTEKSTOW) {
                 System.Windows.Forms.MessageBox.Show(this, LanleTia.LangMessages["numberOfAllowableSubtextsExceeded"], LanleTia.LangMessages["error"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 subtextAktywny = i;
                 return false;
@@ -65,7 +65,7 @@ namespace selleLio {
             // example, x0 10 with dx 5 gives x_max 15. r starts from InsPdtSpecRegCount and adds
             // each text or barcode with a nonzero rspec.
             x_max = 0; r = InsPdtSpecRegCount;
-            for (x = 0; x < 50; x++) {
+            for (x = 0; x < LanleTia.MAX_LICZBA_PODTEKSTOW; x++) {
                 if (strText[x].pdtPOZ.typ_podtekstu != 4) {
                     int k = (strText[x].pdtPOZ.pt_x0 + strText[x].pdtPOZ.pt_dx);
                     if (k > x_max) x_max = k;

@@ -502,7 +502,7 @@ namespace selleLio
             int x_before = 0, x_act = 0;
             // Reads 50 entries, so strText must hold at least 50 blocks. Type 4 blocks are
             // skipped.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if(strText[i].pdtPOZ.typ_podtekstu == 4 || subtextAktywny == i)
                 {
@@ -570,7 +570,7 @@ namespace selleLio
 
             // Reads 50 entries, so strText must hold at least 50 blocks. Blocks of type 4 and the
             // active block itself are skipped.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 int curIndex = subTxtPositions[i].index;
 
