@@ -108,14 +108,14 @@ namespace selleLio
                 SharedClass.XMLservice xMLservice = new SharedClass.XMLservice();
                 string fullname = openFileDialogParXML.FileName;
                 xMLservice.OtworzPlikParXML(fullname);
-                byte[] sekcjaDanych = new byte[32];
+                byte[] sekcjaDanych = new byte[SharedClass.LanleTia.BLOK_PARAMETROW_LENGTH];
                 // The block name is the file name up to its first dot, so "abc.def.xml" gives
                 // "abc". A name without a dot makes IndexOf return -1 and Substring throw.
                 int index = fullname.LastIndexOf(@"\");
                 string plikName = fullname.Substring(index + 1);
                 int indNazwa = plikName.IndexOf(".");
                 string blokName = plikName.Substring(0, indNazwa);
-                SharedClass.FormParametry parForm = new SharedClass.FormParametry(blokName, 11, ref sekcjaDanych); // Wczytuję plik parametrów
+                SharedClass.FormParametry parForm = new SharedClass.FormParametry(blokName, SharedClass.LanleTia.VALNOTEC6200, ref sekcjaDanych); // Wczytuję plik parametrów
                 parForm.ShowDialog(this);
             }
         }
@@ -124,7 +124,7 @@ namespace selleLio
         /// </summary>
         private void toolStripButtonZoomOneToOne_Click(object sender, EventArgs e)
         {
-            worksheetZoom = 4;
+            worksheetZoom = worksheetZoomDefault;
             panelEdytor.Height = (worksheetHeight * worksheetZoom) + deltaWorkSheet;
             // If space is left below the editor and the splitter has not been moved by hand, the
             // splitter goes halfway into that space. A container of 600 and a panel of 400 put it
@@ -259,10 +259,10 @@ namespace selleLio
             }
             Graphics EdytorCanvas;
             EdytorCanvas = panelEdytor.CreateGraphics();
-            SiataPanelEdytor(EdytorCanvas);
+            SiatkaPanelEdytor(EdytorCanvas);
             EdytorCanvas.Dispose();
         }
-        private void SiataPanelEdytor(Graphics g)
+        private void SiatkaPanelEdytor(Graphics g)
         {
             if (statusCrisCross == true)
             {
@@ -271,14 +271,14 @@ namespace selleLio
                 float[] dashVals = new float[2];
                 dashVals[0] = 1;
                 dashVals[1] = worksheetZoom - 1;
-                Pen x = new Pen(Color.Gray, 1);
-                x.DashPattern = dashVals;
+                Pen pen = new Pen(Color.Gray, 1);
+                pen.DashPattern = dashVals;
                 // Draws one line per dot row, stopping at the sheet height.
                 for (int i = 0; i <= panelEdytor.Height - deltaWorkSheet; i = i + worksheetZoom)
                 {
-                    g.DrawLine(x, 0, i, panelEdytor.Width, i);
+                    g.DrawLine(pen, 0, i, panelEdytor.Width, i);
                 }
-                x.Dispose();
+                pen.Dispose();
             }
         }
         private void pictureBox_MouseLeave(object sender, EventArgs e)
@@ -292,11 +292,11 @@ namespace selleLio
             PictureBox pictureBox = (PictureBox)sender;
             // All 50 boxes are cleared before the one under the cursor is looked up. If no name
             // matches, block 0 is used.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 textPictureBox[i].BackColor = Color.Transparent;
             }
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if (pictureBox.Name == textPictureBox[i].Name)
                 {
@@ -430,7 +430,7 @@ namespace selleLio
         {
             Point punkt = new Point(0, 0);
             liczbaKropekCnt = 0;
-            for (int index = 0; index < 50; index++)
+            for (int index = 0; index < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; index++)
             {
                 if (strText[index].pdtPOZ.typ_podtekstu != 4)
                 {
@@ -482,30 +482,30 @@ namespace selleLio
             int dy = strText[ind].pdtPOZ.pt_dy * worksheetZoom;
             int frontDist = 0;
             int backDist = 0;
-            byte typPodtkestu = strText[ind].pdtPOZ.typ_podtekstu;
+            byte typPodtekstu = strText[ind].pdtPOZ.typ_podtekstu;
             // The margins come from the part that matches the block type. Any other type leaves
             // both margins at 0.
-            switch (typPodtkestu)
+            switch (typPodtekstu)
             {
-                case 0:
+                case (int)SharedClass.TYPPDT.PTYPE_ASCII:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtAscii.fdist;
                         backDist = strText[ind].pdtPOZ.PdtAscii.bdist;
                     }
                     break;
-                case 1:
+                case (int)SharedClass.TYPPDT.PTYPE_BARCODE:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtBar.fdist;
                         backDist = strText[ind].pdtPOZ.PdtBar.bdist;
                     }
                     break;
-                case 2:
+                case (int)SharedClass.TYPPDT.PTYPE_GRAFIKA:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtGraf.fdist;
                         backDist = strText[ind].pdtPOZ.PdtGraf.bdist;
                     }
                     break;
-                case 3:
+                case (int)SharedClass.TYPPDT.PTYPE_INSTEXT:
                     {
                         frontDist = strText[ind].pdtPOZ.PdtName.fdist;
                         backDist = strText[ind].pdtPOZ.PdtName.bdist;
@@ -515,18 +515,18 @@ namespace selleLio
             Bitmap bmp = new Bitmap(dx, dy);
             Graphics gImage = Graphics.FromImage(bmp);
             SolidBrush bPen = new SolidBrush(Color.Black);
-            SolidBrush brushBackgroud;
+            SolidBrush brushBackground;
             if (statusToolUstawienia == 1)
             {
-                brushBackgroud = new SolidBrush(Color.Wheat);
+                brushBackground = new SolidBrush(Color.Wheat);
             }
             else
             {
                 textPictureBox[ind].BorderStyle = BorderStyle.None;
-                brushBackgroud = new SolidBrush(Color.White);
+                brushBackground = new SolidBrush(Color.White);
             }
             SolidBrush brushTransparent = new SolidBrush(Color.Transparent);
-            SolidBrush brushSelectedBackgroud = new SolidBrush(Color.LightSteelBlue);
+            SolidBrush brushSelectedBackground = new SolidBrush(Color.LightSteelBlue);
             // The front margin is painted as one strip, and the pixel loop below skips its
             // columns.
             Rectangle rectBorder = new Rectangle(
@@ -536,11 +536,11 @@ namespace selleLio
                 bmpBox[ind].Height * worksheetZoom);
             if (ind == subtextAktywny)
             {
-                gImage.FillRectangle(brushSelectedBackgroud, rectBorder);
+                gImage.FillRectangle(brushSelectedBackground, rectBorder);
             }
             else
             {
-                gImage.FillRectangle(brushBackgroud, rectBorder);
+                gImage.FillRectangle(brushBackground, rectBorder);
             }
             for (int y = 0; y < bmpBox[ind].Height; y++)
             {
@@ -551,22 +551,22 @@ namespace selleLio
                     Color kolor = bmpBox[ind].GetPixel(x, y);
                     // Example: at zoom 4, pixel x=3, y=2 gives a cell origin of (12, 8) and a
                     // circle centred at (14, 10) with radius 2.
-                    int ky = x * worksheetZoom;
-                    int kx = y * worksheetZoom;
-                    int dky = (x + 1) * worksheetZoom;
-                    int dkx = (y + 1) * worksheetZoom;
-                    Rectangle rect = new Rectangle(ky, kx, dky - ky, dkx - kx);
+                    int kx = x * worksheetZoom;
+                    int ky = y * worksheetZoom;
+                    int dkx = (x + 1) * worksheetZoom;
+                    int dky = (y + 1) * worksheetZoom;
+                    Rectangle rect = new Rectangle(kx, ky, dkx - kx, dky - ky);
                     // Only ARGB 255,255,255,255 counts as empty. Any other colour, including
                     // partly transparent white, is drawn as a dot.
                     if(kolor.A == 255 && kolor.B == 255 && kolor.G == 255 && kolor.R == 255)
                     {
                         if(subtextAktywny == ind && statusToolUstawienia > 0)
                         {
-                            gImage.FillRectangle(brushSelectedBackgroud, rect);
+                            gImage.FillRectangle(brushSelectedBackground, rect);
                         }
                         else
                         {
-                            gImage.FillRectangle(brushBackgroud, rect);
+                            gImage.FillRectangle(brushBackground, rect);
                             if (statusCrisCross == false)
                             {
                                 gImage.FillRectangle(brushTransparent, rect);
@@ -581,11 +581,11 @@ namespace selleLio
                             // block adds no dots.
                             if(bmpBox[ind].Height == 1 && bmpBox[ind].Width == 1)
                             {
-                                FillCircle(gImage, brushTransparent, ky + worksheetZoom / 2, kx + worksheetZoom / 2, worksheetZoom / 2);
+                                FillCircle(gImage, brushTransparent, kx + worksheetZoom / 2, ky + worksheetZoom / 2, worksheetZoom / 2);
                             }
                             else
                             {
-                                FillCircle(gImage, bPen, ky + worksheetZoom / 2, kx + worksheetZoom / 2, worksheetZoom / 2);
+                                FillCircle(gImage, bPen, kx + worksheetZoom / 2, ky + worksheetZoom / 2, worksheetZoom / 2);
                                 liczbaKropekCnt++;
                             }
                         }
@@ -604,14 +604,14 @@ namespace selleLio
                     }
                 }
             }
-            brushBackgroud.Dispose();
+            brushBackground.Dispose();
             bPen.Dispose();
             brushTransparent.Dispose();
-            brushSelectedBackgroud.Dispose();
+            brushSelectedBackground.Dispose();
             gImage.Dispose();
             // The grid is drawn over the finished block image, so it shows across blocks too.
             Graphics gf = Graphics.FromImage(bmp);
-            SiataPanelEdytor(gf);
+            SiatkaPanelEdytor(gf);
             gf.Dispose();
             return bmp;
         }
@@ -647,7 +647,7 @@ namespace selleLio
                 int poziomy1, poziomy2;
                 int pionowy1, pionowy2;
                 SharedClass.PODTEKST_POZYCJA podtekstN = new SharedClass.PODTEKST_POZYCJA();
-                for (int x = 0; x < 50; x++)
+                for (int x = 0; x < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; x++)
                 {
                     if ((x != select_index) && (strText[x].pdtPOZ.typ_podtekstu != 4))
                     {
@@ -702,7 +702,7 @@ namespace selleLio
                 // so their spacing relative to each other is kept.
                 if (Min_x != 3276700)
                 {
-                    for (int x = 0; x < 50; x++)
+                    for (int x = 0; x < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; x++)
                     {
                         if ((x != select_index) && (strText[x].pdtPOZ.typ_podtekstu != 4))
                         {
@@ -739,7 +739,7 @@ namespace selleLio
             SharedClass.PODTEKST_POZYCJA checkSub = new SharedClass.PODTEKST_POZYCJA();
             pdp = strText[select_index].pdtPOZ;
             poziomyEnd = pdp.pt_x0;
-            for (k = 0; k < 50; k++)
+            for (k = 0; k < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; k++)
             {
                 if ((k != select_index) && (strText[k].pdtPOZ.typ_podtekstu != 4))
                 {
@@ -802,28 +802,28 @@ namespace selleLio
             // Only types 0 to 3 take the new x0. Any other type is written back unchanged.
             switch (pdp.typ_podtekstu)
             {
-                case 0:
+                case (int)SharedClass.TYPPDT.PTYPE_ASCII:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
                         pdp.pt_dx += delta_dx;
                         break;
                     }
-                case 1:
+                case (int)SharedClass.TYPPDT.PTYPE_BARCODE:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
                         pdp.pt_dx += delta_dx;
                         break;
                     }
-                case 2:
+                case (int)SharedClass.TYPPDT.PTYPE_GRAFIKA:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
                         pdp.pt_dx += delta_dx;
                         break;
                     }
-                case 3:
+                case (int)SharedClass.TYPPDT.PTYPE_INSTEXT:
                     {
                         pdp.pt_x0 = (ushort)poziomyEnd;
                         pdp.pt_dx -= delta_dx;
@@ -838,7 +838,7 @@ namespace selleLio
         {
             int poziomy = 0;
             int liczba = 0;
-            for (int k = 0; k < 50; k++)
+            for (int k = 0; k < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; k++)
             {
                 if (strText[k].pdtPOZ.typ_podtekstu != 4)
                 {
@@ -849,7 +849,7 @@ namespace selleLio
             // Only slots whose type is not 4 are packed. With none, the array is empty and the
             // loop does nothing.
             SharedClass.SubTxtPositions[] arrayPos = new SharedClass.SubTxtPositions[liczba];
-            for (int k = 0; k < 50; k++)
+            for (int k = 0; k < SharedClass.LanleTia.MAX_LICZBA_PODTEKSTOW; k++)
             {
                 if (strText[k].pdtPOZ.typ_podtekstu != 4)
                 {
@@ -887,10 +887,10 @@ namespace selleLio
                         if (struBefore.pdtPOZ.pt_y0 + struBefore.pdtPOZ.pt_dy > struAfter.pdtPOZ.pt_y0 &&
                             struAfter.pdtPOZ.pt_y0 + struAfter.pdtPOZ.pt_dy > struBefore.pdtPOZ.pt_y0)
                         {
-                            int test = struAfter.pdtPOZ.pt_x0 + struAfter.pdtPOZ.pt_dx;
-                            if (poziomy < test)
+                            int prawyBrzeg = struAfter.pdtPOZ.pt_x0 + struAfter.pdtPOZ.pt_dx;
+                            if (poziomy < prawyBrzeg)
                             {
-                                poziomy = test;
+                                poziomy = prawyBrzeg;
                             }
                         }
                     }
@@ -929,7 +929,7 @@ namespace selleLio
         }
         private void toolStripButtonNewAscii_Click(object sender, EventArgs e)
         {
-            NowyPodtekstAscii("", 0);
+            NowyPodtekstAscii("", (int)RodzajPodtekstu.Zwykly);
             UstawProjektJakoNiezapisany();
         }
     }

@@ -26,11 +26,11 @@ namespace selleLio {
             // elements do not keep a slot.
             if (subtextAktywny != 0xFFFF) {
                 switch (strText[subtextAktywny].pdtPOZ.typ_podtekstu) {
-                    case 0: if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) { SubtextDelete(); } break;
-                    case 1: if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor   [0] == 0) { SubtextDelete(); } break;
-                    case 3: if (strText[subtextAktywny].pdtPOZ.PdtName.name.Length == 0) { SubtextDelete(); break; }
+                    case (int)TYPPDT.PTYPE_ASCII: if (strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] == 0) { SubtextDelete(); } break;
+                    case (int)TYPPDT.PTYPE_BARCODE: if (strText[subtextAktywny].pdtPOZ.PdtBar.bufor   [0] == 0) { SubtextDelete(); } break;
+                    case (int)TYPPDT.PTYPE_INSTEXT: if (strText[subtextAktywny].pdtPOZ.PdtName.name.Length == 0) { SubtextDelete(); break; }
                         if (strText[subtextAktywny].pdtPOZ.PdtName.name[0] == 0) { SubtextDelete(); } break;
-                    case 2:
+                    case (int)TYPPDT.PTYPE_GRAFIKA:
                         bool pusta_grafika = true;
                         for (i = 0; i < strText[subtextAktywny].pdtPOZ.PdtGraf.bmp.Length; ++i) {
                             if (strText[subtextAktywny].pdtPOZ.PdtGraf.bmp[i] != 0) pusta_grafika = false;
@@ -44,17 +44,17 @@ namespace selleLio {
             // i keeps the previous active index for restoring on failure. 50 is past the last slot
             // (0..49) and means no free slot was found.
             i = subtextAktywny;
-            subtextAktywny = 50;
+            subtextAktywny = LanleTia.MAX_LICZBA_PODTEKSTOW;
             grafikaReadyExist = false;
 
-            for (j = 0; j < 50; j++) {
+            for (j = 0; j < LanleTia.MAX_LICZBA_PODTEKSTOW; j++) {
                 // Type 4 marks a free slot, and the first one found is used.
                 if (strText[j].pdtPOZ.typ_podtekstu == 4) {
                     subtextAktywny = j;
                     break;
                 }
             }
-            if (subtextAktywny == 50) {
+            if (subtextAktywny == LanleTia.MAX_LICZBA_PODTEKSTOW) {
                 System.Windows.Forms.MessageBox.Show(this, LanleTia.LangMessages["numberOfAllowableSubtextsExceeded"], LanleTia.LangMessages["error"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 subtextAktywny = i;
                 return false;
@@ -64,13 +64,13 @@ namespace selleLio {
             // x_max is the rightmost edge of all used slots, and the new element starts there. For
             // example, x0 10 with dx 5 gives x_max 15. r starts from InsPdtSpecRegCount and adds
             // each text or barcode with a nonzero rspec.
-            x_max = 0; r = (int)InsPdtSpecRegCount;
-            for (x = 0; x < 50; x++) {
+            x_max = 0; r = InsPdtSpecRegCount;
+            for (x = 0; x < LanleTia.MAX_LICZBA_PODTEKSTOW; x++) {
                 if (strText[x].pdtPOZ.typ_podtekstu != 4) {
                     int k = (strText[x].pdtPOZ.pt_x0 + strText[x].pdtPOZ.pt_dx);
                     if (k > x_max) x_max = k;
-                    if (strText[x].pdtPOZ.typ_podtekstu == 0 && strText[x].pdtPOZ.PdtAscii.rspec != 0) r++;
-                    if (strText[x].pdtPOZ.typ_podtekstu == 1 && strText[x].pdtPOZ.PdtBar.rspec != 0) r++;
+                    if (strText[x].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_ASCII && strText[x].pdtPOZ.PdtAscii.rspec != 0) r++;
+                    if (strText[x].pdtPOZ.typ_podtekstu == (int)TYPPDT.PTYPE_BARCODE && strText[x].pdtPOZ.PdtBar.rspec != 0) r++;
                 }
             }
 
@@ -82,20 +82,20 @@ namespace selleLio {
                 return false;
             }
             switch (typ_podtekstu) {
-                case 0:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 0;
+                case (int)TYPPDT.PTYPE_ASCII:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_ASCII;
                     strText[subtextAktywny].pdtPOZ.PdtAscii = new PODTEKST_ASCII();
                     strText[subtextAktywny].pdtPOZ.PdtAscii.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtAscii.fdist = 0;
 
                     byte generatorNum = PobierzDomyslnyGeneratorDlaProfilu(Int32.Parse(toolStripStatusProfilLabel.Tag.ToString()));
 
-                    if (rspec < 9) { buttonTextRegSpecEdit.Visible = false; }
-                    if (rspec == 9) { rspec = 11; buttonTextRegSpecEdit.Visible = true; }
+                    if (rspec < (int)RodzajPodtekstu.LicznikUni) { buttonTextRegSpecEdit.Visible = false; }
+                    if (rspec == (int)RodzajPodtekstu.LicznikUni) { rspec = LanleTia.LICZNIK_UNIW; buttonTextRegSpecEdit.Visible = true; }
 
                     // This compares rspec after the remap on the line above, so an incoming 9 is
                     // tested here as 11, not 9.
-                    if (rspec == 10) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
+                    if (rspec == (int)RodzajPodtekstu.PoleZmienne) { rspec = 14; buttonTextRegSpecEdit.Visible = true; }
 
                     strText[subtextAktywny].pdtPOZ.PdtAscii.gen = generatorNum;
                     // 33 is 0x21: the high nibble 2 is the spacing and the low nibble 1 is the
@@ -122,17 +122,17 @@ namespace selleLio {
 
                     previewText = true;
                     FontPreview(previewText);
-                    richTextBoxTxtValue.Text = (string)defaultText;
+                    richTextBoxTxtValue.Text = defaultText;
                     ZmienZawartoscTekstu();
 
                     break;
-                case 1:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 1;
+                case (int)TYPPDT.PTYPE_BARCODE:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_BARCODE;
                     strText[subtextAktywny].pdtPOZ.PdtBar = new PODTEKST_BAR();
                     strText[subtextAktywny].pdtPOZ.PdtBar.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtBar.fdist = 0;
                     // 0xE0 is the first barcode type, since the page selects index gen minus 0xE0.
-                    strText[subtextAktywny].pdtPOZ.PdtBar.gen = (byte)0xE0;
+                    strText[subtextAktywny].pdtPOZ.PdtBar.gen = 0xE0;
                     checkBoxPodpis.Checked = true;
                     checkBoxPodpis.Enabled = true;
                     numericUpDownBarCzcionka.Enabled = true;
@@ -142,18 +142,18 @@ namespace selleLio {
                     // 0x11 is multiplicity 1 with caption. pafal bit 0x80 shows font 5 and bit
                     // 0x40 shows spacing 2 when the page is filled.
                     byte mult, pafal;
-                    pafal = (byte)(0xC0);
-                    mult = (byte)0x11;
+                    pafal = 0xC0;
+                    mult = 0x11;
 
                     if (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] < 9) {
                         checkBoxPodpis.Checked = true;
                         checkBoxPodpis.Enabled = true;
-                        mult = (byte)0x11;
+                        mult = 0x11;
                         numericUpDownBarCzcionka.Value = 5;
                         numericUpDownBarCzcionka.Enabled = false;
                         numericUpDownBarOdstep.Value = 1;
                         numericUpDownBarOdstep.Enabled = false;
-                        pafal = (byte)(0xC0);
+                        pafal = 0xC0;
                     }
 
                     // Both profile checks apply in turn: a height under 8 passes the block above
@@ -161,7 +161,7 @@ namespace selleLio {
                     if (SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1] < 8) {
                         checkBoxPodpis.Checked = false;
                         checkBoxPodpis.Enabled = false;
-                        mult = (byte)1;
+                        mult = 1;
                         numericUpDownBarCzcionka.Enabled = false;
                         numericUpDownBarOdstep.Enabled = false;
                     }
@@ -185,14 +185,14 @@ namespace selleLio {
                     textBoxBarZawartosc.Text = "";
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 2;
+                case (int)TYPPDT.PTYPE_GRAFIKA:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_GRAFIKA;
                     strText[subtextAktywny].pdtPOZ.PdtGraf = new PODTEKST_GRAF();
-                    strText[subtextAktywny].pdtPOZ.PdtGraf.gen = (byte)254;
+                    strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 254;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.fdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.wys = (ushort)SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
-                    strText[subtextAktywny].pdtPOZ.PdtGraf.len = (byte)1;
+                    strText[subtextAktywny].pdtPOZ.PdtGraf.len = 1;
                     // A graphic starts all zero, so it counts as empty by the check at the top of
                     // this method and is deleted if left unchanged when another element is
                     // created.
@@ -200,15 +200,15 @@ namespace selleLio {
 
                     strText[subtextAktywny].pdtPOZ.pt_x0 = (ushort)x_max;
                     strText[subtextAktywny].pdtPOZ.pt_y0 = (ushort)SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 4];    // y
-                    strText[subtextAktywny].pdtPOZ.pt_dx = (byte)32;
+                    strText[subtextAktywny].pdtPOZ.pt_dx = 32;
                     strText[subtextAktywny].pdtPOZ.pt_dy = (ushort)SharedClass.LanleTia.profileOpis[Convert.ToInt16(profilXML), 1];
                     TabPagesTrescPodtekstu(typ_podtekstu, subtextAktywny, strText, true);
 
                     break;
-                case 3:
-                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = 3;
+                case (int)TYPPDT.PTYPE_INSTEXT:
+                    strText[subtextAktywny].pdtPOZ.typ_podtekstu = (byte)TYPPDT.PTYPE_INSTEXT;
                     strText[subtextAktywny].pdtPOZ.PdtName = new PODTEKST_NAME();
-                    strText[subtextAktywny].pdtPOZ.PdtName.gen = (byte)255;
+                    strText[subtextAktywny].pdtPOZ.PdtName.gen = 255;
                     strText[subtextAktywny].pdtPOZ.PdtName.bdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.fdist = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.rez = 0;
@@ -242,15 +242,15 @@ namespace selleLio {
         /// </summary>
         bool UtworzBitmapePodtekstu(int typ_podtekstu) {
             Size bitmapSize = new Size(0, 0);
-            bitmapSize.Height = (int)strText[subtextAktywny].pdtPOZ.pt_dy;
-            bitmapSize.Width  = (int)strText[subtextAktywny].pdtPOZ.pt_dx;
+            bitmapSize.Height = strText[subtextAktywny].pdtPOZ.pt_dy;
+            bitmapSize.Width  = strText[subtextAktywny].pdtPOZ.pt_dx;
             textPictureBox[subtextAktywny].Size = bitmapSize;
 
             Bitmap localBitmap = new Bitmap(bitmapSize.Width, bitmapSize.Height);
 
-            textPictureBox[subtextAktywny].InitialImage = (Image)null;
+            textPictureBox[subtextAktywny].InitialImage = null;
             textPictureBox[subtextAktywny].Visible = false;
-            textPictureBox[subtextAktywny].Image = (Image)localBitmap;
+            textPictureBox[subtextAktywny].Image = localBitmap;
 
             return true;
         }
@@ -262,14 +262,12 @@ namespace selleLio {
         void TabPagesTrescPodtekstu(int typ_podtekstu, int indeksPdt, STRUKTURA_TEKSTU[] textLibLoc, bool preview) {
             int i, x, y, z;
             int dy_poz;
-            string tempString  = "";
-            string tempString2;
+            string nazwaGeneratora = "";
             dy_poz = 0;
 
             switch (typ_podtekstu) {
-                case 0: // ASCII
-                    tempString2 = ConvertVALNOTECToWindows(textLibLoc[indeksPdt].pdtPOZ.PdtAscii.bufor);
-                    richTextBoxTxtValue.Text = tempString2;
+                case (int)TYPPDT.PTYPE_ASCII: // ASCII
+                    richTextBoxTxtValue.Text = ConvertVALNOTECToWindows(textLibLoc[indeksPdt].pdtPOZ.PdtAscii.bufor);
 
                     // WYPELNIANIE COMBOBOXA NAZW GENERATOROW
                     i = 0;
@@ -309,11 +307,11 @@ namespace selleLio {
                     // Registers 3 and 4 limit the text to 8 characters. For 9 and 10, MaxLength is
                     // not set, so the previous limit stays.
                     switch (comboBoxTekstSpecReg.SelectedIndex) {
-                        case 3: case 4: richTextBoxTxtValue.MaxLength = 8; break;
-                        case 9: case 10: // Custom reg
+                        case (int)RodzajPodtekstu.Czas: case (int)RodzajPodtekstu.Data: richTextBoxTxtValue.MaxLength = 8; break;
+                        case (int)RodzajPodtekstu.LicznikUni: case (int)RodzajPodtekstu.PoleZmienne: // Custom reg
                             buttonTextRegSpecEdit.Visible = true;
                             break;
-                        default: richTextBoxTxtValue.MaxLength = 500; break;
+                        default: richTextBoxTxtValue.MaxLength = LanleTia.MAX_ASCII_TEXT; break;
                     }
                     lastPpozDy = (ushort)dy_poz;
                     
@@ -321,14 +319,14 @@ namespace selleLio {
                     try {
                         for (x = 0; x < gen.tgen64.Length; x++) {
                             if (gen.tgen64[x].id == textLibLoc[indeksPdt].pdtPOZ.PdtAscii.gen) {
-                                tempString = gen.tgen64[x].name;
+                                nazwaGeneratora = gen.tgen64[x].name;
                                 break;
                             }
                         }
 
                         i = 0;
                         for (x = 0; x < comboBoxTextFontName.Items.Count; x++) {
-                            if (comboBoxTextFontName.Items[x].ToString() == tempString) {
+                            if (comboBoxTextFontName.Items[x].ToString() == nazwaGeneratora) {
                                 if (i >= 0) comboBoxTextFontName.SelectedIndex = i;
                                 string tt = comboBoxTextFontName.SelectedItem.ToString();
                                 break;
@@ -342,7 +340,7 @@ namespace selleLio {
 
                     FontPreview(preview);
                     break;
-                case 1: // Bar
+                case (int)TYPPDT.PTYPE_BARCODE: // Bar
                     numericUpDownBarFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtBar.fdist;
                     numericUpDownBarBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtBar.bdist;
 
@@ -414,7 +412,7 @@ namespace selleLio {
 
                     BarkodePreview(preview);
                     break;
-                case 2: // Graf
+                case (int)TYPPDT.PTYPE_GRAFIKA: // Graf
                     numericUpDownGraphFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtGraf.fdist;
                     numericUpDownGraphBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtGraf.bdist;
                     numericUpDownGraphHeight.Value = textLibLoc[indeksPdt].pdtPOZ.PdtGraf.wys;
@@ -461,17 +459,17 @@ namespace selleLio {
                     }
 
                     break;
-                case 3: // NAME
+                case (int)TYPPDT.PTYPE_INSTEXT: // NAME
                     numericUpDownInsTxtFdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtName.fdist;
                     numericUpDownInsTxtBdist.Value = textLibLoc[indeksPdt].pdtPOZ.PdtName.bdist;
 
-                    String nType = new String(textLibLoc[indeksPdt].pdtPOZ.PdtName.name);
+                    String nazwa = new String(textLibLoc[indeksPdt].pdtPOZ.PdtName.name);
                     // A name with no dot gets ".ETX" for display only, and the stored name is
                     // unchanged.
-                    if (nType.LastIndexOf(".") >= 0) {
-                        labelInsTextName.Text = nType;
+                    if (nazwa.LastIndexOf(".") >= 0) {
+                        labelInsTextName.Text = nazwa;
                     } else {
-                        labelInsTextName.Text = nType + ".ETX";
+                        labelInsTextName.Text = nazwa + ".ETX";
                     }
 
                     pictureBoxOnClickEvent = false;

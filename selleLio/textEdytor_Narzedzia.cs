@@ -18,7 +18,7 @@ namespace selleLio
         {
             switch (typ_podtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (strText[subtextAktywny].pdtPOZ.PdtAscii == null)
                     {
                         return;
@@ -31,19 +31,19 @@ namespace selleLio
                     {
                         // Defaults to the first font id first, so a name that matches no entry
                         // still leaves a valid generator. The catch falls back to the same id.
-                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = ((byte)gen.tgen64[0].id);
+                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = gen.tgen64[0].id;
                         for (int i = 0; i < gen.tgen64.Length; i++)
                         {
                             if(comboBoxTextFontName.SelectedItem.ToString() == gen.tgen64[i].name)
                             {
-                                strText[subtextAktywny].pdtPOZ.PdtAscii.gen = ((byte)gen.tgen64[i].id);
+                                strText[subtextAktywny].pdtPOZ.PdtAscii.gen = gen.tgen64[i].id;
                                 break;
                             }
                         }
                     }
                     catch
                     {
-                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = ((byte)gen.tgen64[0].id);
+                        strText[subtextAktywny].pdtPOZ.PdtAscii.gen = gen.tgen64[0].id;
                     }
                     // charSize depends on the generator chosen above, so this check must stay
                     // after the font lookup.
@@ -63,7 +63,7 @@ namespace selleLio
                     // low 4 bits of the spacing survive, so 17 is stored as 1. SelectedIndex -1
                     // masks to 0x0F.
                     byte gd_s = (byte)(comboBoxTextWyglad.SelectedIndex & 0x0F);
-                    strText[subtextAktywny].pdtPOZ.PdtAscii.odkr = (byte)gd_s;
+                    strText[subtextAktywny].pdtPOZ.PdtAscii.odkr = gd_s;
                     gd_s = (byte)numericUpDownTextOdstęp.Value;
                     strText[subtextAktywny].pdtPOZ.PdtAscii.odkr |= (byte)((gd_s << 4) & 0xF0);
                     strText[subtextAktywny].pdtPOZ.PdtAscii.rot = ((byte)comboBoxTextObrot.SelectedIndex);
@@ -81,7 +81,7 @@ namespace selleLio
                     strText[subtextAktywny].pdtPOZ.PdtAscii.bufor.SetValue('\0', len);
                     break;
 
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     // The barcode generator is the combo index offset by 224. Indices 5 and 6 give
                     // 229 and 230, which force a height of at least 7.
                     strText[subtextAktywny].pdtPOZ.PdtBar.gen = ((byte)(comboBoxBarCodeName.SelectedIndex + 224));
@@ -155,7 +155,7 @@ namespace selleLio
                     strText[subtextAktywny].pdtPOZ.PdtBar.bufor.SetValue('\0', lenb);
                     break;
 
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 0xFE;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.fdist = ((UInt16)numericUpDownGraphFdist.Value);
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = ((UInt16)numericUpDownGraphBdist.Value);
@@ -165,7 +165,7 @@ namespace selleLio
                     Array.Resize(ref strText[subtextAktywny].pdtPOZ.PdtGraf.bmp, lene);
                     break;
 
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     strText[subtextAktywny].pdtPOZ.PdtName.gen = 0xff;
                     strText[subtextAktywny].pdtPOZ.PdtName.rez = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.fdist = ((UInt16)numericUpDownInsTxtFdist.Value);
@@ -198,23 +198,23 @@ namespace selleLio
             int wysokoscPodtekstu = 0;
             switch (typ_podtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (comboBoxTextFontName.SelectedItem == null)
                     {
                         break;
                     }
                     SharedClass.PODTEKST_ASCII podtekst_ascii = new PODTEKST_ASCII();
-                    podtekst_ascii.gen = ((byte)gen.tgen64[0].id);
+                    podtekst_ascii.gen = gen.tgen64[0].id;
                     for (int i = 0; i < gen.tgen64.Length; i++)
                     {
                         if (comboBoxTextFontName.SelectedItem.ToString() == gen.tgen64[i].name)
                         {
-                            podtekst_ascii.gen = ((byte)gen.tgen64[i].id);
+                            podtekst_ascii.gen = gen.tgen64[i].id;
                             break;
                         }
                     }
                     byte gd_s = (byte)(comboBoxTextWyglad.SelectedIndex & 0x0F);
-                    podtekst_ascii.odkr = (byte)gd_s;
+                    podtekst_ascii.odkr = gd_s;
                     gd_s = (byte)numericUpDownTextOdstęp.Value;
                     podtekst_ascii.odkr |= (byte)((gd_s << 4) & 0xF0);
                     podtekst_ascii.rot = ((byte)comboBoxTextObrot.SelectedIndex);
@@ -228,7 +228,7 @@ namespace selleLio
                     wysokoscPodtekstu = new PdtTekst(typDrukarki, kropkiDrukarki, gen).ObliczWysokoscPodtekstu(podtekst_ascii);
                     break;
 
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     strText[subtextAktywny].pdtPOZ.PdtBar.gen = ((byte)(comboBoxBarCodeName.SelectedIndex + 224));
                     if ((strText[subtextAktywny].pdtPOZ.PdtBar.gen == 229) || (strText[subtextAktywny].pdtPOZ.PdtBar.gen == 230))
                     {
@@ -287,7 +287,7 @@ namespace selleLio
                     strText[subtextAktywny].pdtPOZ.PdtBar.bufor.SetValue('\0', lenb);
                     break;
 
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     strText[subtextAktywny].pdtPOZ.PdtGraf.gen = 0xFE;
                     strText[subtextAktywny].pdtPOZ.PdtGraf.fdist = ((UInt16)numericUpDownGraphFdist.Value);
                     strText[subtextAktywny].pdtPOZ.PdtGraf.bdist = ((UInt16)numericUpDownGraphBdist.Value);
@@ -297,7 +297,7 @@ namespace selleLio
                     Array.Resize(ref strText[subtextAktywny].pdtPOZ.PdtGraf.bmp, lene);
                     break;
 
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     strText[subtextAktywny].pdtPOZ.PdtName.gen = 0xff;
                     strText[subtextAktywny].pdtPOZ.PdtName.rez = 0;
                     strText[subtextAktywny].pdtPOZ.PdtName.fdist = ((UInt16)numericUpDownInsTxtFdist.Value);
@@ -318,33 +318,33 @@ namespace selleLio
         /// reapplies the block even when the value did not change. The three methods below follow
         /// the same rule for the other direction and for bdist.
         /// </summary>
-        private void ZmniejeszFdistModyfikuj()
+        private void ZmniejszFdistModyfikuj()
         {
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownFdist.Value > numericUpDownFdist.Minimum)
                     {
                         numericUpDownFdist.Value = numericUpDownFdist.Value - 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarFdist.Value > numericUpDownBarFdist.Minimum)
                     {
                         numericUpDownBarFdist.Value = numericUpDownBarFdist.Value - 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphFdist.Value > numericUpDownGraphFdist.Minimum)
                     {
                         numericUpDownGraphFdist.Value = numericUpDownGraphFdist.Value - 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtFdist.Value > numericUpDownInsTxtFdist.Minimum)
                     {
                         numericUpDownInsTxtFdist.Value = numericUpDownInsTxtFdist.Value - 1;
@@ -359,28 +359,28 @@ namespace selleLio
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownFdist.Value < numericUpDownFdist.Maximum)
                     {
                         numericUpDownFdist.Value = numericUpDownFdist.Value + 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarFdist.Value < numericUpDownBarFdist.Maximum)
                     {
                         numericUpDownBarFdist.Value = numericUpDownBarFdist.Value + 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphFdist.Value < numericUpDownGraphFdist.Maximum)
                     {
                         numericUpDownGraphFdist.Value = numericUpDownGraphFdist.Value + 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtFdist.Value < numericUpDownInsTxtFdist.Maximum)
                     {
                         numericUpDownInsTxtFdist.Value = numericUpDownInsTxtFdist.Value + 1;
@@ -390,33 +390,33 @@ namespace selleLio
             }
             return;
         }
-        private void ZmniejeszBdistModyfikuj()
+        private void ZmniejszBdistModyfikuj()
         {
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownBdist.Value > numericUpDownBdist.Minimum)
                     {
                         numericUpDownBdist.Value = numericUpDownBdist.Value - 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarBdist.Value > numericUpDownBarBdist.Minimum)
                     {
                         numericUpDownBarBdist.Value = numericUpDownBarBdist.Value - 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphBdist.Value > numericUpDownGraphBdist.Minimum)
                     {
                         numericUpDownGraphBdist.Value = numericUpDownGraphBdist.Value - 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtBdist.Value > numericUpDownInsTxtBdist.Minimum)
                     {
                         numericUpDownInsTxtBdist.Value = numericUpDownInsTxtBdist.Value - 1;
@@ -431,28 +431,28 @@ namespace selleLio
             int typPodtekstu = strText[subtextAktywny].pdtPOZ.typ_podtekstu;
             switch (typPodtekstu)
             {
-                case 0:
+                case (int)TYPPDT.PTYPE_ASCII:
                     if (numericUpDownBdist.Value < numericUpDownBdist.Maximum)
                     {
                         numericUpDownBdist.Value = numericUpDownBdist.Value + 1;
                     }
                     ZmienZawartoscTekstu();
                     break;
-                case 1:
+                case (int)TYPPDT.PTYPE_BARCODE:
                     if (numericUpDownBarBdist.Value < numericUpDownBarBdist.Maximum)
                     {
                         numericUpDownBarBdist.Value = numericUpDownBarBdist.Value + 1;
                     }
                     ZmienZawartoscBarkodu();
                     break;
-                case 2:
+                case (int)TYPPDT.PTYPE_GRAFIKA:
                     if (numericUpDownGraphBdist.Value < numericUpDownGraphBdist.Maximum)
                     {
                         numericUpDownGraphBdist.Value = numericUpDownGraphBdist.Value + 1;
                     }
                     ZmienZawartoscGrafiki();
                     break;
-                case 3:
+                case (int)TYPPDT.PTYPE_INSTEXT:
                     if (numericUpDownInsTxtBdist.Value < numericUpDownInsTxtBdist.Maximum)
                     {
                         numericUpDownInsTxtBdist.Value = numericUpDownInsTxtBdist.Value + 1;
@@ -502,7 +502,7 @@ namespace selleLio
             int x_before = 0, x_act = 0;
             // Reads 50 entries, so strText must hold at least 50 blocks. Type 4 blocks are
             // skipped.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 if(strText[i].pdtPOZ.typ_podtekstu == 4 || subtextAktywny == i)
                 {
@@ -570,7 +570,7 @@ namespace selleLio
 
             // Reads 50 entries, so strText must hold at least 50 blocks. Blocks of type 4 and the
             // active block itself are skipped.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < LanleTia.MAX_LICZBA_PODTEKSTOW; i++)
             {
                 int curIndex = subTxtPositions[i].index;
 
@@ -681,7 +681,7 @@ namespace selleLio
             Point loc = textPictureBox[subtextAktywny].Location;
             // The top position comes from column 4 of the profile row. profilXML must convert to
             // Int16 or Convert throws.
-            loc.Y =  (int)LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom;
+            loc.Y =  LanleTia.profileOpis[Convert.ToInt16(profilXML), 4] * worksheetZoom;
             textPictureBox[subtextAktywny].Location = loc;
             WyswietlUstawX0Y0(loc);
             ZnajdzPoLewejModyfikuj(subtextAktywny);
