@@ -631,7 +631,7 @@ namespace selleLio
             this.label14.AutoSize = true;
             this.label14.BackColor = Color.Transparent;
             this.label14.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.label14.Location = new Point(5, worksheetZoomMaxPodglad);
+            this.label14.Location = new Point(5, 10);
             this.label14.Name = "label14";
             this.label14.Size = new Size(57, 13);
             this.label14.TabIndex = 15;
@@ -814,7 +814,7 @@ namespace selleLio
             this.labelBarZakres.AutoSize = true;
             this.labelBarZakres.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.labelBarZakres.ForeColor = Color.Red;
-            this.labelBarZakres.Location = new Point(68, worksheetZoomMaxPodglad);
+            this.labelBarZakres.Location = new Point(68, 10);
             this.labelBarZakres.Name = "labelBarZakres";
             this.labelBarZakres.Size = new Size(70, 15);
             this.labelBarZakres.TabIndex = 48;
@@ -842,7 +842,7 @@ namespace selleLio
             this.numericUpDownBarCzcionka.Minimum = new decimal(new int[] { 5, 0, 0, 0 });
             this.numericUpDownBarCzcionka.Name = "numericUpDownBarCzcionka";
             this.numericUpDownBarCzcionka.Size = new Size(135, 20);
-            this.numericUpDownBarCzcionka.TabIndex = worksheetZoomMaxPodglad;
+            this.numericUpDownBarCzcionka.TabIndex = 10;
             this.numericUpDownBarCzcionka.Value = new decimal(new int[] { 5, 0, 0, 0 });
             this.numericUpDownBarCzcionka.ValueChanged += new EventHandler(this.numericUpDownBarCzcionka_ValueChanged);
             //
@@ -994,7 +994,7 @@ namespace selleLio
             // label15
             //
             this.label15.AutoSize = true;
-            this.label15.Location = new Point(5, worksheetZoomMaxPodglad);
+            this.label15.Location = new Point(5, 10);
             this.label15.Name = "label15";
             this.label15.Size = new Size(57, 13);
             this.label15.TabIndex = 32;
@@ -1449,7 +1449,7 @@ namespace selleLio
             // label30
             //
             this.label30.AutoSize = true;
-            this.label30.Location = new Point(5, worksheetZoomMaxPodglad);
+            this.label30.Location = new Point(5, 10);
             this.label30.Name = "label30";
             this.label30.Size = new Size(84, 13);
             this.label30.TabIndex = 28;
@@ -1458,7 +1458,7 @@ namespace selleLio
             // label29
             //
             this.label29.AutoSize = true;
-            this.label29.Location = new Point(255, worksheetZoomMaxPodglad);
+            this.label29.Location = new Point(255, 10);
             this.label29.Name = "label29";
             this.label29.Size = new Size(70, 13);
             this.label29.TabIndex = 29;
@@ -1466,7 +1466,7 @@ namespace selleLio
             //
             // label28
             //
-            this.label28.Location = new Point(105, worksheetZoomMaxPodglad);
+            this.label28.Location = new Point(105, 10);
             this.label28.Name = "label28";
             this.label28.Size = new Size(60, 13);
             this.label28.TabIndex = 30;
@@ -1485,7 +1485,7 @@ namespace selleLio
             //
             // numericUpDownGraphFdist
             //
-            this.numericUpDownGraphFdist.Location = new Point(worksheetZoomMaxPodglad, 33);
+            this.numericUpDownGraphFdist.Location = new Point(10, 33);
             this.numericUpDownGraphFdist.Maximum = new decimal(new int[] { 5000, 0, 0, 0 });
             this.numericUpDownGraphFdist.Name = "numericUpDownGraphFdist";
             this.numericUpDownGraphFdist.Size = new Size(80, 20);
@@ -1494,7 +1494,7 @@ namespace selleLio
             //
             // label25
             //
-            this.label25.Location = new Point(180, worksheetZoomMaxPodglad);
+            this.label25.Location = new Point(180, 10);
             this.label25.Name = "label25";
             this.label25.Size = new Size(60, 13);
             this.label25.TabIndex = 37;
@@ -1709,7 +1709,7 @@ namespace selleLio
             //
             // label32
             //
-            this.label32.Location = new Point(5, worksheetZoomMaxPodglad);
+            this.label32.Location = new Point(5, 10);
             this.label32.Name = "label32";
             this.label32.Size = new Size(84, 13);
             this.label32.TabIndex = 40;
@@ -1717,7 +1717,7 @@ namespace selleLio
             //
             // label31
             //
-            this.label31.Location = new Point(257, worksheetZoomMaxPodglad);
+            this.label31.Location = new Point(257, 10);
             this.label31.Name = "label31";
             this.label31.Size = new Size(84, 13);
             this.label31.TabIndex = 41;
@@ -1725,7 +1725,7 @@ namespace selleLio
             //
             // label27
             //
-            this.label27.Location = new Point(107, worksheetZoomMaxPodglad);
+            this.label27.Location = new Point(107, 10);
             this.label27.Name = "label27";
             this.label27.Size = new Size(135, 13);
             this.label27.TabIndex = 42;
@@ -3090,7 +3090,7 @@ namespace selleLio
                 this.shortcutsToolStripMenuItem});
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Padding = new Padding(20, 2, worksheetZoomMaxPodglad, 2);
+            this.menuStrip1.Padding = new Padding(20, 2, 10, 2);
             this.menuStrip1.Size = new Size(918, 26);
             this.menuStrip1.TabIndex = 62;
             this.menuStrip1.Text = "menuStrip1";
@@ -3110,7 +3110,7 @@ namespace selleLio
             this.toolStripMenuItem9.ForeColor = Color.MidnightBlue;
             this.toolStripMenuItem9.Image = ((Image)(resources.GetObject("toolStripMenuItem9.Image")));
             this.toolStripMenuItem9.Name = "toolStripMenuItem9";
-            this.toolStripMenuItem9.Padding = new Padding(4, 0, worksheetZoomMaxPodglad, 0);
+            this.toolStripMenuItem9.Padding = new Padding(4, 0, 10, 0);
             this.toolStripMenuItem9.Size = new Size(74, 22);
             this.toolStripMenuItem9.Text = "Pliki";
             //
@@ -3228,7 +3228,7 @@ namespace selleLio
             this.narzedziaToolStripMenuItem.ForeColor = Color.MidnightBlue;
             this.narzedziaToolStripMenuItem.Image = ((Image)(resources.GetObject("narzedziaToolStripMenuItem.Image")));
             this.narzedziaToolStripMenuItem.Name = "narzedziaToolStripMenuItem";
-            this.narzedziaToolStripMenuItem.Padding = new Padding(worksheetZoomMaxPodglad, 0, worksheetZoomMaxPodglad, 0);
+            this.narzedziaToolStripMenuItem.Padding = new Padding(10, 0, 10, 0);
             this.narzedziaToolStripMenuItem.Size = new Size(124, 22);
             this.narzedziaToolStripMenuItem.Text = "Narzędzia";
             //
@@ -3494,7 +3494,7 @@ namespace selleLio
             this.inkJetToolStripMenuItem.ForeColor = Color.MidnightBlue;
             this.inkJetToolStripMenuItem.Image = ((Image)(resources.GetObject("inkJetToolStripMenuItem.Image")));
             this.inkJetToolStripMenuItem.Name = "inkJetToolStripMenuItem";
-            this.inkJetToolStripMenuItem.Padding = new Padding(worksheetZoomMaxPodglad, 0, worksheetZoomMaxPodglad, 0);
+            this.inkJetToolStripMenuItem.Padding = new Padding(10, 0, 10, 0);
             this.inkJetToolStripMenuItem.Size = new Size(93, 22);
             this.inkJetToolStripMenuItem.Text = "InkJet";
             //
@@ -3525,7 +3525,7 @@ namespace selleLio
             this.oToolStripMenuItem.ForeColor = Color.MidnightBlue;
             this.oToolStripMenuItem.Image = ((Image)(resources.GetObject("oToolStripMenuItem.Image")));
             this.oToolStripMenuItem.Name = "oToolStripMenuItem";
-            this.oToolStripMenuItem.Padding = new Padding(worksheetZoomMaxPodglad, 0, worksheetZoomMaxPodglad, 0);
+            this.oToolStripMenuItem.Padding = new Padding(10, 0, 10, 0);
             this.oToolStripMenuItem.ShortcutKeys = Keys.F1;
             this.oToolStripMenuItem.Size = new Size(76, 22);
             this.oToolStripMenuItem.Text = "O...";

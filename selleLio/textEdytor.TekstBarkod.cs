@@ -376,9 +376,9 @@ namespace selleLio {
             if (!edycjaStart || pictureBoxOnClickEvent) return;
             if (strText[subtextAktywny].pdtPOZ.PdtBar == null) return;
             // Combo index N stores gen 224 + N, so indexes 5 and 6 are gen 229 and 230. Their
-            // height is raised to at least worksheetZoomMaxPodglad.
+            // height is raised to at least LanleTia.BarcodeHeightMin.
             if (comboBoxBarCodeName.SelectedIndex == 5 || comboBoxBarCodeName.SelectedIndex == 6) {
-                if (strText[subtextAktywny].pdtPOZ.PdtBar.wys < worksheetZoomMaxPodglad) strText[subtextAktywny].pdtPOZ.PdtBar.wys = worksheetZoomMaxPodglad;
+                if (strText[subtextAktywny].pdtPOZ.PdtBar.wys < LanleTia.BarcodeHeightMin) strText[subtextAktywny].pdtPOZ.PdtBar.wys = LanleTia.BarcodeHeightMin;
             }
             textBoxBarZawartosc.Invoke((EventHandler)(delegate { textBoxBarZawartosc.BackColor = Color.SeaShell; }));
             labelBarZakres.Visible = false;
