@@ -353,7 +353,7 @@ namespace selleLio {
         }
         //
         // f-cja konwertująca znaki specjalne
-        private char[] KonvertFromWindowsToVALNOTEC(string UText) {
+        private char[] ConvertFromWindowsToVALNOTEC(string UText) {
             char[] EBSchar = new char[501];
             char[] winChar = new char[501];
 

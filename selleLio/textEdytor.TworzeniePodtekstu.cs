@@ -108,7 +108,7 @@ namespace selleLio {
                     strText[subtextAktywny].pdtPOZ.PdtAscii.rspec_buf[0] = 0;
 
                     if (defaultText != "") {
-                        strText[subtextAktywny].pdtPOZ.PdtAscii.bufor = KonvertFromWindowsToVALNOTEC(defaultText);
+                        strText[subtextAktywny].pdtPOZ.PdtAscii.bufor = ConvertFromWindowsToVALNOTEC(defaultText);
                     } else {
                         strText[subtextAktywny].pdtPOZ.PdtAscii.bufor[0] = '\0';
                     }

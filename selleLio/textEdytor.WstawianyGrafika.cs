@@ -144,7 +144,7 @@ namespace selleLio
 
             ZmienZawartoscInsText();
 
-            ushort wysTxt = WyluskiwanieIbsTekstow();
+            ushort wysTxt = WyluskiwanieInsTekstow();
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace selleLio
         /// saved layout. Returns the largest pt_y0 + pt_dy over the
         /// insert subtexts, or 0 when the working folder cannot be created.
         /// </summary>
-        private ushort WyluskiwanieIbsTekstow()
+        private ushort WyluskiwanieInsTekstow()
         {
             string path = "";
             if (trybPracyLoc == 0 || trybPracyLoc == 1)
@@ -373,7 +373,7 @@ namespace selleLio
             ZmienZawartoscInsText();
 
 
-            ushort wysTxt = WyluskiwanieIbsTekstow();
+            ushort wysTxt = WyluskiwanieInsTekstow();
 
 
         }
@@ -391,7 +391,7 @@ namespace selleLio
             ZmienZawartoscInsText();
 
 
-            ushort wysTxt = WyluskiwanieIbsTekstow();
+            ushort wysTxt = WyluskiwanieInsTekstow();
 
 
         }
@@ -429,7 +429,7 @@ namespace selleLio
 
                     ZmienZawartoscInsText();
 
-                    ushort wysTxt = WyluskiwanieIbsTekstow();
+                    ushort wysTxt = WyluskiwanieInsTekstow();
                 }
             }
         }
@@ -661,7 +661,7 @@ namespace selleLio
             blackPixel.Dispose();
 
             // The grid is drawn after the cells so its lines sit on top.
-            Siata(grEditor, (targetBMP.Width * grafikaEditorZoom), (targetBMP.Height * grafikaEditorZoom));
+            Siatka(grEditor, (targetBMP.Width * grafikaEditorZoom), (targetBMP.Height * grafikaEditorZoom));
             grEditor.Dispose();
 
             pictureBoxGraph.Width = width;
@@ -673,7 +673,7 @@ namespace selleLio
             pictureBoxOnClickEvent = false;
         }
 
-        private void Siata(Graphics g, int width, int height)
+        private void Siatka(Graphics g, int width, int height)
         {
             if (grafikaEditorCrisCross)
             {
@@ -775,7 +775,7 @@ namespace selleLio
         private void toolStripButtonGraphOnetoOne_Click(object sender, EventArgs e)
         {
             // "One to one" is zoom 4, the same factor the size handler uses for the editor box.
-            grafikaEditorZoom = 4;
+            grafikaEditorZoom = grafikaEditorZoomDefault;
             pictureBoxGraph.Height = grafikaEditorHeight * grafikaEditorZoom;
             pictureBoxGraph.Width = grafikaEditorWidth * grafikaEditorZoom;
 

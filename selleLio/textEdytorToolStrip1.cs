@@ -63,7 +63,7 @@ namespace selleLio
             // Wyluskanie tekstow tylko gdy nie bylo wstawienia
             if (bylInsertText == false)
             {
-                WyluskiwanieIbsTekstow();
+                WyluskiwanieInsTekstow();
                 bylInsertText = true;
             }
 

@@ -72,7 +72,7 @@ namespace selleLio
                     // calculation, nothing guards against -1 here.
                     strText[subtextAktywny].pdtPOZ.PdtAscii.rspec = ((byte)LanleTia.rejSpecACII[comboBoxTekstSpecReg.SelectedIndex]);
                     strText[subtextAktywny].pdtPOZ.PdtAscii.rspec_buf[0] = 0;
-                    strText[subtextAktywny].pdtPOZ.PdtAscii.bufor = KonvertFromWindowsToVALNOTEC(richTextBoxTxtValue.Text);
+                    strText[subtextAktywny].pdtPOZ.PdtAscii.bufor = ConvertFromWindowsToVALNOTEC(richTextBoxTxtValue.Text);
                     strText[subtextAktywny].pdtPOZ.PdtAscii.Comment = txtObjectComment.Text;
                     // Appends a terminating '\0', so the buffer length is the text length plus
                     // one. "ABC" becomes 4 chars.

@@ -181,7 +181,7 @@ namespace Tests
             xml.SaveXMLFileFromPdt(t);
             xml.CloseXMLFile();
 
-            // Jak w WyluskiwanieIbsTekstow: skanowana nazwa jeszcze stoi w tablicy.
+            // Jak w WyluskiwanieInsTekstow: skanowana nazwa jeszcze stoi w tablicy.
             string[] nazwy = new string[50];
             nazwy[0] = "A";
             nazwy[2] = "";
